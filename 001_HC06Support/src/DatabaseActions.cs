@@ -155,7 +155,7 @@ namespace HC06Support
                 // gallons), 2 for weighed (converted to pounds). A WaterMode outside these three
                 // cases matches no branch, so PrewetWaterLimit, WaterLimit and UnitStoredAs stay
                 // unset on the new row.
-                if (LanguageToUse == Enums.Language.American)
+                if (LanguageToUse == Enums.Language.English_US)
                 {
                     newRow["TemperatureSetpoint"] = NumericConverter.ConvertCelciusToFahrenheit(20);
 
@@ -373,6 +373,8 @@ namespace HC06Support
                 newRow["SystemMaxTemp"] = 0;
                 newRow["SystemMinTemp"] = 100;                
                 newRow["WaterTankFullType"] = 0;
+                newRow["MaxMixLogs"] = 100;
+                newRow["Archiving"] = true;
 
                 // Add the system parameters back 
                 if(DataSetToUpdate.Tables["SystemParameters"].Rows.Count < 1)
@@ -525,7 +527,7 @@ namespace HC06Support
                     // The defaults always use English and metered water, so a new file's first
                     // recipe is stored unconverted with UnitStoredAs 0, whatever the
                     // installation's language.
-                    DatabaseActions.CreateDefaultRecipe(Path, DataSetToFill, Enums.Language.English, Enums.WaterModeType.Metered);
+                    DatabaseActions.CreateDefaultRecipe(Path, DataSetToFill, Enums.Language.English_UK, Enums.WaterModeType.Metered);
                 }
 
             }
@@ -1686,14 +1688,16 @@ namespace HC06Support
                 if (DataSetToRemoveLogsFrom.Tables["MixLog"].Rows.Count > numofmixlogs + CalBatches.Length)
                 {
                     // CreateDirectory does nothing when the folder already exists.
-                    Directory.CreateDirectory("D:\\HC06Archives");
+                    Directory.CreateDirectory(DataFolder.Root + "HC06Archives");
                     // When the drive holding FileName has fewer than 50,000,000 bytes free, the
                     // file GetOldestArchive picks is deleted before anything new is written.
                     // GetTotalFreediskSpace returns -1 when that drive is missing or not ready,
                     // which also counts as below the limit.
                     if(GetTotalFreediskSpace(Path.GetPathRoot(FileName)) < 50000000)
                     {
-                        File.Delete(GetOldestArchive(FileName));
+                        string OldestArchive = GetOldestArchive(FileName);
+                        if (OldestArchive != String.Empty)
+                            File.Delete(OldestArchive);
                     }
 
                     // The candidates are ordinary logs with IDs below the cutoff, sorted by entry
@@ -1706,7 +1710,7 @@ namespace HC06Support
                     // path and prefix may contain no other underscore. Example: a name ending in
                     // _Archive_3_<date>.sdf splits into path-and-prefix, 'Archive', '3' and the
                     // date with its extension.
-                    string[] filePaths = Directory.GetFiles("D:\\HC06Archives", "HC06Database*.sdf");
+                    string[] filePaths = Directory.GetFiles(DataFolder.Root + "HC06Archives", "HC06Database*.sdf");
 
                     DateTime newestDate;
                     // newestDate starts at midnight today, so only archives dated today or later
@@ -1748,7 +1752,7 @@ namespace HC06Support
                     if (string.IsNullOrEmpty(archivename))
                     {
                         //Create Database and populate it with systemparams, users, recipe logs, and default mixlog.
-                        archivename = CreateDatabase("D:\\HC06Archives\\HC06Database_Archive_0_" + DateTime.Now.ToString("dd-MM-yyyy") + ".sdf", "Dalvevio");
+                        archivename = CreateDatabase(DataFolder.Root + "HC06Archives\\HC06Database_Archive_0_" + DateTime.Now.ToString("dd-MM-yyyy") + ".sdf", "Dalvevio");
                         NewArchive = true;
                     }
                     else
@@ -1784,18 +1788,18 @@ namespace HC06Support
                                     }
                                 }
                                 duplicateCounter++;
-                                countername = "D:\\HC06Archives\\HC06Database_Archive_" + duplicateCounter.ToString() + "_" + DateTime.Now.ToString("dd-MM-yyyy") + ".sdf";
+                                countername = DataFolder.Root + "HC06Archives\\HC06Database_Archive_" + duplicateCounter.ToString() + "_" + DateTime.Now.ToString("dd-MM-yyyy") + ".sdf";
                             }
                             else
                             {
                                 // Otherwise the name starts at counter 0, and the counter rises
                                 // until no file with that name exists.
-                                countername = "D:\\HC06Archives\\HC06Database_Archive_0_" + DateTime.Now.ToString("dd-MM-yyyy") + ".sdf";
+                                countername = DataFolder.Root + "HC06Archives\\HC06Database_Archive_0_" + DateTime.Now.ToString("dd-MM-yyyy") + ".sdf";
                                 int tempcounter = 0;
                                 while (File.Exists(countername))
                                 {
                                     tempcounter++;
-                                    countername = "D:\\HC06Archives\\HC06Database_Archive_" + tempcounter + "_" + DateTime.Now.ToString("dd-MM-yyyy") + ".sdf";
+                                    countername = DataFolder.Root + "HC06Archives\\HC06Database_Archive_" + tempcounter + "_" + DateTime.Now.ToString("dd-MM-yyyy") + ".sdf";
                                 }
                             }
                             // CreateDatabase returns the path it was given, so archivename now
@@ -2268,7 +2272,7 @@ namespace HC06Support
                 DataBaseOperations.DataSetToSqlCE.ColumnCreate("Recipes", "RecipeGain", 1.0f, DataSetToCheck, FileName, "Dalvevio");
 
                 // A WaterMode outside the three cases makes no ColumnCreate call for UnitStoredAs.
-                if (LanguageUsed == Enums.Language.American)
+                if (LanguageUsed == Enums.Language.English_US)
                 {
                     switch (WaterMode)
                     {
@@ -2319,8 +2323,8 @@ namespace HC06Support
         /// </summary>
         public static string GetOldestArchive(string FileName)
         {
-            Directory.CreateDirectory("D:\\HC06Archives");
-                    string[] filePaths = Directory.GetFiles("D:\\HC06Archives", "HC06Database*.sdf");
+            Directory.CreateDirectory(DataFolder.Root + "HC06Archives");
+                    string[] filePaths = Directory.GetFiles(DataFolder.Root + "HC06Archives", "HC06Database*.sdf");
 
                     DateTime fileDateTime, newestDateTime = default(DateTime);
                     foreach (string filename in filePaths)

@@ -182,7 +182,7 @@ namespace Hydro_Control_VI.Classes
                 }
 
 
-                if (ClassGlobal.CurrentSystemParameters.WaterMode == HC06Support.Enums.WaterModeType.Weigh)
+                if (ClassGlobal.CurrentSystemParameters.WaterMode == HC06Support.Enums.WaterModeType.Weighed)
                 {
                     // Process the weigh scale
                     if (ClassGlobal.HC06IO.WeighScale.ScaledValue < ClassGlobal.CurrentSystemParameters.WeighScaleFullWeight)

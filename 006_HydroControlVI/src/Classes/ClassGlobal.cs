@@ -195,10 +195,11 @@ namespace Hydro_Control_VI.Classes
         // Method for accessing FireWall API
         private static INetFwMgr GetFirewallManager()
         {
-            // The manager is created as a COM object from its class ID. The as cast gives null
+            // The manager comes from the NetFwTypeLib stand-in (Mono cannot create the COM
+            // class by its ID, CLSIDFireWallManager). The as cast gives null
             // rather than throwing when the object lacks INetFwMgr, and that null is turned into
             // NotSupportedException.
-            Type objectType = Type.GetTypeFromCLSID(new Guid(CLSIDFireWallManager));
+            Type objectType = typeof(NetFwMgr);
             INetFwMgr manager = Activator.CreateInstance(objectType) as INetFwMgr;
 
             if (manager == null)
@@ -264,9 +265,9 @@ namespace Hydro_Control_VI.Classes
             // True therefore means the port is open, whether it was added now or was there before.
             if (!IsPortEnabled(portNumber, protocol))
             {
-                // A new open-port COM object is made from its ProgID and filled in. It changes
+                // A new open-port object (the stand-in's, for ProgramIDOpenPort) is filled in. It changes
                 // nothing until the Add below succeeds.
-                Type objectType = Type.GetTypeFromProgID(ProgramIDOpenPort);
+                Type objectType = typeof(NetFwOpenPort);
                 INetFwOpenPort port = Activator.CreateInstance(objectType) as INetFwOpenPort;
 
                 port.Name = title;
@@ -303,7 +304,7 @@ namespace Hydro_Control_VI.Classes
             // another title is not added again and returns true.
             if (!IsApplicationEnabled(applicationPath))
             {
-                Type objectType = Type.GetTypeFromProgID(ProgramIDAuthorizedApplication);
+                Type objectType = typeof(NetFwAuthorizedApplication);
                 INetFwAuthorizedApplication app = Activator.CreateInstance(objectType) as INetFwAuthorizedApplication;
 
                 app.Name = title;
@@ -375,15 +376,15 @@ namespace Hydro_Control_VI.Classes
         {
             switch (CurrentSystemParameters.WaterMode)
             {
-                case HC06Support.Enums.WaterModeType.Liquid:
-                    if (currentsystemparameters.LanguageUsed == HC06Support.Enums.Language.Imperial) // Lanuage used
+                case HC06Support.Enums.WaterModeType.Metered:
+                    if (currentsystemparameters.LanguageUsed == HC06Support.Enums.Language.English_US) // Lanuage used
                         return Converters.NumericConverter.ConvertLitresToGallons(ThisAmount);
                     else
                         return ThisAmount;
-                case HC06Support.Enums.WaterModeType.Time:
+                case HC06Support.Enums.WaterModeType.Timed:
                     return ThisAmount;
-                case HC06Support.Enums.WaterModeType.Weight:
-                    if (currentsystemparameters.LanguageUsed == HC06Support.Enums.Language.Imperial) 
+                case HC06Support.Enums.WaterModeType.Weighed:
+                    if (currentsystemparameters.LanguageUsed == HC06Support.Enums.Language.English_US) 
                         return (float)Converters.NumericConverter.ConvertLitresToPounds(ThisAmount);
                     else
                         return ThisAmount;
@@ -400,12 +401,12 @@ namespace Hydro_Control_VI.Classes
         {
             switch (CurrentSystemParameters.WaterMode)
             {
-                case HC06Support.Enums.WaterModeType.Liquid:
+                case HC06Support.Enums.WaterModeType.Metered:
                     return rm2.GetString("LitresUnitText", Culture);
-                case HC06Support.Enums.WaterModeType.Time:
-                    return rm2.GetString("LblSecondsUnitText", Culture);
-                case HC06Support.Enums.WaterModeType.Weight:
-                    return rm2.GetString("LblWeightUnitText", Culture);
+                case HC06Support.Enums.WaterModeType.Timed:
+                    return rm2.GetString("SecondsUnitText", Culture);
+                case HC06Support.Enums.WaterModeType.Weighed:
+                    return rm2.GetString("WeightUnitText", Culture);
                 default:
                     return "";
             }

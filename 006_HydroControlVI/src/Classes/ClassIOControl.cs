@@ -159,7 +159,7 @@ namespace Hydro_Control_VI.Classes
                     }
 
                     // Water control mode is weight
-                    if (ClassGlobal.CurrentSystemParameters.WaterMode == HC06Support.Enums.WaterModeType.Weight)
+                    if (ClassGlobal.CurrentSystemParameters.WaterMode == HC06Support.Enums.WaterModeType.Weighed)
                     {
                         // In Weight mode, Custom is Off while a cycle runs and no tank wait is
                         // active. Otherwise it is On unless WaterTankFull is On. Example: idle

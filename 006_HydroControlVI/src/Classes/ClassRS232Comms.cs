@@ -108,7 +108,7 @@ namespace Hydro_Control_VI.Classes
             }
             catch (Exception ex)
             {
-                ResourceManager rm = new ResourceManager("Hydro_Control_VI.LanguagesFolder.Common_Controls.FrmCustomMessageBox.LanguageStrings", Assembly.GetExecutingAssembly());
+                ResourceManager rm = new ResourceManager("Hydro_Control_VI.LanguagesFolder.Common_Controls.FrmCustomMessagebox.LanguageStrings", Assembly.GetExecutingAssembly());
                 // The title text is looked up in the culture held by ClassGlobal.Culture, and the
                 // exception message becomes the body.
                 FrmCustomMessageBox frmCustomMessageBox = new FrmCustomMessageBox(rm.GetString("SerialPortErrorText", ClassGlobal.Culture), ex.Message, FrmCustomMessageBox.ButtonType.OK);

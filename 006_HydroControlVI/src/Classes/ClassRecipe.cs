@@ -16,7 +16,7 @@ using System.Text;
 using HC06Support;
 using System.Windows.Forms;
 using System.Data;
-using Hydro_Control_VI.Converters;
+using Converters;
 using Hydro_Control_VI.LanguagesFolder.Common_Controls.FrmCustomMessagebox;
 using System.Reflection;
 using Hydro_Control_VI.LanguagesFolder.Recipes.FrmViewRecipe1;
@@ -343,7 +343,7 @@ namespace Hydro_Control_VI.Classes
             set
             {
                 // The whole-number percentage is checked from 0 to 100 with UnitTypes.Other.
-                ClassDataValidation.RangeCheck(rm2.GetString("LblAdmixEnableText", ClassGlobal.Culture), Convert.ToInt32(value), 0f, 100f, ClassDataValidation.UnitTypes.Other, this.UnitStoredAs);
+                ClassDataValidation.RangeCheck(rm3.GetString("LblAdmixEnableText", ClassGlobal.Culture), Convert.ToInt32(value), 0f, 100f, ClassDataValidation.UnitTypes.Other, this.UnitStoredAs);
                 admixenablepercentage = value;
             }
             get
@@ -356,7 +356,7 @@ namespace Hydro_Control_VI.Classes
             set
             {
                 // Admix amount is checked as a weight from 0 to 999 with the current unit tag.
-                ClassDataValidation.RangeCheck(rm2.GetString("LblAdmixAmountText", ClassGlobal.Culture), Convert.ToDouble(value), 0f, 999f, ClassDataValidation.UnitTypes.Weight, this.UnitStoredAs);
+                ClassDataValidation.RangeCheck(rm3.GetString("LblAdmixAmountText", ClassGlobal.Culture), Convert.ToDouble(value), 0f, 999f, ClassDataValidation.UnitTypes.Weight, this.UnitStoredAs);
                 admixamount = value;
             }
             get
@@ -898,7 +898,7 @@ namespace Hydro_Control_VI.Classes
             set
             {
                 // The window 0 to 100 and UnitTypes.Other are passed regardless of unitstoredas.
-                ClassDataValidation.RangeCheck(rm2.GetString("LblTempSetPointText", ClassGlobal.Culture), Convert.ToDouble(value), 0f, 100f, ClassDataValidation.UnitTypes.Other, this.UnitStoredAs);
+                ClassDataValidation.RangeCheck(rm3.GetString("LblTempSetPointText", ClassGlobal.Culture), Convert.ToDouble(value), 0f, 100f, ClassDataValidation.UnitTypes.Other, this.UnitStoredAs);
                 temperaturesetpoint = value;
             }
             get
@@ -910,7 +910,7 @@ namespace Hydro_Control_VI.Classes
         {
             set
             {
-                ClassDataValidation.RangeCheck(rm2.GetString("LblTempCoefficientText", ClassGlobal.Culture), Convert.ToDouble(value), 0f, 100f, ClassDataValidation.UnitTypes.Other, this.UnitStoredAs);
+                ClassDataValidation.RangeCheck(rm3.GetString("LblTempCoefficientText", ClassGlobal.Culture), Convert.ToDouble(value), 0f, 100f, ClassDataValidation.UnitTypes.Other, this.UnitStoredAs);
                 temperaturecoefficient = value;
             }
             get
@@ -1265,23 +1265,23 @@ namespace Hydro_Control_VI.Classes
             // Under the Fahrenheit language setting the limits and temperature are written already
             // converted to the current US unit, and the unit tag records which water mode was
             // active.
-            if (ClassGlobal.CurrentSystemParameters.LanguageUsed == HC06Support.Enums.Language.Fahrenheit)//US System
+            if (ClassGlobal.CurrentSystemParameters.LanguageUsed == HC06Support.Enums.Language.English_US)//US System
             {
                 // 20 °C expressed in Fahrenheit, 68.
                 New["TemperatureSetpoint"] = NumericConverter.ConvertCelciusToFahrenheit(20f);
                 switch (ClassGlobal.CurrentSystemParameters.WaterMode)
                 {
-                    case HC06Support.Enums.WaterModeType.USGallons:
+                    case HC06Support.Enums.WaterModeType.Metered:
                         New["PrewetWaterLimit"] = NumericConverter.ConvertLitresToGallons(500f);
                         New["WaterLimit"] = NumericConverter.ConvertLitresToGallons(500f);
                         New["UnitStoredAs"] = 1;
                         break;
-                    case HC06Support.Enums.WaterModeType.Litres:
+                    case HC06Support.Enums.WaterModeType.Timed:
                         New["PrewetWaterLimit"] = NumericConverter.ConvertLitresToGallons(500f);
                         New["WaterLimit"] = NumericConverter.ConvertLitresToGallons(500f);
                         New["UnitStoredAs"] = 3;
                         break;
-                    case HC06Support.Enums.WaterModeType.Pounds:
+                    case HC06Support.Enums.WaterModeType.Weighed:
                         New["PrewetWaterLimit"] = NumericConverter.ConvertLitresToPounds(500f);
                         New["WaterLimit"] = NumericConverter.ConvertLitresToPounds(500f);
                         New["UnitStoredAs"] = 2;
@@ -1412,22 +1412,22 @@ namespace Hydro_Control_VI.Classes
             //of course the same value for the recipe parameter as US.
             New["PrewetWater"] = prewetwater;
            
-            if (ClassGlobal.CurrentSystemParameters.LanguageUsed == HC06Support.Enums.Language.Fahrenheit)//US System
+            if (ClassGlobal.CurrentSystemParameters.LanguageUsed == HC06Support.Enums.Language.English_US)//US System
             {
                 New["TemperatureSetpoint"] = NumericConverter.ConvertCelciusToFahrenheit(20f);
                 switch (ClassGlobal.CurrentSystemParameters.WaterMode)
                 {
-                    case HC06Support.Enums.WaterModeType.USGallons:
+                    case HC06Support.Enums.WaterModeType.Metered:
                         New["PrewetWaterLimit"] = NumericConverter.ConvertLitresToGallons(500f);
                         New["WaterLimit"] = NumericConverter.ConvertLitresToGallons(500f);
                         New["UnitStoredAs"] = 1;
                         break;
-                    case HC06Support.Enums.WaterModeType.Litres:
+                    case HC06Support.Enums.WaterModeType.Timed:
                         New["PrewetWaterLimit"] = NumericConverter.ConvertLitresToGallons(500f);
                         New["WaterLimit"] = NumericConverter.ConvertLitresToGallons(500f);
                         New["UnitStoredAs"] = 3;
                         break;
-                    case HC06Support.Enums.WaterModeType.Pounds:
+                    case HC06Support.Enums.WaterModeType.Weighed:
                         New["PrewetWaterLimit"] = NumericConverter.ConvertLitresToPounds(500f);
                         New["WaterLimit"] = NumericConverter.ConvertLitresToPounds(500f);
                         New["UnitStoredAs"] = 2;
@@ -1523,21 +1523,21 @@ namespace Hydro_Control_VI.Classes
             // Copying first matters because ConvertRecipeUnits rewrites the recipe it is given;
             // converting this instance would leave it holding US values after the save.
             CopyRecipe(this, SavedRecipe);
-            if (ClassGlobal.CurrentSystemParameters.LanguageUsed == HC06Support.Enums.Language.Fahrenheit)
+            if (ClassGlobal.CurrentSystemParameters.LanguageUsed == HC06Support.Enums.Language.English_US)
             {
                 switch (ClassGlobal.CurrentSystemParameters.WaterMode)
                 {
-                    case HC06Support.Enums.WaterModeType.Litres:
+                    case HC06Support.Enums.WaterModeType.Timed:
                         ClassRecipe.ConvertRecipeUnits(SavedRecipe, HC06Support.Enums.UnitModeType.Metric, HC06Support.Enums.UnitModeType.US,
-                            ClassGlobal.CurrentSystemParameters.WaterMode, HC06Support.Enums.WaterModeType.Litres);
+                            ClassGlobal.CurrentSystemParameters.WaterMode, HC06Support.Enums.WaterModeType.Timed);
                         break;
-                    case HC06Support.Enums.WaterModeType.USGallons:
+                    case HC06Support.Enums.WaterModeType.Metered:
                         ClassRecipe.ConvertRecipeUnits(SavedRecipe, HC06Support.Enums.UnitModeType.Metric, HC06Support.Enums.UnitModeType.US,
-                            ClassGlobal.CurrentSystemParameters.WaterMode, HC06Support.Enums.WaterModeType.USGallons);
+                            ClassGlobal.CurrentSystemParameters.WaterMode, HC06Support.Enums.WaterModeType.Metered);
                         break;
-                    case HC06Support.Enums.WaterModeType.Pounds:
+                    case HC06Support.Enums.WaterModeType.Weighed:
                         ClassRecipe.ConvertRecipeUnits(SavedRecipe, HC06Support.Enums.UnitModeType.Metric, HC06Support.Enums.UnitModeType.US,
-                           ClassGlobal.CurrentSystemParameters.WaterMode, HC06Support.Enums.WaterModeType.Pounds);
+                           ClassGlobal.CurrentSystemParameters.WaterMode, HC06Support.Enums.WaterModeType.Weighed);
                         break;
                 }
             }
@@ -1628,17 +1628,17 @@ namespace Hydro_Control_VI.Classes
             // The tag is chosen from the current system settings, not from unitstoredas, so
             // callers must hand over values already in the system's current units; any other water
             // mode under Fahrenheit records 1.
-            if (ClassGlobal.CurrentSystemParameters.LanguageUsed == HC06Support.Enums.Language.Fahrenheit)
+            if (ClassGlobal.CurrentSystemParameters.LanguageUsed == HC06Support.Enums.Language.English_US)
             {
                 switch (ClassGlobal.CurrentSystemParameters.WaterMode)
                 {
-                    case HC06Support.Enums.WaterModeType.USGallons:
+                    case HC06Support.Enums.WaterModeType.Metered:
                         Found["UnitStoredAs"] = 1;
                         break;
-                    case HC06Support.Enums.WaterModeType.Pounds:
+                    case HC06Support.Enums.WaterModeType.Weighed:
                         Found["UnitStoredAs"] = 2;
                         break;
-                    case HC06Support.Enums.WaterModeType.Litres:
+                    case HC06Support.Enums.WaterModeType.Timed:
                         Found["UnitStoredAs"] = 3;
                         break;
                     default:
@@ -1670,19 +1670,19 @@ namespace Hydro_Control_VI.Classes
                 ClassRecipe ThisRecipe = new ClassRecipe();
                 // A copy is converted so this instance keeps its metric values.
                 ClassRecipe.CopyRecipe(this, ThisRecipe);
-                if (ClassGlobal.CurrentSystemParameters.LanguageUsed == HC06Support.Enums.Language.Fahrenheit)
+                if (ClassGlobal.CurrentSystemParameters.LanguageUsed == HC06Support.Enums.Language.English_US)
                 {
                     // Only the US gallons and pounds modes are converted; in Litres mode the
                     // metric water values are written unchanged.
                     switch (ClassGlobal.CurrentSystemParameters.WaterMode)
                     {
-                        case HC06Support.Enums.WaterModeType.USGallons:
+                        case HC06Support.Enums.WaterModeType.Metered:
                             ClassRecipe.ConvertRecipeUnits(ThisRecipe, HC06Support.Enums.UnitModeType.Metric, HC06Support.Enums.UnitModeType.US,
-                                ClassGlobal.CurrentSystemParameters.WaterMode, HC06Support.Enums.WaterModeType.USGallons);
+                                ClassGlobal.CurrentSystemParameters.WaterMode, HC06Support.Enums.WaterModeType.Metered);
                             break;
-                        case HC06Support.Enums.WaterModeType.Pounds:
+                        case HC06Support.Enums.WaterModeType.Weighed:
                             ClassRecipe.ConvertRecipeUnits(ThisRecipe, HC06Support.Enums.UnitModeType.Metric, HC06Support.Enums.UnitModeType.US,
-                                ClassGlobal.CurrentSystemParameters.WaterMode, HC06Support.Enums.WaterModeType.Pounds);
+                                ClassGlobal.CurrentSystemParameters.WaterMode, HC06Support.Enums.WaterModeType.Weighed);
                             break;
                     }
                 }
@@ -1865,7 +1865,7 @@ namespace Hydro_Control_VI.Classes
             }
             // Weights and temperature are converted, and the tag reset to 0, only when the
             // Fahrenheit language is active; otherwise the tag keeps its stored value.
-            if (ClassGlobal.CurrentSystemParameters.LanguageUsed == HC06Support.Enums.Language.Fahrenheit)
+            if (ClassGlobal.CurrentSystemParameters.LanguageUsed == HC06Support.Enums.Language.English_US)
             {
                 admixamount = NumericConverter.ConvertPoundsToKilos(admixamount);
                 dryweight = NumericConverter.ConvertPoundsToKilos(dryweight);
@@ -1889,7 +1889,7 @@ namespace Hydro_Control_VI.Classes
                 // LoadRecipe finds the row by number, so duplicate numbers would load the first
                 // such row each time.
                 ThisRecipe.LoadRecipe((int)Row["RecipeNumber"]);
-                if (ClassGlobal.CurrentSystemParameters.LanguageUsed == HC06Support.Enums.Language.Fahrenheit)
+                if (ClassGlobal.CurrentSystemParameters.LanguageUsed == HC06Support.Enums.Language.English_US)
                 {
                     // Under US settings a metric recipe goes Metric to US; recipes already in a US
                     // unit convert between US water units. If the stored unit equals the current
@@ -1899,19 +1899,19 @@ namespace Hydro_Control_VI.Classes
                     {
                         case 0://metric
                             ClassRecipe.ConvertRecipeUnits(ThisRecipe, HC06Support.Enums.UnitModeType.Metric, HC06Support.Enums.UnitModeType.US,
-                              HC06Support.Enums.WaterModeType.USGallons, ClassGlobal.CurrentSystemParameters.WaterMode);
+                              HC06Support.Enums.WaterModeType.Metered, ClassGlobal.CurrentSystemParameters.WaterMode);
                             break;
                         case 1://USGallons
                             ClassRecipe.ConvertRecipeUnits(ThisRecipe, HC06Support.Enums.UnitModeType.US, HC06Support.Enums.UnitModeType.US,
-                               HC06Support.Enums.WaterModeType.USGallons, ClassGlobal.CurrentSystemParameters.WaterMode);
+                               HC06Support.Enums.WaterModeType.Metered, ClassGlobal.CurrentSystemParameters.WaterMode);
                             break;
                         case 2://Pounds
                             ClassRecipe.ConvertRecipeUnits(ThisRecipe, HC06Support.Enums.UnitModeType.US, HC06Support.Enums.UnitModeType.US,
-                             HC06Support.Enums.WaterModeType.Pounds, ClassGlobal.CurrentSystemParameters.WaterMode);
+                             HC06Support.Enums.WaterModeType.Weighed, ClassGlobal.CurrentSystemParameters.WaterMode);
                             break;
                         case 3://Litres
                             ClassRecipe.ConvertRecipeUnits(ThisRecipe, HC06Support.Enums.UnitModeType.US, HC06Support.Enums.UnitModeType.US,
-                             HC06Support.Enums.WaterModeType.Litres, ClassGlobal.CurrentSystemParameters.WaterMode);
+                             HC06Support.Enums.WaterModeType.Timed, ClassGlobal.CurrentSystemParameters.WaterMode);
                             break;
 
                     }
@@ -1924,15 +1924,15 @@ namespace Hydro_Control_VI.Classes
                     {
                         case 1:
                             ClassRecipe.ConvertRecipeUnits(ThisRecipe, HC06Support.Enums.UnitModeType.US, HC06Support.Enums.UnitModeType.Metric,
-                             HC06Support.Enums.WaterModeType.USGallons, ClassGlobal.CurrentSystemParameters.WaterMode);
+                             HC06Support.Enums.WaterModeType.Metered, ClassGlobal.CurrentSystemParameters.WaterMode);
                             break;
                         case 2:
                             ClassRecipe.ConvertRecipeUnits(ThisRecipe, HC06Support.Enums.UnitModeType.US, HC06Support.Enums.UnitModeType.Metric,
-                             HC06Support.Enums.WaterModeType.Pounds, ClassGlobal.CurrentSystemParameters.WaterMode);
+                             HC06Support.Enums.WaterModeType.Weighed, ClassGlobal.CurrentSystemParameters.WaterMode);
                             break;
                         case 3:
                             ClassRecipe.ConvertRecipeUnits(ThisRecipe, HC06Support.Enums.UnitModeType.US, HC06Support.Enums.UnitModeType.Metric,
-                             HC06Support.Enums.WaterModeType.Litres, ClassGlobal.CurrentSystemParameters.WaterMode);
+                             HC06Support.Enums.WaterModeType.Timed, ClassGlobal.CurrentSystemParameters.WaterMode);
                             break;
                     }
                 }
@@ -1971,7 +1971,7 @@ namespace Hydro_Control_VI.Classes
                                 // to the gallon equivalents of 0 to 999.9 (trim from -999.9), then
                                 // tagged 1. UnitStoredAs changes after the water values, so their
                                 // setter checks still see the old tag.
-                                case HC06Support.Enums.WaterModeType.USGallons:
+                                case HC06Support.Enums.WaterModeType.Metered:
                                     RecipeToConvert.PreWetWater = ClassDataValidation.RangeCheckAndLimit(NumericConverter.ConvertLitresToGallons(RecipeToConvert.PreWetWater), NumericConverter.ConvertLitresToGallons(0f), NumericConverter.ConvertLitresToGallons(999.9f));
                                     RecipeToConvert.PreWetWaterLimit = ClassDataValidation.RangeCheckAndLimit(NumericConverter.ConvertLitresToGallons(RecipeToConvert.PreWetWaterLimit), NumericConverter.ConvertLitresToGallons(0f), NumericConverter.ConvertLitresToGallons(999.9f));
                                     RecipeToConvert.PresetWater = ClassDataValidation.RangeCheckAndLimit(NumericConverter.ConvertLitresToGallons(RecipeToConvert.PresetWater), NumericConverter.ConvertLitresToGallons(0f), NumericConverter.ConvertLitresToGallons(999.9f));
@@ -1981,13 +1981,13 @@ namespace Hydro_Control_VI.Classes
                                     break;
                                 // Only the tag changes to 3 for the water values, while weights
                                 // and temperature below are still converted.
-                                case HC06Support.Enums.WaterModeType.Litres:
+                                case HC06Support.Enums.WaterModeType.Timed:
                                     //No change
                                     RecipeToConvert.UnitStoredAs = 3;
                                     break;
                                 // Water in kilograms becomes pounds, limited to the pound
                                 // equivalents of the 0 to 999.9 litre window, then tagged 2.
-                                case HC06Support.Enums.WaterModeType.Pounds:
+                                case HC06Support.Enums.WaterModeType.Weighed:
                                     //Kg to pounds
                                     RecipeToConvert.PreWetWater = ClassDataValidation.RangeCheckAndLimit(NumericConverter.ConvertKilosToPounds(RecipeToConvert.PreWetWater), NumericConverter.ConvertLitresToPounds(0f), NumericConverter.ConvertLitresToPounds(999.9f));
                                     RecipeToConvert.PreWetWaterLimit = ClassDataValidation.RangeCheckAndLimit(NumericConverter.ConvertKilosToPounds(RecipeToConvert.PreWetWaterLimit), NumericConverter.ConvertLitresToPounds(0f), NumericConverter.ConvertLitresToPounds(999.9f));
@@ -2003,7 +2003,7 @@ namespace Hydro_Control_VI.Classes
                             // the water values; their limits are the converted metric windows,
                             // such as 0 to 32000 kg expressed in pounds.
                             RecipeToConvert.DryWeight = ClassDataValidation.RangeCheckAndLimit(NumericConverter.ConvertKilosToPounds(RecipeToConvert.DryWeight), NumericConverter.ConvertKilosToPounds(0f), NumericConverter.ConvertKilosToPounds(32000f));
-                            RecipeToConvert.DryWeightCal = ClassDataValidation.RangeCheckAndLimit(NumericConverter.ConvertPoundsToKilos(RecipeToConvert.DryWeightCal), 0, 32000);
+                            RecipeToConvert.DryWeightCal = ClassDataValidation.RangeCheckAndLimit(NumericConverter.ConvertKilosToPounds(RecipeToConvert.DryWeightCal), NumericConverter.ConvertKilosToPounds(0f), NumericConverter.ConvertKilosToPounds(32000f));
                             RecipeToConvert.CementWeight = ClassDataValidation.RangeCheckAndLimit(NumericConverter.ConvertKilosToPounds(RecipeToConvert.CementWeight), NumericConverter.ConvertKilosToPounds(0f), NumericConverter.ConvertKilosToPounds(32000f));
                             // The limit window 0 to 100 °C becomes 32 to 212 °F.
                             RecipeToConvert.TemperatureSetPoint = ClassDataValidation.RangeCheckAndLimit(NumericConverter.ConvertCelciusToFahrenheit(RecipeToConvert.TemperatureSetPoint), NumericConverter.ConvertCelciusToFahrenheit(0f), NumericConverter.ConvertCelciusToFahrenheit(100f));
@@ -2019,14 +2019,14 @@ namespace Hydro_Control_VI.Classes
                             switch (WaterModeFrom)
                             {
                                 // Gallons become litres, limited directly to the metric window.
-                                case HC06Support.Enums.WaterModeType.USGallons:
+                                case HC06Support.Enums.WaterModeType.Metered:
                                     RecipeToConvert.PreWetWater = ClassDataValidation.RangeCheckAndLimit(NumericConverter.ConvertUSGalToLitres(RecipeToConvert.PreWetWater), 0, 999.9f);
                                     RecipeToConvert.PreWetWaterLimit = ClassDataValidation.RangeCheckAndLimit(NumericConverter.ConvertUSGalToLitres(RecipeToConvert.PreWetWaterLimit), 0, 999.9f);
                                     RecipeToConvert.PresetWater = ClassDataValidation.RangeCheckAndLimit(NumericConverter.ConvertUSGalToLitres(RecipeToConvert.PresetWater), 0, 999.9f);
                                     RecipeToConvert.WaterLimit = ClassDataValidation.RangeCheckAndLimit(NumericConverter.ConvertUSGalToLitres(RecipeToConvert.WaterLimit), 0, 999.9f);
                                     RecipeToConvert.WaterTrim = ClassDataValidation.RangeCheckAndLimit(NumericConverter.ConvertUSGalToLitres(RecipeToConvert.WaterTrim), -999.9f, 999.9f);
                                     break;
-                                case HC06Support.Enums.WaterModeType.Pounds:
+                                case HC06Support.Enums.WaterModeType.Weighed:
                                     RecipeToConvert.PreWetWater = ClassDataValidation.RangeCheckAndLimit(NumericConverter.ConvertPoundsToKilos(RecipeToConvert.PreWetWater), 0, 999.9f);
                                     RecipeToConvert.PreWetWaterLimit = ClassDataValidation.RangeCheckAndLimit(NumericConverter.ConvertPoundsToKilos(RecipeToConvert.PreWetWaterLimit), 0, 999.9f);
                                     RecipeToConvert.PresetWater = ClassDataValidation.RangeCheckAndLimit(NumericConverter.ConvertPoundsToKilos(RecipeToConvert.PresetWater), 0, 999.9f);
@@ -2052,10 +2052,10 @@ namespace Hydro_Control_VI.Classes
                             //Convert between different US types
                             switch (WaterModeFrom)
                             {
-                                case HC06Support.Enums.WaterModeType.USGallons:
+                                case HC06Support.Enums.WaterModeType.Metered:
                                     switch (WaterModeTo)
                                     {
-                                        case HC06Support.Enums.WaterModeType.Litres:
+                                        case HC06Support.Enums.WaterModeType.Timed:
                                             RecipeToConvert.PreWetWater = ClassDataValidation.RangeCheckAndLimit(NumericConverter.ConvertUSGalToLitres(RecipeToConvert.PreWetWater), 0, 999.9f);
                                             RecipeToConvert.PreWetWaterLimit = ClassDataValidation.RangeCheckAndLimit(NumericConverter.ConvertUSGalToLitres(RecipeToConvert.PreWetWaterLimit), 0, 999.9f);
                                             RecipeToConvert.PresetWater = ClassDataValidation.RangeCheckAndLimit(NumericConverter.ConvertUSGalToLitres(RecipeToConvert.PresetWater), 0, 999.9f);
@@ -2063,7 +2063,7 @@ namespace Hydro_Control_VI.Classes
                                             RecipeToConvert.WaterTrim = ClassDataValidation.RangeCheckAndLimit(NumericConverter.ConvertUSGalToLitres(RecipeToConvert.WaterTrim), -999.9f, 999.9f);
                                             RecipeToConvert.UnitStoredAs = 3;
                                             break;
-                                        case HC06Support.Enums.WaterModeType.Pounds:
+                                        case HC06Support.Enums.WaterModeType.Weighed:
                                             // Gallons to pounds, limited to the pound equivalents
                                             // of 0 to 999.9 litres, then tagged 2.
                                             RecipeToConvert.PreWetWater = ClassDataValidation.RangeCheckAndLimit(NumericConverter.ConvertUSGalToPounds(RecipeToConvert.PreWetWater),
@@ -2080,10 +2080,10 @@ namespace Hydro_Control_VI.Classes
                                             break;
                                     }
                                     break;
-                                case HC06Support.Enums.WaterModeType.Litres:
+                                case HC06Support.Enums.WaterModeType.Timed:
                                     switch (WaterModeTo)
                                     {
-                                        case HC06Support.Enums.WaterModeType.USGallons:
+                                        case HC06Support.Enums.WaterModeType.Metered:
                                             // Litres to gallons with the gallon window, then
                                             // tagged 1.
                                             RecipeToConvert.PreWetWater = ClassDataValidation.RangeCheckAndLimit(NumericConverter.ConvertLitresToGallons(RecipeToConvert.PreWetWater), NumericConverter.ConvertLitresToGallons(0f), NumericConverter.ConvertLitresToGallons(999.9f));
@@ -2093,7 +2093,7 @@ namespace Hydro_Control_VI.Classes
                                             RecipeToConvert.WaterTrim = ClassDataValidation.RangeCheckAndLimit(NumericConverter.ConvertLitresToGallons(RecipeToConvert.WaterTrim), NumericConverter.ConvertLitresToGallons(-999.9f), NumericConverter.ConvertLitresToGallons(999.9f));
                                             RecipeToConvert.UnitStoredAs = 1;
                                             break;
-                                        case HC06Support.Enums.WaterModeType.Pounds:
+                                        case HC06Support.Enums.WaterModeType.Weighed:
                                             // Litre values go through the kilogram-to-pound
                                             // conversion, so one litre counts as one kilogram,
                                             // then tagged 2.
@@ -2106,12 +2106,12 @@ namespace Hydro_Control_VI.Classes
                                             break;
                                     }
                                     break;
-                                case HC06Support.Enums.WaterModeType.Pounds:
+                                case HC06Support.Enums.WaterModeType.Weighed:
                                     switch (WaterModeTo)
                                     {
                                         // Pounds to gallons, limited to the gallon window, then
                                         // tagged 1.
-                                        case HC06Support.Enums.WaterModeType.USGallons:
+                                        case HC06Support.Enums.WaterModeType.Metered:
                                             //Lbs to galls
                                             RecipeToConvert.PreWetWater = ClassDataValidation.RangeCheckAndLimit(NumericConverter.ConvertPoundsToUSGal(RecipeToConvert.PreWetWater), NumericConverter.ConvertLitresToGallons(0f), NumericConverter.ConvertLitresToGallons(999.9f));
                                             RecipeToConvert.PreWetWaterLimit = ClassDataValidation.RangeCheckAndLimit(NumericConverter.ConvertPoundsToUSGal(RecipeToConvert.PreWetWaterLimit), NumericConverter.ConvertLitresToGallons(0f), NumericConverter.ConvertLitresToGallons(999.9f));
@@ -2120,7 +2120,7 @@ namespace Hydro_Control_VI.Classes
                                             RecipeToConvert.WaterTrim = ClassDataValidation.RangeCheckAndLimit(NumericConverter.ConvertPoundsToUSGal(RecipeToConvert.WaterTrim), NumericConverter.ConvertLitresToGallons(-999.9f), NumericConverter.ConvertLitresToGallons(999.9f));
                                             RecipeToConvert.UnitStoredAs = 1;
                                             break;
-                                        case HC06Support.Enums.WaterModeType.Litres:
+                                        case HC06Support.Enums.WaterModeType.Timed:
                                             // Pounds go through the pound-to-kilogram conversion,
                                             // so one kilogram counts as one litre, then tagged 3.
                                             RecipeToConvert.PreWetWater = ClassDataValidation.RangeCheckAndLimit(NumericConverter.ConvertPoundsToKilos(RecipeToConvert.PreWetWater), 0, 999.9f);
@@ -2155,13 +2155,13 @@ namespace Hydro_Control_VI.Classes
                     // WeightUnitText string, and any other mode keeps "L".
                     switch (ClassGlobal.CurrentSystemParameters.WaterMode)
                     {
-                        case HC06Support.Enums.WaterModeType.USGallons:
+                        case HC06Support.Enums.WaterModeType.Metered:
                             WaterUnit = rm5.GetString("LitresUnitText", ClassGlobal.Culture);
                             break;
-                        case HC06Support.Enums.WaterModeType.Seconds:
+                        case HC06Support.Enums.WaterModeType.Timed:
                             WaterUnit = rm5.GetString("SecondsUnitText", ClassGlobal.Culture);
                             break;
-                        case HC06Support.Enums.WaterModeType.Pounds:
+                        case HC06Support.Enums.WaterModeType.Weighed:
                             WaterUnit = rm5.GetString("WeightUnitText", ClassGlobal.Culture);
                             break;
                     }

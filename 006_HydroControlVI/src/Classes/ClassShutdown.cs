@@ -53,20 +53,16 @@ namespace Hydro_Control_VI.Classes
             public int Attr;
         }
 
-        [DllImport("kernel32.dll", ExactSpelling = true)]
-        internal static extern IntPtr GetCurrentProcess();
+        // These Win32 calls go to the Win32Api stand-in, which models this process's token.
+        internal static IntPtr GetCurrentProcess() => Win32Api.Kernel32.GetCurrentProcess();
 
-        [DllImport("advapi32.dll", ExactSpelling = true, SetLastError = true)]
-        internal static extern bool OpenProcessToken(IntPtr h, int acc, ref IntPtr phtok);
+        internal static bool OpenProcessToken(IntPtr h, int acc, ref IntPtr phtok) => Win32Api.Advapi32.OpenProcessToken(h, acc, ref phtok);
 
-        [DllImport("advapi32.dll", SetLastError = true)]
-        internal static extern bool LookupPrivilegeValue(string host, string name, ref long pluid);
+        internal static bool LookupPrivilegeValue(string host, string name, ref long pluid) => Win32Api.Advapi32.LookupPrivilegeValue(host, name, ref pluid);
 
-        [DllImport("advapi32.dll", ExactSpelling = true, SetLastError = true)]
-        internal static extern bool AdjustTokenPrivileges(IntPtr htok, bool disall, ref TokPriv1Luid newst, int len, IntPtr prev, IntPtr relen);
+        internal static bool AdjustTokenPrivileges(IntPtr htok, bool disall, ref TokPriv1Luid newst, int len, IntPtr prev, IntPtr relen) => Win32Api.Advapi32.AdjustTokenPrivileges(htok, disall, ref newst, len, prev, relen);
 
-        [DllImport("user32.dll", ExactSpelling = true, SetLastError = true)]
-        internal static extern bool ExitWindowsEx(int flg, int rea);
+        internal static bool ExitWindowsEx(int flg, int rea) => Win32Api.User32.ExitWindowsEx(flg, rea);
 
         [DllImport("advapi32.dll")]
         public static extern bool InitiateSystemShutdown(string Machinename, string Message, long Timeout, bool ForceAppsClosed, bool RebootAfterShutdown);
@@ -149,15 +145,15 @@ namespace Hydro_Control_VI.Classes
             // The writer appends. If the file is over 1,000,000 bytes, it is closed, the file is
             // deleted and a new empty file is opened. A 1,200,000-byte log therefore ends up
             // holding only this entry.
-            StreamWriter objectwriter = new StreamWriter("d:\\StackTraceWriter.txt", true);
+            StreamWriter objectwriter = new StreamWriter(HC06Support.DataFolder.Root + "StackTraceWriter.txt", true);
             
-            FileInfo myFileInfo = new FileInfo("d:\\StackTraceWriter.txt");
+            FileInfo myFileInfo = new FileInfo(HC06Support.DataFolder.Root + "StackTraceWriter.txt");
 
             if (myFileInfo.Length > 1000000)
             {
                 objectwriter.Close();
                 myFileInfo.Delete();
-                objectwriter = new StreamWriter("d:\\StackTraceWriter.txt", true);
+                objectwriter = new StreamWriter(HC06Support.DataFolder.Root + "StackTraceWriter.txt", true);
             }
 
             objectwriter.WriteLine(e.Message);
@@ -175,14 +171,14 @@ namespace Hydro_Control_VI.Classes
             // names and one per line.
             StackTrace stackTrace = new StackTrace();
             StackFrame[] stackFrames = stackTrace.GetFrames();
-            StreamWriter objectwriter = new StreamWriter("d:\\StackTraceWriter.txt", true);
-            FileInfo myFileInfo = new FileInfo("d:\\StackTraceWriter.txt");
+            StreamWriter objectwriter = new StreamWriter(HC06Support.DataFolder.Root + "StackTraceWriter.txt", true);
+            FileInfo myFileInfo = new FileInfo(HC06Support.DataFolder.Root + "StackTraceWriter.txt");
             
             if (myFileInfo.Length > 1000000)
             {
                 objectwriter.Close();
                 myFileInfo.Delete();
-                objectwriter = new StreamWriter("d:\\StackTraceWriter.txt", true);
+                objectwriter = new StreamWriter(HC06Support.DataFolder.Root + "StackTraceWriter.txt", true);
             }
             foreach (StackFrame frame in stackFrames)
             {

@@ -655,11 +655,11 @@ namespace Hydro_Control_VI.Classes
             {
                 // A stored number other than 0, 1 or 2 matches no case, so watermode keeps
                 // whatever value it held before.
-                case 0: watermode = HC06Support.Enums.WaterModeType.ByVolume;
+                case 0: watermode = HC06Support.Enums.WaterModeType.Metered;
                     break;
-                case 1: watermode = HC06Support.Enums.WaterModeType.ByTime;
+                case 1: watermode = HC06Support.Enums.WaterModeType.Timed;
                     break;
-                case 2: watermode = HC06Support.Enums.WaterModeType.ByWeight;
+                case 2: watermode = HC06Support.Enums.WaterModeType.Weighed;
                     break;
             }
 
@@ -793,11 +793,11 @@ namespace Hydro_Control_VI.Classes
                     // ConvertPoundsToKilos.
                     switch (watermode)
                     {
-                        case HC06Support.Enums.WaterModeType.ByVolume:
-                        case HC06Support.Enums.WaterModeType.ByTime:
+                        case HC06Support.Enums.WaterModeType.Metered:
+                        case HC06Support.Enums.WaterModeType.Timed:
                             ClassGlobal.HC06IO.WaterMeter.PulsesPer = NumericConverter.ConvertLitresToGallons(meterpulses);
                             break;
-                        case HC06Support.Enums.WaterModeType.ByWeight:
+                        case HC06Support.Enums.WaterModeType.Weighed:
                             ClassGlobal.HC06IO.WaterMeter.PulsesPer = NumericConverter.ConvertPoundsToKilos(meterpulses);
                             break;
                     }
@@ -832,17 +832,17 @@ namespace Hydro_Control_VI.Classes
             {
                 switch (watermode)
                 {
-                    case HC06Support.Enums.WaterModeType.ByVolume:
+                    case HC06Support.Enums.WaterModeType.Metered:
                         // Metric to UK with ByVolume as the target: ConvertSystemParams switches
                         // only on the target mode in this direction, so watermode is passed just
                         // for form. Each converted value is clamped and then set through the
                         // checked properties.
                         ConvertSystemParams(TempSysParmms, HC06Support.Enums.UnitModeType.Metric,
-                            HC06Support.Enums.UnitModeType.UK, watermode, HC06Support.Enums.WaterModeType.ByVolume);
+                            HC06Support.Enums.UnitModeType.US, watermode, HC06Support.Enums.WaterModeType.Metered);
                         break;
-                    case HC06Support.Enums.WaterModeType.ByWeight:
+                    case HC06Support.Enums.WaterModeType.Weighed:
                         ConvertSystemParams(TempSysParmms, HC06Support.Enums.UnitModeType.Metric,
-                            HC06Support.Enums.UnitModeType.UK, watermode, HC06Support.Enums.WaterModeType.ByWeight);
+                            HC06Support.Enums.UnitModeType.US, watermode, HC06Support.Enums.WaterModeType.Weighed);
                         break;
                 }
             }
@@ -1099,7 +1099,7 @@ namespace Hydro_Control_VI.Classes
             {
                 switch (ClassGlobal.CurrentSystemParameters.WaterMode)
                 {
-                    case HC06Support.Enums.WaterModeType.ByVolume:
+                    case HC06Support.Enums.WaterModeType.Metered:
                         // In volume mode the meter pulse figure goes through
                         // ConvertLitresToGallons while the four quantities go through
                         // ConvertUSGalToLitres. Fields are set directly, so no range check or
@@ -1110,7 +1110,7 @@ namespace Hydro_Control_VI.Classes
                         coarseinflightwater = NumericConverter.ConvertUSGalToLitres(coarseinflightwater);
                         weighscalefullweight = NumericConverter.ConvertUSGalToLitres(weighscalefullweight);
                         break;
-                    case HC06Support.Enums.WaterModeType.ByWeight:
+                    case HC06Support.Enums.WaterModeType.Weighed:
                         // In weight mode the pulse figure uses ConvertKilosToPounds and the
                         // quantities use ConvertPoundsToKilos, matching the opposite directions
                         // used for volume mode.
@@ -1140,18 +1140,18 @@ namespace Hydro_Control_VI.Classes
 
             // Three directions are handled: UK to UK with a change of water mode, UK to Metric,
             // and Metric to UK.
-            if (ConvertFrom == HC06Support.Enums.UnitModeType.UK)
+            if (ConvertFrom == HC06Support.Enums.UnitModeType.US)
             {
                 // UK to UK converts between water modes, picked by the source mode and then the
                 // target mode.
-                if (ConvertTo == HC06Support.Enums.UnitModeType.UK)
+                if (ConvertTo == HC06Support.Enums.UnitModeType.US)
                 {
                     switch (WaterModeFrom)
                     {
-                        case HC06Support.Enums.WaterModeType.ByVolume:
+                        case HC06Support.Enums.WaterModeType.Metered:
                             switch (WaterModeTo)
                             {
-                                case HC06Support.Enums.WaterModeType.ByTime:
+                                case HC06Support.Enums.WaterModeType.Timed:
                                     // When ByTime is the target the clamps use the plain metric
                                     // bounds, for example 0 to 100 for inflight water.
                                     SystemParamsToConvert.MeterPulses = ClassDataValidation.RangeCheckAndLimit(NumericConverter.ConvertLitresToGallons(SystemParamsToConvert.MeterPulses), 0.0001f, 200);
@@ -1160,7 +1160,7 @@ namespace Hydro_Control_VI.Classes
                                     SystemParamsToConvert.CoarseInFlightWater = ClassDataValidation.RangeCheckAndLimit(NumericConverter.ConvertUSGalToLitres(SystemParamsToConvert.CoarseInFlightWater), 0f, 100);
                                     SystemParamsToConvert.WeighScaleFullWeight = ClassDataValidation.RangeCheckAndLimit(NumericConverter.ConvertUSGalToLitres(SystemParamsToConvert.WeighScaleFullWeight), 1, 32000);
                                     break;
-                                case HC06Support.Enums.WaterModeType.ByWeight:
+                                case HC06Support.Enums.WaterModeType.Weighed:
                                     // Converting volume to weight expresses the clamp bounds in
                                     // the target unit by converting the metric limits. For
                                     // example, the inflight limit is ConvertLitresToPounds(100f)
@@ -1173,10 +1173,10 @@ namespace Hydro_Control_VI.Classes
                                     break;
                             }
                             break;
-                        case HC06Support.Enums.WaterModeType.ByTime:
+                        case HC06Support.Enums.WaterModeType.Timed:
                             switch (WaterModeTo)
                             {
-                                case HC06Support.Enums.WaterModeType.ByVolume:
+                                case HC06Support.Enums.WaterModeType.Metered:
                                     // From time to volume the bounds are converted with
                                     // ConvertLitresToGallons. The setter's own RangeCheck then
                                     // still compares the result with the fixed metric limits.
@@ -1186,7 +1186,7 @@ namespace Hydro_Control_VI.Classes
                                     SystemParamsToConvert.CoarseInFlightWater = ClassDataValidation.RangeCheckAndLimit(NumericConverter.ConvertLitresToGallons(SystemParamsToConvert.CoarseInFlightWater), NumericConverter.ConvertLitresToGallons(0f), NumericConverter.ConvertLitresToGallons(100f));
                                     SystemParamsToConvert.WeighScaleFullWeight = ClassDataValidation.RangeCheckAndLimit(NumericConverter.ConvertLitresToGallons(SystemParamsToConvert.WeighScaleFullWeight), (float)NumericConverter.ConvertLitresToGallons(1), (float)NumericConverter.ConvertLitresToGallons(32000));
                                     break;
-                                case HC06Support.Enums.WaterModeType.ByWeight:
+                                case HC06Support.Enums.WaterModeType.Weighed:
                                     // From time to weight the bounds come from
                                     // ConvertLitresToPounds, so the pulse figure is clamped to the
                                     // pound equivalents of 0.0001 and 200.
@@ -1198,10 +1198,10 @@ namespace Hydro_Control_VI.Classes
                                     break;
                             }
                             break;
-                        case HC06Support.Enums.WaterModeType.ByWeight:
+                        case HC06Support.Enums.WaterModeType.Weighed:
                             switch (WaterModeTo)
                             {
-                                case HC06Support.Enums.WaterModeType.ByVolume:
+                                case HC06Support.Enums.WaterModeType.Metered:
                                     // From weight to volume the pulse figure's bounds are
                                     // expressed in pounds, and the quantities' bounds in gallons.
                                     SystemParamsToConvert.MeterPulses = ClassDataValidation.RangeCheckAndLimit(NumericConverter.ConvertUSGalToPounds(SystemParamsToConvert.MeterPulses), NumericConverter.ConvertLitresToPounds(0.0001f), NumericConverter.ConvertLitresToPounds(200f));
@@ -1210,7 +1210,7 @@ namespace Hydro_Control_VI.Classes
                                     SystemParamsToConvert.CoarseInFlightWater = ClassDataValidation.RangeCheckAndLimit(NumericConverter.ConvertPoundsToUSGal(SystemParamsToConvert.CoarseInFlightWater), NumericConverter.ConvertLitresToGallons(0f), NumericConverter.ConvertLitresToGallons(100f));
                                     SystemParamsToConvert.WeighScaleFullWeight = ClassDataValidation.RangeCheckAndLimit(NumericConverter.ConvertPoundsToUSGal(SystemParamsToConvert.WeighScaleFullWeight), (float)NumericConverter.ConvertLitresToGallons(1), (float)NumericConverter.ConvertLitresToGallons(32000));
                                     break;
-                                case HC06Support.Enums.WaterModeType.ByTime:
+                                case HC06Support.Enums.WaterModeType.Timed:
                                     // From weight back to time the plain metric bounds apply
                                     // again, as in the volume-to-time case.
                                     SystemParamsToConvert.MeterPulses = ClassDataValidation.RangeCheckAndLimit(NumericConverter.ConvertKilosToPounds(SystemParamsToConvert.MeterPulses), 0.0001f, 200);
@@ -1231,9 +1231,9 @@ namespace Hydro_Control_VI.Classes
                     {
                         // Time-based settings hold no volume or weight figures, so nothing
                         // changes.
-                        case HC06Support.Enums.WaterModeType.ByTime:
+                        case HC06Support.Enums.WaterModeType.Timed:
                             break;
-                        case HC06Support.Enums.WaterModeType.ByVolume:
+                        case HC06Support.Enums.WaterModeType.Metered:
                             // The volume branch mirrors ConvertSystemParamsToMetric, but it works
                             // through the properties and clamps the results.
                             SystemParamsToConvert.MeterPulses = ClassDataValidation.RangeCheckAndLimit(NumericConverter.ConvertLitresToGallons(SystemParamsToConvert.MeterPulses), 0.0001f, 200);
@@ -1242,7 +1242,7 @@ namespace Hydro_Control_VI.Classes
                             SystemParamsToConvert.CoarseInFlightWater = ClassDataValidation.RangeCheckAndLimit(NumericConverter.ConvertUSGalToLitres(SystemParamsToConvert.CoarseInFlightWater), 0f, 100);
                             SystemParamsToConvert.WeighScaleFullWeight = ClassDataValidation.RangeCheckAndLimit(NumericConverter.ConvertUSGalToLitres(SystemParamsToConvert.WeighScaleFullWeight), 1, 32000);
                             break;
-                        case HC06Support.Enums.WaterModeType.ByWeight:
+                        case HC06Support.Enums.WaterModeType.Weighed:
                             SystemParamsToConvert.MeterPulses = ClassDataValidation.RangeCheckAndLimit(NumericConverter.ConvertKilosToPounds(SystemParamsToConvert.MeterPulses), 0.0001f, 200);
                             SystemParamsToConvert.FineDelivery = ClassDataValidation.RangeCheckAndLimit(NumericConverter.ConvertPoundsToKilos(SystemParamsToConvert.FineDelivery), 0f, 1000);
                             SystemParamsToConvert.FineInflightWater = ClassDataValidation.RangeCheckAndLimit(NumericConverter.ConvertPoundsToKilos(SystemParamsToConvert.FineInflightWater), 0f, 100);
@@ -1256,15 +1256,15 @@ namespace Hydro_Control_VI.Classes
             {
                 // Metric to UK switches on the target mode only; WaterModeFrom is not read in this
                 // direction.
-                if (ConvertTo == HC06Support.Enums.UnitModeType.UK)
+                if (ConvertTo == HC06Support.Enums.UnitModeType.US)
                 {
                     switch (WaterModeTo)
                     {
                         // A time target needs no unit change, so SaveSystemParamsFromMetric's copy
                         // is saved as it stands.
-                        case HC06Support.Enums.WaterModeType.ByTime:
+                        case HC06Support.Enums.WaterModeType.Timed:
                             break;
-                        case HC06Support.Enums.WaterModeType.ByVolume:
+                        case HC06Support.Enums.WaterModeType.Metered:
                             // Volume target: the bounds are converted to gallons. For example,
                             // FineDelivery is clamped between ConvertLitresToGallons(0f) and
                             // ConvertLitresToGallons(1000f).
@@ -1274,7 +1274,7 @@ namespace Hydro_Control_VI.Classes
                             SystemParamsToConvert.CoarseInFlightWater = ClassDataValidation.RangeCheckAndLimit(NumericConverter.ConvertLitresToGallons(SystemParamsToConvert.CoarseInFlightWater), NumericConverter.ConvertLitresToGallons(0f), NumericConverter.ConvertLitresToGallons(100f));
                             SystemParamsToConvert.WeighScaleFullWeight = ClassDataValidation.RangeCheckAndLimit(NumericConverter.ConvertLitresToGallons(SystemParamsToConvert.WeighScaleFullWeight), (float)NumericConverter.ConvertLitresToGallons(1), (float)NumericConverter.ConvertLitresToGallons(32000));
                             break;
-                        case HC06Support.Enums.WaterModeType.ByWeight:
+                        case HC06Support.Enums.WaterModeType.Weighed:
                             // Weight target: the quantities use ConvertKilosToPounds, and the
                             // bounds are the pound equivalents of the metric limits.
                             SystemParamsToConvert.MeterPulses = ClassDataValidation.RangeCheckAndLimit(NumericConverter.ConvertPoundsToKilos(SystemParamsToConvert.MeterPulses), NumericConverter.ConvertLitresToPounds(0.0001f), NumericConverter.ConvertLitresToPounds(200f));
@@ -1300,15 +1300,15 @@ namespace Hydro_Control_VI.Classes
             string sUnit = "L";
             switch (watermode)
             {
-                case Enums.WaterModeType.ByVolume:
+                case HC06Support.Enums.WaterModeType.Metered:
                     // ResourceManager.GetString returns null when the key is missing, so a missing
                     // entry gives null rather than the "L" default.
                     sUnit = rm5.GetString("LitresUnitText", ClassGlobal.Culture);
                     break;
-                case Enums.WaterModeType.ByTime:
+                case HC06Support.Enums.WaterModeType.Timed:
                     sUnit = rm5.GetString("SecondsUnitText", ClassGlobal.Culture);
                     break;
-                case Enums.WaterModeType.ByWeight:
+                case HC06Support.Enums.WaterModeType.Weighed:
                     sUnit = rm5.GetString("WeightUnitText", ClassGlobal.Culture);
                     break;
             }

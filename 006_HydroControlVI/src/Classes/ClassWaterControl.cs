@@ -113,6 +113,7 @@ namespace Hydro_Control_VI.Classes
             }
             catch (Exception ex)
             {
+                ClassGlobal.IsArchiving = false;
                 ClassShutdown.WriteStackTraceErrorToTextFile(ex);
                 ClassShutdown.WriteStackToTextFile();
             }
@@ -301,11 +302,11 @@ namespace Hydro_Control_VI.Classes
         {
             double Result = 0;
 
-            if (ClassGlobal.CurrentSystemParameters.LanguageUsed == Language.English)
+            if (ClassGlobal.CurrentSystemParameters.LanguageUsed == Language.English_US)
             {
                 switch (ClassGlobal.CurrentSystemParameters.WaterMode)
                 {
-                    case WaterModeType.Volumetric:
+                    case WaterModeType.Metered:
                         Result = Converters.NumericConverter.ConvertLitresToGallons(MainWater);
                         break;
                     case WaterModeType.Timed:
@@ -335,11 +336,11 @@ namespace Hydro_Control_VI.Classes
         {
             double Result = 0;
 
-            if (ClassGlobal.CurrentSystemParameters.LanguageUsed == Language.English)
+            if (ClassGlobal.CurrentSystemParameters.LanguageUsed == Language.English_US)
             {
                 switch (ClassGlobal.CurrentSystemParameters.WaterMode)
                 {
-                    case WaterModeType.Volumetric:
+                    case WaterModeType.Metered:
                         Result = Converters.NumericConverter.ConvertLitresToGallons(manualtrim);
                         break;
                     case WaterModeType.Timed:
@@ -369,11 +370,11 @@ namespace Hydro_Control_VI.Classes
         {
             double Result = 0;
 
-            if (ClassGlobal.CurrentSystemParameters.LanguageUsed == Language.English)
+            if (ClassGlobal.CurrentSystemParameters.LanguageUsed == Language.English_US)
             {
                 switch (ClassGlobal.CurrentSystemParameters.WaterMode)
                 {
-                    case WaterModeType.Volumetric:
+                    case WaterModeType.Metered:
                         Result = Converters.NumericConverter.ConvertLitresToGallons(PrewetWater);
                         break;
                     case WaterModeType.Timed:
@@ -439,7 +440,7 @@ namespace Hydro_Control_VI.Classes
             {
                 // With AdmixMode NormalOff the admix output is held Off while prewet water flows
                 // and driven back On once the prewet step ends below.
-                if (ClassGlobal.CurrentSystemParameters.AdmixMode == AdmixModeType.NormalOff)
+                if (ClassGlobal.CurrentSystemParameters.AdmixMode == AdmixModeType.Water)
                 {
                     ClassGlobal.HC06IO.Admix.Status = hwState.Off;
 
@@ -453,7 +454,7 @@ namespace Hydro_Control_VI.Classes
                     case ControlMode.Preset:
                         switch (ClassGlobal.CurrentSystemParameters.WaterMode)
                         {
-                            case WaterModeType.Volumetric:
+                            case WaterModeType.Metered:
                                 PresetWaterAddtion((float)ClassGlobal.CurrentRecipe.PreWetWater);
                                 break;
                             case WaterModeType.Timed:
@@ -560,7 +561,7 @@ namespace Hydro_Control_VI.Classes
                         }
                         switch (ClassGlobal.CurrentSystemParameters.WaterMode)
                         {
-                            case WaterModeType.Volumetric:
+                            case WaterModeType.Metered:
                                 PresetWaterAddtion((float)Water);
                                 break;
                             case WaterModeType.Timed:
@@ -594,7 +595,7 @@ namespace Hydro_Control_VI.Classes
             // The log takes the measured prewet amount, not the target, so a shortfall caused by
             // an abort shows up in the record.
             currentmixlog.PreWetWater = Convert.ToSingle(PrewetWater);
-            if (ClassGlobal.CurrentSystemParameters.AdmixMode == AdmixModeType.NormalOff)
+            if (ClassGlobal.CurrentSystemParameters.AdmixMode == AdmixModeType.Water)
             {
                 ClassGlobal.HC06IO.Admix.Status = hwState.On;
 
@@ -608,7 +609,7 @@ namespace Hydro_Control_VI.Classes
         /// </summary>
         public static void PreWetMixCycle()
         {
-            if (ClassGlobal.CurrentSystemParameters.AdmixMode != AdmixModeType.MainOnly)
+            if (ClassGlobal.CurrentSystemParameters.AdmixMode != AdmixModeType.AllAdmixings)
                 AdmixEnableSwitchOffTimer = new Timer(AdmixEnableSwitchOff, null, 1000, Timeout.Infinite);
 
             PrePauseStatus = MixStatus.PrewetMix;
@@ -706,7 +707,7 @@ namespace Hydro_Control_VI.Classes
         /// </summary>
         public static void DryMixCycle()
         {
-            if (ClassGlobal.CurrentSystemParameters.AdmixMode != AdmixModeType.MainOnly)
+            if (ClassGlobal.CurrentSystemParameters.AdmixMode != AdmixModeType.AllAdmixings)
                 AdmixEnableSwitchOffTimer = new Timer(AdmixEnableSwitchOff, null, 1000, Timeout.Infinite);
 
             PrePauseStatus = MixStatus.DryMix;
@@ -758,8 +759,8 @@ namespace Hydro_Control_VI.Classes
             mixphase = MixStatus.MainWaterAddition;
             // With AdmixMode NormalOff or FineOff, the admix output is Off for the whole main
             // water addition.
-            if (((ClassGlobal.CurrentSystemParameters.AdmixMode == AdmixModeType.NormalOff) ||
-                (ClassGlobal.CurrentSystemParameters.AdmixMode == AdmixModeType.FineOff)))
+            if (((ClassGlobal.CurrentSystemParameters.AdmixMode == AdmixModeType.Water) ||
+                (ClassGlobal.CurrentSystemParameters.AdmixMode == AdmixModeType.HC05Admix)))
             {
                 ClassGlobal.HC06IO.Admix.Status = hwState.Off;
             }
@@ -794,7 +795,7 @@ namespace Hydro_Control_VI.Classes
                         {
                             switch (ClassGlobal.CurrentSystemParameters.WaterMode)
                             {
-                                case WaterModeType.Volumetric:
+                                case WaterModeType.Metered:
                                     PresetWaterAddtion((float)(AdjustedWater + ClassGlobal.CurrentRecipe.WaterTrim) * ((float)ClassGlobal.CurrentRecipe.AdmixEnablePercentage / 100.0f));
                                     break;
 
@@ -824,7 +825,7 @@ namespace Hydro_Control_VI.Classes
 
                             switch (ClassGlobal.CurrentSystemParameters.WaterMode)
                             {
-                                case WaterModeType.Volumetric:
+                                case WaterModeType.Metered:
                                     PresetWaterAddtion(Water);
                                     break;
 
@@ -847,7 +848,7 @@ namespace Hydro_Control_VI.Classes
                             // output Off between the parts.
                             switch (ClassGlobal.CurrentSystemParameters.WaterMode)
                             {
-                                case WaterModeType.Volumetric:
+                                case WaterModeType.Metered:
                                     PresetWaterAddtion((float)(AdjustedWater + ClassGlobal.CurrentRecipe.WaterTrim));
                                     if (!MixAbort)
                                         ClassGlobal.HC06IO.Admix.Status = hwState.Off;
@@ -976,7 +977,7 @@ namespace Hydro_Control_VI.Classes
                     {
                         switch (ClassGlobal.CurrentSystemParameters.WaterMode)
                         {
-                            case WaterModeType.Volumetric:
+                            case WaterModeType.Metered:
                                 PresetWaterAddtion(Water + ClassGlobal.CurrentRecipe.WaterTrim);
                                 break;
 
@@ -1050,7 +1051,7 @@ namespace Hydro_Control_VI.Classes
         {
             PrePauseStatus = MixStatus.WetMix;
             MixPhase = MixStatus.WetMix;
-            if (ClassGlobal.CurrentSystemParameters.AdmixMode != AdmixModeType.MainOnly)
+            if (ClassGlobal.CurrentSystemParameters.AdmixMode != AdmixModeType.AllAdmixings)
                 AdmixEnableSwitchOffTimer = new Timer(AdmixEnableSwitchOff, null, 1000, Timeout.Infinite);
 
             Mix(WetMixer);
@@ -1501,13 +1502,13 @@ namespace Hydro_Control_VI.Classes
                     // 49 at 60 % switches below 19.6.
                     if (mixphase == MixStatus.MainWaterAddition)
                     {
-                        if (((ClassGlobal.CurrentSystemParameters.AdmixMode == AdmixModeType.NormalOff) ||
-                            (ClassGlobal.CurrentSystemParameters.AdmixMode == AdmixModeType.FineOff)))
+                        if (((ClassGlobal.CurrentSystemParameters.AdmixMode == AdmixModeType.Water) ||
+                            (ClassGlobal.CurrentSystemParameters.AdmixMode == AdmixModeType.HC05Admix)))
                         {
                             if (!MixAbort)
                                 ClassGlobal.HC06IO.Admix.Status = hwState.Off;
                         }
-                        else if (ClassGlobal.CurrentSystemParameters.AdmixMode == AdmixModeType.FinalAdmix)
+                        else if (ClassGlobal.CurrentSystemParameters.AdmixMode == AdmixModeType.AdmixEnable)
                         {
                             if (ThisValue < (ControlValue * (100 - Convert.ToDouble(ClassGlobal.CurrentRecipe.AdmixEnablePercentage))) / 100)
                             {
@@ -1611,7 +1612,7 @@ namespace Hydro_Control_VI.Classes
                     switch (ClassGlobal.CurrentSystemParameters.WaterMode)
                     {
 
-                        case WaterModeType.Volumetric:
+                        case WaterModeType.Metered:
                             PrewetWater = ClassGlobal.HC06IO.WaterMeter.Volume - WaterMeterOffset;
                             break;
 
@@ -1635,7 +1636,7 @@ namespace Hydro_Control_VI.Classes
                     switch (ClassGlobal.CurrentSystemParameters.WaterMode)
                     {
 
-                        case WaterModeType.Volumetric:
+                        case WaterModeType.Metered:
                             MainWater = ClassGlobal.HC06IO.WaterMeter.Volume - WaterMeterOffset;
                             break;
 
@@ -1785,7 +1786,7 @@ namespace Hydro_Control_VI.Classes
                         ClassGlobal.HC06IO.Admix.Status = hwState.Off;
                     }
                 }
-                else if (ClassGlobal.CurrentSystemParameters.AdmixMode == AdmixModeType.FineOff)
+                else if (ClassGlobal.CurrentSystemParameters.AdmixMode == AdmixModeType.HC05Admix)
                 {
                     if (mixphase == MixStatus.MainWaterAddition)
                     {
@@ -1855,7 +1856,7 @@ namespace Hydro_Control_VI.Classes
                             case MixStatus.Prewet:
                                 switch (ClassGlobal.CurrentSystemParameters.WaterMode)
                                 {
-                                    case WaterModeType.Volumetric:
+                                    case WaterModeType.Metered:
                                         PrewetWater = ClassGlobal.HC06IO.WaterMeter.Volume - WaterMeterOffset;
                                         break;
 
@@ -1878,7 +1879,7 @@ namespace Hydro_Control_VI.Classes
 
                                 switch (ClassGlobal.CurrentSystemParameters.WaterMode)
                                 {
-                                    case WaterModeType.Volumetric:
+                                    case WaterModeType.Metered:
                                         MainWater = ClassGlobal.HC06IO.WaterMeter.Volume - WaterMeterOffset;
                                         break;
 
@@ -1982,8 +1983,8 @@ namespace Hydro_Control_VI.Classes
 
                 if (mixphase == MixStatus.MainWaterAddition)
                 {
-                    if (((ClassGlobal.CurrentSystemParameters.AdmixMode == AdmixModeType.NormalOff) ||
-                        (ClassGlobal.CurrentSystemParameters.AdmixMode == AdmixModeType.FineOff)))
+                    if (((ClassGlobal.CurrentSystemParameters.AdmixMode == AdmixModeType.Water) ||
+                        (ClassGlobal.CurrentSystemParameters.AdmixMode == AdmixModeType.HC05Admix)))
                     {
                         if (!MixAbort)
                             ClassGlobal.HC06IO.Admix.Status = hwState.Off;
@@ -2086,8 +2087,8 @@ namespace Hydro_Control_VI.Classes
 
                 if (mixphase == MixStatus.MainWaterAddition)
                 {
-                    if (((ClassGlobal.CurrentSystemParameters.AdmixMode == AdmixModeType.NormalOff) ||
-                        (ClassGlobal.CurrentSystemParameters.AdmixMode == AdmixModeType.FineOff)))
+                    if (((ClassGlobal.CurrentSystemParameters.AdmixMode == AdmixModeType.Water) ||
+                        (ClassGlobal.CurrentSystemParameters.AdmixMode == AdmixModeType.HC05Admix)))
                     {
                         if (!MixAbort)
                             ClassGlobal.HC06IO.Admix.Status = hwState.Off;
@@ -2250,11 +2251,11 @@ namespace Hydro_Control_VI.Classes
         public static double GetWaterAmount(double MetricWaterValue)
         {
             double ReturnValue = MetricWaterValue;
-            if (ClassGlobal.CurrentSystemParameters.LanguageUsed == Language.English)
+            if (ClassGlobal.CurrentSystemParameters.LanguageUsed == Language.English_US)
             {
                 switch (ClassGlobal.CurrentSystemParameters.WaterMode)
                 {
-                    case WaterModeType.Volumetric:
+                    case WaterModeType.Metered:
                         ReturnValue = Converters.NumericConverter.ConvertLitresToGallons(MetricWaterValue);
                         break;
 
@@ -2277,11 +2278,11 @@ namespace Hydro_Control_VI.Classes
         {
             double ReturnValue = WaterValue;
 
-            if (ClassGlobal.CurrentSystemParameters.LanguageUsed == Language.English)
+            if (ClassGlobal.CurrentSystemParameters.LanguageUsed == Language.English_US)
             {
                 switch (ClassGlobal.CurrentSystemParameters.WaterMode)
                 {
-                    case WaterModeType.Volumetric:
+                    case WaterModeType.Metered:
                         ReturnValue = Converters.NumericConverter.ConvertUSGalToLitres(WaterValue);
                         break;
 
@@ -2350,7 +2351,7 @@ namespace Hydro_Control_VI.Classes
         /// Looks up the message-box titles and texts used by this class, in ClassGlobal.Culture,
         /// from the FrmCustomMessageBox language resources.
         /// </summary>
-        static readonly System.Resources.ResourceManager rm = new System.Resources.ResourceManager("Hydro_Control_VI.LanguagesFolder.Common_Controls.FrmCustomMessageBox.LanguageStrings", Assembly.GetExecutingAssembly());
+        static readonly System.Resources.ResourceManager rm = new System.Resources.ResourceManager("Hydro_Control_VI.LanguagesFolder.Common_Controls.FrmCustomMessagebox.LanguageStrings", Assembly.GetExecutingAssembly());
 
         #region Variables
 
@@ -3107,7 +3108,7 @@ namespace Hydro_Control_VI.Classes
             // dosing loops: meter water during the initial and prewet mixes counts as prewet,
             // water during dry and wet mixes counts as main, and water in other states counts as
             // trim.
-            if (ClassGlobal.CurrentSystemParameters.WaterMode == WaterModeType.Volumetric)
+            if (ClassGlobal.CurrentSystemParameters.WaterMode == WaterModeType.Metered)
             {
                 switch (mixphase)
                 {
@@ -3146,7 +3147,7 @@ namespace Hydro_Control_VI.Classes
         /// </summary>
         static void TotalWaterUpdate(object EventState)
         {
-            if (ClassGlobal.CurrentSystemParameters.WaterMode == WaterModeType.Volumetric)
+            if (ClassGlobal.CurrentSystemParameters.WaterMode == WaterModeType.Metered)
             {
                 totalwater = ClassGlobal.HC06IO.WaterMeter.Volume;
             }
@@ -3341,7 +3342,7 @@ namespace Hydro_Control_VI.Classes
             }
             ClassGlobal.CurrentRecipe.SaveWaterControlParams();
             // With AdmixMode MainOnly the admix output is Off from the start of the batch.
-            if (!MixAbort && ClassGlobal.CurrentSystemParameters.AdmixMode == AdmixModeType.MainOnly)
+            if (!MixAbort && ClassGlobal.CurrentSystemParameters.AdmixMode == AdmixModeType.AllAdmixings)
             {
                 ClassGlobal.HC06IO.Admix.Status = hwState.Off;
             }

@@ -675,7 +675,7 @@ namespace Hydro_Control_VI.Forms.Common_Controls
 		{
 			try
 			{
-				ResourceManager rm3 = new System.Resources.ResourceManager("Hydro_Control_VI.LanguagesFolder.Common_Controls.FrmCustomMessageBox.LanguageStrings", System.Reflection.Assembly.GetExecutingAssembly());
+				ResourceManager rm3 = new System.Resources.ResourceManager("Hydro_Control_VI.LanguagesFolder.Common_Controls.FrmCustomMessagebox.LanguageStrings", System.Reflection.Assembly.GetExecutingAssembly());
 
 				// HardwareCheckComplete makes the no-hardware question appear once per loss of
 				// hardware instead of on every IO tick.

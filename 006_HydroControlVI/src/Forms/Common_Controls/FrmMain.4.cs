@@ -68,13 +68,13 @@ namespace Hydro_Control_VI.Forms.Common_Controls
 				{
 					switch (ClassGlobal.CurrentSystemParameters.WaterMode)
 					{
-					case WaterModeType.Flow:
+					case WaterModeType.Metered:
 						UpdateProgressBarAuto(PBWater, ClassGlobal.LastSuccessfulUnscaled, ClassGlobal.CurrentRecipe.PreWetTarget, WaterAmount, ClassWaterControl.GetWaterAmount(ClassGlobal.CurrentRecipe.PreWetWater), rm.GetString("LitresUnitText", ClassGlobal.Culture));
 						break;
-					case WaterModeType.Timer:
+					case WaterModeType.Timed:
 						UpdateProgressBarAuto(PBWater, ClassGlobal.LastSuccessfulUnscaled, ClassGlobal.CurrentRecipe.PreWetTarget, WaterAmount, ClassWaterControl.GetWaterAmount(ClassGlobal.CurrentRecipe.PreWetWater), rm.GetString("SecondsUnitText", ClassGlobal.Culture));
 						break;
-					case WaterModeType.Weight:
+					case WaterModeType.Weighed:
 						UpdateProgressBarAuto(PBWater, ClassGlobal.LastSuccessfulUnscaled, ClassGlobal.CurrentRecipe.PreWetTarget, WaterAmount, ClassWaterControl.GetWaterAmount(ClassGlobal.CurrentRecipe.PreWetWater), rm.GetString("WeightUnitText", ClassGlobal.Culture));
 						break;
 					}
@@ -86,13 +86,13 @@ namespace Hydro_Control_VI.Forms.Common_Controls
 				// GetWaterAmount returns for the recipe's PreWetWater.
 				switch (ClassGlobal.CurrentSystemParameters.WaterMode)
 			{
-				case WaterModeType.Flow:
+				case WaterModeType.Metered:
 					UpdateProgressBar(PBWater, WaterAmount, ClassWaterControl.GetWaterAmount(ClassGlobal.CurrentRecipe.PreWetWater), rm.GetString("LitresUnitText", ClassGlobal.Culture));
 					break;
-				case WaterModeType.Timer:
+				case WaterModeType.Timed:
 					UpdateProgressBar(PBWater, WaterAmount, ClassWaterControl.GetWaterAmount(ClassGlobal.CurrentRecipe.PreWetWater), rm.GetString("SecondsUnitText", ClassGlobal.Culture));
 					break;
-				case WaterModeType.Weight:
+				case WaterModeType.Weighed:
 					UpdateProgressBar(PBWater, WaterAmount, ClassWaterControl.GetWaterAmount(ClassGlobal.CurrentRecipe.PreWetWater), rm.GetString("WeightUnitText", ClassGlobal.Culture));
 					break;
 			}
@@ -133,13 +133,13 @@ namespace Hydro_Control_VI.Forms.Common_Controls
 				{
 					switch (ClassGlobal.CurrentSystemParameters.WaterMode)
 					{
-					case WaterModeType.Flow:
+					case WaterModeType.Metered:
 						UpdateProgressBarAuto(PBWater, ClassGlobal.LastSuccessfulUnscaled, ClassGlobal.CurrentRecipe.MoistureTarget, WaterAmount, ClassWaterControl.GetWaterAmount(ClassGlobal.CurrentRecipe.PresetWater + ClassGlobal.CurrentRecipe.WaterTrim), rm.GetString("LitresUnitText", ClassGlobal.Culture));
 						break;
-					case WaterModeType.Timer:
+					case WaterModeType.Timed:
 						UpdateProgressBarAuto(PBWater, ClassGlobal.LastSuccessfulUnscaled, ClassGlobal.CurrentRecipe.MoistureTarget, WaterAmount, ClassWaterControl.GetWaterAmount(ClassGlobal.CurrentRecipe.PresetWater + ClassGlobal.CurrentRecipe.WaterTrim), rm.GetString("SecondsUnitText", ClassGlobal.Culture));
 						break;
-					case WaterModeType.Weight:
+					case WaterModeType.Weighed:
 						UpdateProgressBarAuto(PBWater, ClassGlobal.LastSuccessfulUnscaled, ClassGlobal.CurrentRecipe.MoistureTarget, WaterAmount, ClassWaterControl.GetWaterAmount(ClassGlobal.CurrentRecipe.PresetWater + ClassGlobal.CurrentRecipe.WaterTrim), rm.GetString("WeightUnitText", ClassGlobal.Culture));
 						break;
 					}
@@ -162,13 +162,13 @@ namespace Hydro_Control_VI.Forms.Common_Controls
 				// values go to every case.
 				switch (ClassGlobal.CurrentSystemParameters.WaterMode)
 				{
-				case WaterModeType.Flow:
+				case WaterModeType.Metered:
 					UpdateProgressBar(PBWater, WaterAmount, waterAmount2, rm.GetString("LitresUnitText", ClassGlobal.Culture));
 					break;
-				case WaterModeType.Timer:
+				case WaterModeType.Timed:
 					UpdateProgressBar(PBWater, WaterAmount, waterAmount2, rm.GetString("SecondsUnitText", ClassGlobal.Culture));
 					break;
-				case WaterModeType.Weight:
+				case WaterModeType.Weighed:
 					UpdateProgressBar(PBWater, WaterAmount, waterAmount2, rm.GetString("WeightUnitText", ClassGlobal.Culture));
 					break;
 				}

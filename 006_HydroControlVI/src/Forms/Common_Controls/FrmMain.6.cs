@@ -209,6 +209,10 @@ namespace Hydro_Control_VI.Forms.Common_Controls
                         MoistureMeter1.CurrentValue = 0;
 
                     }
+                    // The caption shows the level the meter now holds, e.g. "12.3%"; setting Text
+                    // alone does not repaint the meter.
+                    MoistureMeter1.Text = MoistureMeter1.CurrentValue.ToString("0.0") + "%";
+                    MoistureMeter1.Invalidate();
                     #endregion
                     #region"Update Progress Bars"
                      
@@ -400,11 +404,11 @@ namespace Hydro_Control_VI.Forms.Common_Controls
                     {
                         MixTemp = NumericConverter.ConvertCelciusToFahrenheit(ClassGlobal.HC06IO.AnalogueIn2.ScaledValue);
                     }
-                    if (ClassGlobal.CurrentSystemParameters.LanguageUsed == HC06Support.Enums.Language.English)
+                    if (ClassGlobal.CurrentSystemParameters.LanguageUsed == HC06Support.Enums.Language.English_US)
                     {
                         MixTemp = NumericConverter.ConvertCelciusToFahrenheit(MixTemp);
                     }
-                    if (ClassGlobal.CurrentSystemParameters.LanguageUsed == HC06Support.Enums.Language.English)
+                    if (ClassGlobal.CurrentSystemParameters.LanguageUsed == HC06Support.Enums.Language.English_US)
                     {
                         DryWeight = NumericConverter.ConvertKilosToPounds(ClassGlobal.CurrentRecipe.DryWeight);
                     }
@@ -413,7 +417,7 @@ namespace Hydro_Control_VI.Forms.Common_Controls
                     // goes through GetWaterAmount before display.
                     if (ClassWaterControl.PrePauseStatus == ClassWaterControl.MixStatus.None)
                     {
-                        if (ClassGlobal.CurrentSystemParameters.WaterMode == HC06Support.Enums.WaterModeType.LoadCell)
+                        if (ClassGlobal.CurrentSystemParameters.WaterMode == HC06Support.Enums.WaterModeType.Weighed)
                         {
                             // The load-cell reading is scaled linearly by full weight divided by
                             // the analogue span between full and empty. With a full weight of 500,
@@ -570,7 +574,7 @@ namespace Hydro_Control_VI.Forms.Common_Controls
 
                     // English shows the clock month first; every other language shows it day
                     // first, both in 24-hour time.
-                    if (ClassGlobal.CurrentSystemParameters.LanguageUsed == HC06Support.Enums.Language.English)
+                    if (ClassGlobal.CurrentSystemParameters.LanguageUsed == HC06Support.Enums.Language.English_US)
                     {
                         LblDate.Text = string.Format("{0:MM/dd/yyyy HH:mm:ss}", TimeZoneInformation.GetLocalTime());
                     }
@@ -607,23 +611,23 @@ namespace Hydro_Control_VI.Forms.Common_Controls
         /// </summary>
         private void FlowRateTimer_Tick(object sender, EventArgs e)
         {
-            if (ClassGlobal.CurrentSystemParameters.WaterMode == HC06Support.Enums.WaterModeType.Metric)
+            if (ClassGlobal.CurrentSystemParameters.WaterMode == HC06Support.Enums.WaterModeType.Metered)
             {
                 LblFlowRate.Visible = true;
                 LblFlowRateDESC.Visible = true;
                 // With English selected, the meter flow is converted from litres to gallons before
                 // display.
-                if (ClassGlobal.CurrentSystemParameters.LanguageUsed == HC06Support.Enums.Language.English)
+                if (ClassGlobal.CurrentSystemParameters.LanguageUsed == HC06Support.Enums.Language.English_US)
                 {
                     switch (ClassGlobal.CurrentSystemParameters.WaterMode)
                     {
-                        case HC06Support.Enums.WaterModeType.Metric:
+                        case HC06Support.Enums.WaterModeType.Metered:
                             LblFlowRate.Text = string.Format("{0:0.0}" + ClassGlobal.CurrentRecipe.GetWaterUnit() + "/" + rm.GetString("SecondsUnitText", ClassGlobal.Culture), NumericConverter.ConvertLitresToGallons((double)ClassGlobal.HC06IO.WaterMeter.Flow));
                             break;
-                        case HC06Support.Enums.WaterModeType.LoadCell:
+                        case HC06Support.Enums.WaterModeType.Weighed:
                             LblFlowRate.Text = string.Format("{0:0.0}" + ClassGlobal.CurrentRecipe.GetWaterUnit() + "/" + rm.GetString("SecondsUnitText", ClassGlobal.Culture), NumericConverter.ConvertLitresToPounds((double)ClassGlobal.HC06IO.WaterMeter.Flow));
                             break;
-                        case HC06Support.Enums.WaterModeType.US:
+                        case HC06Support.Enums.WaterModeType.Timed:
                             LblFlowRate.Text = string.Format("{0:0.0}" + ClassGlobal.CurrentRecipe.GetWaterUnit() + "/" + rm.GetString("SecondsUnitText", ClassGlobal.Culture), ClassGlobal.HC06IO.WaterMeter.Flow);
                             break;
                         default:

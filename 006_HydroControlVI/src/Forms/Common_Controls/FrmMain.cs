@@ -45,7 +45,7 @@ namespace Hydro_Control_VI.Forms.Common_Controls
         /// The text strings are loaded based on the culture currently chosen.
         /// </summary>
         private System.Resources.ResourceManager rm2 = new System.Resources.ResourceManager(
-                                                               "Hydro_Control_VI.LanguagesFolder.Common_Controls.FrmCustomMessageBox.LanguageStrings",
+                                                               "Hydro_Control_VI.LanguagesFolder.Common_Controls.FrmCustomMessagebox.LanguageStrings",
                                                                System.Reflection.Assembly.GetExecutingAssembly());
         # endregion 
         
@@ -159,7 +159,7 @@ namespace Hydro_Control_VI.Forms.Common_Controls
         /// <summary>
         /// FrmMain_Load gives it a 0 to 100 range with the current value 0 and the target 100.
         /// </summary>
-        private CustomControls.Cylinder MoistureMeter1;
+        private CustomControls.MeasuringCylinder MoistureMeter1;
         private Label LblMode;
         private Label LblMoistureDAT;
         private Label LblModeDAT;

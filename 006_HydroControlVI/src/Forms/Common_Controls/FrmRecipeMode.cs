@@ -50,7 +50,7 @@ namespace Hydro_Control_VI.Forms.Common_Controls
         /// <summary>
         /// The text translation
         /// </summary>
-        private System.Resources.ResourceManager rm2 = new System.Resources.ResourceManager("Hydro_Control_VI.LanguagesFolder.Common_Controls.FrmCustomMessageBox.LanguageStrings", System.Reflection.Assembly.GetExecutingAssembly());
+        private System.Resources.ResourceManager rm2 = new System.Resources.ResourceManager("Hydro_Control_VI.LanguagesFolder.Common_Controls.FrmCustomMessagebox.LanguageStrings", System.Reflection.Assembly.GetExecutingAssembly());
         /// <summary>
         /// This recipe
         /// </summary>
@@ -100,17 +100,17 @@ namespace Hydro_Control_VI.Forms.Common_Controls
             // Trim uses its own key set, so its unit can differ from the two water amounts.
             switch (Classes.ClassGlobal.CurrentSystemParameters.WaterMode)
             {
-                case HC06Support.Enums.WaterModeType.Flowmeter:
+                case HC06Support.Enums.WaterModeType.Metered:
                     LblPrewetWaterUnit.Text = rm.GetString("LblMainWaterUnitText", Classes.ClassGlobal.Culture);
                     LblMainWaterUnit.Text = rm.GetString("LblMainWaterUnitText", Classes.ClassGlobal.Culture);
                     LblMainWaterTimUnit.Text = rm.GetString("LblMainWaterTrimUnit", Classes.ClassGlobal.Culture);
                     break;
-                case HC06Support.Enums.WaterModeType.PumpMotor:
+                case HC06Support.Enums.WaterModeType.Timed:
                     LblPrewetWaterUnit.Text = rm.GetString("LblMainWaterUnitTextB", Classes.ClassGlobal.Culture);
                     LblMainWaterUnit.Text = rm.GetString("LblMainWaterUnitTextB", Classes.ClassGlobal.Culture);
                     LblMainWaterTimUnit.Text = rm.GetString("LblMainWaterTrimUnitB", Classes.ClassGlobal.Culture);
                     break;
-                case HC06Support.Enums.WaterModeType.Total:
+                case HC06Support.Enums.WaterModeType.Weighed:
                     LblPrewetWaterUnit.Text = rm.GetString("LblMainWaterUnitTextC", Classes.ClassGlobal.Culture);
                     LblMainWaterUnit.Text = rm.GetString("LblMainWaterUnitTextC", Classes.ClassGlobal.Culture);
                     LblMainWaterTimUnit.Text = rm.GetString("LblMainWaterTrimUnitC", Classes.ClassGlobal.Culture);
@@ -234,7 +234,7 @@ namespace Hydro_Control_VI.Forms.Common_Controls
                 // For any language but US the stored dry weight is copied as it is. For US it is
                 // converted to double and rounded to a whole number: 1234.6 becomes 1235, and
                 // Math.Round's default to-even rule turns 1234.5 into 1234.
-                if (Classes.ClassGlobal.CurrentSystemParameters.LanguageUsed != HC06Support.Enums.Language.US)
+                if (Classes.ClassGlobal.CurrentSystemParameters.LanguageUsed != HC06Support.Enums.Language.English_US)
                 {
                     DataRow["DryWeight"] = Classes.ClassGlobal.HC06DataSet.Tables["Recipes"].Rows[SQLCounter]["DryWeight"];
                     DTBLRecipeOverview.Rows.Add(DataRow);

@@ -109,7 +109,7 @@ namespace Hydro_Control_VI.Forms.Common_Controls
                 // Keeps the archive with the latest LastWriteTime; the strict comparison keeps the
                 // first file found on a tie, and with no match latestname stays empty and the
                 // archive pass is skipped.
-                DirectoryInfo d = new DirectoryInfo(@"D:\");
+                DirectoryInfo d = Directory.CreateDirectory(HC06Support.DataFolder.Root + @"HC06Archives");
                 FileInfo[] Files = d.GetFiles("*Archive*.sdf");
                 DateTime latest = DateTime.MinValue;
                 string latestname = String.Empty;
@@ -144,7 +144,7 @@ namespace Hydro_Control_VI.Forms.Common_Controls
 
                 // The main database path is stored globally and a new DataSet replaces the archive
                 // one, so everything after this sees only main-database data.
-                Classes.ClassGlobal.FileName = @"D:\HC06Database.sdf";
+                Classes.ClassGlobal.FileName = HC06Support.DataFolder.Root + @"HC06Database.sdf";
                 Classes.ClassGlobal.HC06DataSet = new DataSet("HC06DataSet");
                 HC06Support.DatabaseActions.OpenDataBase
                     (Classes.ClassGlobal.HC06DataSet, Classes.ClassGlobal.FileName);

@@ -12,7 +12,6 @@ using System.Data;
 using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
-using HC06Support.Classes;
 using HC06Support.Enums;
 using System.Reflection;
 using System.Resources;
@@ -115,7 +114,7 @@ namespace Hydro_Control_VI.Forms.Common_Controls
             // tick replaces it with the formatted, converted value.
             switch (ClassGlobal.CurrentSystemParameters.WaterMode)
             {
-                case WaterModeType.VOLUMETRIC:
+                case WaterModeType.Metered:
 
                     LblTrimWaterUnit.Text = rm.GetString("LblTrimWaterUnitTextA", ClassGlobal.Culture);
                     LblWaterAddedDAT.Text = ClassWaterControl.TotalWater.ToString() + rm.GetString("LblTrimWaterUnitTextA", ClassGlobal.Culture);
@@ -126,7 +125,7 @@ namespace Hydro_Control_VI.Forms.Common_Controls
 
                     break;
 
-                case WaterModeType.TIMED:
+                case WaterModeType.Timed:
 
                     LblTrimWaterUnit.Text = rm.GetString("LblTrimWaterUnitTextB", ClassGlobal.Culture);
                     LblWaterAddedDAT.Text = ClassWaterControl.TotalWater.ToString() + rm.GetString("LblTrimWaterUnitTextB", ClassGlobal.Culture);
@@ -137,7 +136,7 @@ namespace Hydro_Control_VI.Forms.Common_Controls
 
                     break;
 
-                case WaterModeType.GRAVIMETRIC:
+                case WaterModeType.Weighed:
 
                     LblTrimWaterUnit.Text = rm.GetString("LblTrimWaterUnitTextC", ClassGlobal.Culture);
                     LblWaterAddedDAT.Text = ClassWaterControl.TotalWater.ToString() + rm.GetString("LblTrimWaterUnitTextC", ClassGlobal.Culture);
@@ -227,11 +226,11 @@ namespace Hydro_Control_VI.Forms.Common_Controls
                 // In Imperial it is checked after converting the entry to litres. An entry over
                 // the cap becomes 10 litres converted back into the display unit and formatted as
                 // "0.#". Timed mode takes the entry as is.
-                if (ClassGlobal.CurrentSystemParameters.LanguageUsed == Language.IMPERIAL)
+                if (ClassGlobal.CurrentSystemParameters.LanguageUsed == Language.English_US)
                 {
                     switch (ClassGlobal.CurrentSystemParameters.WaterMode)
                     {
-                        case WaterModeType.VOLUMETRIC:
+                        case WaterModeType.Metered:
 
                             if ((NumericConverter.ConvertUSGalToLitres(WaterToAdd)) > 10)
                             {
@@ -239,7 +238,7 @@ namespace Hydro_Control_VI.Forms.Common_Controls
                             }
                             break;
 
-                        case WaterModeType.TIMED:
+                        case WaterModeType.Timed:
 
                             // Timed entries are capped at 10 with no unit conversion in either
                             // language.
@@ -249,7 +248,7 @@ namespace Hydro_Control_VI.Forms.Common_Controls
                             }
                             break;
 
-                        case WaterModeType.GRAVIMETRIC:
+                        case WaterModeType.Weighed:
 
                             if ((NumericConverter.ConvertPoundsToLitres(WaterToAdd)) > 10)
                             {
@@ -294,18 +293,18 @@ namespace Hydro_Control_VI.Forms.Common_Controls
         /// </summary>
         private void AddWater()
         {
-            if (ClassGlobal.CurrentSystemParameters.LanguageUsed == Language.IMPERIAL)
+            if (ClassGlobal.CurrentSystemParameters.LanguageUsed == Language.English_US)
             {
                 switch (ClassGlobal.CurrentSystemParameters.WaterMode)
                 {
-                    case WaterModeType.VOLUMETRIC:
+                    case WaterModeType.Metered:
 
                         ClassWaterControl.PresetWaterAddtion(NumericConverter.ConvertUSGalToLitres(Convert.ToSingle(TBTrimWater.Text)));
                         WaterAdded = NumericConverter.ConvertLitresToGallons(Math.Round(ClassWaterControl.TotalManualTrim, 1));
 
                         break;
 
-                    case WaterModeType.TIMED:
+                    case WaterModeType.Timed:
 
                         ClassWaterControl.TimedPresetWaterAddition(Convert.ToDouble(TBTrimWater.Text), 0);
                         // Timed totals are rounded to whole units; the other modes are rounded to
@@ -314,7 +313,7 @@ namespace Hydro_Control_VI.Forms.Common_Controls
 
                         break;
 
-                    case WaterModeType.GRAVIMETRIC:
+                    case WaterModeType.Weighed:
 
                         // The entry in pounds is converted to kilos here, while the cap in
                         // TBTrimWater_Click was checked via a pounds-to-litres conversion.
@@ -328,18 +327,18 @@ namespace Hydro_Control_VI.Forms.Common_Controls
             {
                 switch (ClassGlobal.CurrentSystemParameters.WaterMode)
                 {
-                    case WaterModeType.VOLUMETRIC:
+                    case WaterModeType.Metered:
 
                         ClassWaterControl.PresetWaterAddtion(Convert.ToSingle(TBTrimWater.Text));
                         break;
 
-                    case WaterModeType.TIMED:
+                    case WaterModeType.Timed:
 
                         ClassWaterControl.TimedPresetWaterAddition(Convert.ToDouble(TBTrimWater.Text), 0);
 
                         break;
 
-                    case WaterModeType.GRAVIMETRIC:
+                    case WaterModeType.Weighed:
 
                         ClassWaterControl.WeighedWaterAddition(Convert.ToSingle(Convert.ToSingle(TBTrimWater.Text)), 0, false);
                         
@@ -380,22 +379,22 @@ namespace Hydro_Control_VI.Forms.Common_Controls
 
             // TotalWater is shown in litres for metric. In Imperial it is converted to gallons or
             // pounds, while timed mode shows the raw value with the timed unit.
-            if (ClassGlobal.CurrentSystemParameters.LanguageUsed == Language.IMPERIAL)
+            if (ClassGlobal.CurrentSystemParameters.LanguageUsed == Language.English_US)
             {
                 switch (ClassGlobal.CurrentSystemParameters.WaterMode)
                 {
-                    case WaterModeType.VOLUMETRIC:
+                    case WaterModeType.Metered:
 
                         LblWaterAddedDAT.Text = NumericConverter.ConvertLitresToGallons(ClassWaterControl.TotalWater).ToString("0.#") + rm.GetString("LblTrimWaterUnitTextA", ClassGlobal.Culture);
                         break;
 
-                    case WaterModeType.TIMED:
+                    case WaterModeType.Timed:
 
                         LblWaterAddedDAT.Text = ClassWaterControl.TotalWater.ToString("0.#") + rm.GetString("LblTrimWaterUnitTextB", ClassGlobal.Culture);
 
                         break;
 
-                    case WaterModeType.GRAVIMETRIC:
+                    case WaterModeType.Weighed:
 
                         LblWaterAddedDAT.Text = NumericConverter.ConvertLitresToPounds(ClassWaterControl.TotalWater).ToString("0.#") + rm.GetString("LblTrimWaterUnitTextC", ClassGlobal.Culture);
 
@@ -406,18 +405,18 @@ namespace Hydro_Control_VI.Forms.Common_Controls
             {
                 switch (ClassGlobal.CurrentSystemParameters.WaterMode)
                 {
-                    case WaterModeType.VOLUMETRIC:
+                    case WaterModeType.Metered:
 
                         LblWaterAddedDAT.Text = ClassWaterControl.TotalWater.ToString("0.#") + rm.GetString("LblTrimWaterUnitTextA", ClassGlobal.Culture);
                         break;
 
-                    case WaterModeType.TIMED:
+                    case WaterModeType.Timed:
 
                         LblWaterAddedDAT.Text = ClassWaterControl.TotalWater.ToString("0.#") + rm.GetString("LblTrimWaterUnitTextB", ClassGlobal.Culture);
 
                         break;
 
-                    case WaterModeType.GRAVIMETRIC:
+                    case WaterModeType.Weighed:
 
                         LblWaterAddedDAT.Text = ClassWaterControl.TotalWater.ToString("0.#") + rm.GetString("LblTrimWaterUnitTextC", ClassGlobal.Culture);
 

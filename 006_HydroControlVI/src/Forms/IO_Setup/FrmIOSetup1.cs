@@ -18,7 +18,6 @@ using System.Windows.Forms;
 using Hydro_Control_VI.Forms.Common_Controls;
 using System.Threading;
 using HC06Support.Enums;
-using HC06Support.Definitions;
 using HardwareClass.GenericHydroControl;
 using Hydro_Control_VI.Classes;
 using CustomControls;
@@ -344,7 +343,7 @@ namespace Hydro_Control_VI.Forms.IO_Setup
             // The tank fill output is HC06IO.Custom. In HCWTFCustom water mode it is switched off
             // only while the WaterTankFull input reads On, and otherwise left as it is. In every
             // other water mode it is switched off unconditionally.
-            if (ClassGlobal.CurrentSystemParameters.WaterMode == WaterModeType.HCWTFCustom)
+            if (ClassGlobal.CurrentSystemParameters.WaterMode == WaterModeType.Weighed)
             {
                 if (ClassGlobal.HC06IO.WaterTankFull.Status == hwState.On)
                 {

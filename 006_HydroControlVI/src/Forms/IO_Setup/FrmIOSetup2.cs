@@ -384,7 +384,7 @@ namespace Hydro_Control_VI.Forms.IO_Setup
                 {
                     CurWeight = Math.Round(Convert.ToDouble(ClassGlobal.HC06IO.WeighScale.LoopValue) * (Convert.ToDouble(ClassGlobal.CurrentSystemParameters.WeighScaleFullWeight)  / (Convert.ToDouble(ClassGlobal.CurrentSystemParameters.WeighScaleFullAVal) - Convert.ToDouble(ClassGlobal.CurrentSystemParameters.WeighScaleEmptyAVal))), 1);
                 
-                    if (ClassGlobal.CurrentSystemParameters.LanguageUsed == HC06Support.Enums.Language.ENGLISH)
+                    if (ClassGlobal.CurrentSystemParameters.LanguageUsed == HC06Support.Enums.Language.English_US)
                     {
                         CurWeight = Math.Round(NumericConverter.ConvertKilosToPounds(CurWeight), 1);
                     }

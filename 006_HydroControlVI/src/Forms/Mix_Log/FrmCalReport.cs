@@ -705,7 +705,7 @@ namespace Hydro_Control_VI.Forms.Mix_Log
 			// display; other languages show the stored value. The {0:0} format rounds to a whole
 			// number and the resource unit is appended, for example 1234.6 becomes "1235" plus the
 			// unit.
-			if (ClassGlobal.CurrentSystemParameters.LanguageUsed == HC06Support.Enums.Language.English)
+			if (ClassGlobal.CurrentSystemParameters.LanguageUsed == HC06Support.Enums.Language.English_US)
 			{
 				LblDryWeightValue.Text = 
 					string.Format("{0:0}" + rm.GetString("WeightUnitText", ClassGlobal.Culture), 

@@ -171,7 +171,7 @@ namespace Hydro_Control_VI.Forms.Mix_Log
 
 			// The date label uses the same order as the EntryTime column format set in
 			// RunWorkerCompleted: month first for English and day first for every other language.
-			if (Classes.ClassGlobal.CurrentSystemParameters.LanguageUsed != HC06Support.Enums.Language.English)
+			if (Classes.ClassGlobal.CurrentSystemParameters.LanguageUsed != HC06Support.Enums.Language.English_US)
 				LblFilterDesc.Text = string.Format("{0:dd/MM/yyyy}", System.DateTime.Today);
 			else
 				LblFilterDesc.Text = string.Format("{0:MM/dd/yyyy}", System.DateTime.Today);
@@ -377,7 +377,7 @@ namespace Hydro_Control_VI.Forms.Mix_Log
 				DGVMixLog.Columns["InitialMixDeviationModeF"].HeaderText = StringSplit(rm.GetString("InitialMixDeviationText", Classes.ClassGlobal.Culture)) + " " + rm.GetString("CBMode0Text", Classes.ClassGlobal.Culture) + " " + rm.GetString("UnscaledUnitText", Classes.ClassGlobal.Culture);
 				DGVMixLog.Columns["PrewetMixValueModeF"].HeaderText = StringSplit(rm.GetString("PrewetMixValueText", Classes.ClassGlobal.Culture)) + " " + rm.GetString("CBMode0Text", Classes.ClassGlobal.Culture) + " " + rm.GetString("UnscaledUnitText", Classes.ClassGlobal.Culture);
 				DGVMixLog.Columns["PrewetMixDeviationModeF"].HeaderText = StringSplit(rm.GetString("PrewetMixDeviationText", Classes.ClassGlobal.Culture)) + " " + rm.GetString("CBMode0Text", Classes.ClassGlobal.Culture) + " " + rm.GetString("UnscaledUnitText", Classes.ClassGlobal.Culture);
-				DGVMixLog.Columns["DryMixValueModeF"].HeaderText = StringSplit(rm.GetString("DryMixValueText", Classes.ClassGlobal.Culture)) + " " + rm.GetString("CBMode0Text", Classes.ClassGlobal.Culture) + " " + rm.GetString("UnscaledeUnitText", Classes.ClassGlobal.Culture);
+				DGVMixLog.Columns["DryMixValueModeF"].HeaderText = StringSplit(rm.GetString("DryMixValueText", Classes.ClassGlobal.Culture)) + " " + rm.GetString("CBMode0Text", Classes.ClassGlobal.Culture) + " " + rm.GetString("UnscaledUnitText", Classes.ClassGlobal.Culture);
 				DGVMixLog.Columns["DryMixDeviationModeF"].HeaderText = StringSplit(rm.GetString("DryMixDeviationText", Classes.ClassGlobal.Culture)) + " " + rm.GetString("CBMode0Text", Classes.ClassGlobal.Culture) + " " + rm.GetString("UnscaledUnitText", Classes.ClassGlobal.Culture);
 				DGVMixLog.Columns["WetMixValueModeF"].HeaderText = StringSplit(rm.GetString("WetMixValueText", Classes.ClassGlobal.Culture)) + " " + rm.GetString("CBMode0Text", Classes.ClassGlobal.Culture) + " " + rm.GetString("UnscaledUnitText", Classes.ClassGlobal.Culture);
 				DGVMixLog.Columns["WetMixDeviationModeF"].HeaderText = StringSplit(rm.GetString("WetMixDeviationText", Classes.ClassGlobal.Culture)) + " " + rm.GetString("CBMode0Text", Classes.ClassGlobal.Culture) + " " + rm.GetString("UnscaledUnitText", Classes.ClassGlobal.Culture);
@@ -386,7 +386,7 @@ namespace Hydro_Control_VI.Forms.Mix_Log
 				DGVMixLog.Columns["InitialMixDeviationModeV"].HeaderText = StringSplit(rm.GetString("InitialMixDeviationText", Classes.ClassGlobal.Culture)) + " " + rm.GetString("CBMode1Text", Classes.ClassGlobal.Culture) + " " + rm.GetString("UnscaledUnitText", Classes.ClassGlobal.Culture);
 				DGVMixLog.Columns["PrewetMixValueModeV"].HeaderText = StringSplit(rm.GetString("PrewetMixValueText", Classes.ClassGlobal.Culture)) + " " + rm.GetString("CBMode1Text", Classes.ClassGlobal.Culture) + " " + rm.GetString("UnscaledUnitText", Classes.ClassGlobal.Culture);
 				DGVMixLog.Columns["PrewetMixDeviationModeV"].HeaderText = StringSplit(rm.GetString("PrewetMixDeviationText", Classes.ClassGlobal.Culture)) + " " + rm.GetString("CBMode1Text", Classes.ClassGlobal.Culture) + " " + rm.GetString("UnscaledUnitText", Classes.ClassGlobal.Culture);
-				DGVMixLog.Columns["DryMixValueModeV"].HeaderText = StringSplit(rm.GetString("DryMixValueText", Classes.ClassGlobal.Culture)) + " " + rm.GetString("CBMode1Text", Classes.ClassGlobal.Culture) + " " + rm.GetString("UnscaledeUnitText", Classes.ClassGlobal.Culture);
+				DGVMixLog.Columns["DryMixValueModeV"].HeaderText = StringSplit(rm.GetString("DryMixValueText", Classes.ClassGlobal.Culture)) + " " + rm.GetString("CBMode1Text", Classes.ClassGlobal.Culture) + " " + rm.GetString("UnscaledUnitText", Classes.ClassGlobal.Culture);
 				DGVMixLog.Columns["DryMixDeviationModeV"].HeaderText = StringSplit(rm.GetString("DryMixDeviationText", Classes.ClassGlobal.Culture)) + " " + rm.GetString("CBMode1Text", Classes.ClassGlobal.Culture) + " " + rm.GetString("UnscaledUnitText", Classes.ClassGlobal.Culture);
 				DGVMixLog.Columns["WetMixValueModeV"].HeaderText = StringSplit(rm.GetString("WetMixValueText", Classes.ClassGlobal.Culture)) + " " + rm.GetString("CBMode1Text", Classes.ClassGlobal.Culture) + " " + rm.GetString("UnscaledUnitText", Classes.ClassGlobal.Culture);
 				DGVMixLog.Columns["WetMixDeviationModeV"].HeaderText = StringSplit(rm.GetString("WetMixDeviationText", Classes.ClassGlobal.Culture)) + " " + rm.GetString("CBMode1Text", Classes.ClassGlobal.Culture) + " " + rm.GetString("UnscaledUnitText", Classes.ClassGlobal.Culture);
@@ -395,7 +395,7 @@ namespace Hydro_Control_VI.Forms.Mix_Log
 				DGVMixLog.Columns["InitialMixDeviationModeE"].HeaderText = StringSplit(rm.GetString("InitialMixDeviationText", Classes.ClassGlobal.Culture)) + " " + rm.GetString("CBMode2Text", Classes.ClassGlobal.Culture) + " " + rm.GetString("UnscaledUnitText", Classes.ClassGlobal.Culture);
 				DGVMixLog.Columns["PrewetMixValueModeE"].HeaderText = StringSplit(rm.GetString("PrewetMixValueText", Classes.ClassGlobal.Culture)) + " " + rm.GetString("CBMode2Text", Classes.ClassGlobal.Culture) + " " + rm.GetString("UnscaledUnitText", Classes.ClassGlobal.Culture);
 				DGVMixLog.Columns["PrewetMixDeviationModeE"].HeaderText = StringSplit(rm.GetString("PrewetMixDeviationText", Classes.ClassGlobal.Culture)) + " " + rm.GetString("CBMode2Text", Classes.ClassGlobal.Culture) + " " + rm.GetString("UnscaledUnitText", Classes.ClassGlobal.Culture);
-				DGVMixLog.Columns["DryMixValueModeE"].HeaderText = StringSplit(rm.GetString("DryMixValueText", Classes.ClassGlobal.Culture)) + " " + rm.GetString("CBMode2Text", Classes.ClassGlobal.Culture) + " " + rm.GetString("UnscaledeUnitText", Classes.ClassGlobal.Culture);
+				DGVMixLog.Columns["DryMixValueModeE"].HeaderText = StringSplit(rm.GetString("DryMixValueText", Classes.ClassGlobal.Culture)) + " " + rm.GetString("CBMode2Text", Classes.ClassGlobal.Culture) + " " + rm.GetString("UnscaledUnitText", Classes.ClassGlobal.Culture);
 				DGVMixLog.Columns["DryMixDeviationModeE"].HeaderText = StringSplit(rm.GetString("DryMixDeviationText", Classes.ClassGlobal.Culture)) + " " + rm.GetString("CBMode2Text", Classes.ClassGlobal.Culture) + " " + rm.GetString("UnscaledUnitText", Classes.ClassGlobal.Culture);
 				DGVMixLog.Columns["WetMixValueModeE"].HeaderText = StringSplit(rm.GetString("WetMixValueText", Classes.ClassGlobal.Culture)) + " " + rm.GetString("CBMode2Text", Classes.ClassGlobal.Culture) + " " + rm.GetString("UnscaledUnitText", Classes.ClassGlobal.Culture);
 				DGVMixLog.Columns["WetMixDeviationModeE"].HeaderText = StringSplit(rm.GetString("WetMixDeviationText", Classes.ClassGlobal.Culture)) + " " + rm.GetString("CBMode2Text", Classes.ClassGlobal.Culture) + " " + rm.GetString("UnscaledUnitText", Classes.ClassGlobal.Culture);
@@ -417,7 +417,7 @@ namespace Hydro_Control_VI.Forms.Mix_Log
 			// The display language also chooses the unit system. English selects one of the United
 			// States display states, narrowed further by the configured water mode. Every other
 			// language uses the metric states, where only the moisture flag matters.
-			if (Classes.ClassGlobal.CurrentSystemParameters.LanguageUsed == HC06Support.Enums.Language.English)
+			if (Classes.ClassGlobal.CurrentSystemParameters.LanguageUsed == HC06Support.Enums.Language.English_US)
 			{
 				if (DisplayAsMoisturePercent)
 				{
@@ -425,8 +425,8 @@ namespace Hydro_Control_VI.Forms.Mix_Log
 					// Volume state through the default case.
 					switch (Classes.ClassGlobal.CurrentSystemParameters.WaterMode)
 					{
-						case HC06Support.Enums.WaterModeType.Weight:MixLogs.DisplayState = HC06Support.DataViewConversions.MixLogDisplayState.UnitedStatesWeightImperialWithMoisture;break;
-						case HC06Support.Enums.WaterModeType.Time:MixLogs.DisplayState = HC06Support.DataViewConversions.MixLogDisplayState.UnitedStatesTimeImperialDoubleMoisture;break;
+						case HC06Support.Enums.WaterModeType.Weighed:MixLogs.DisplayState = HC06Support.DataViewConversions.MixLogDisplayState.UnitedStatesWeightImperialWithMoisture;break;
+						case HC06Support.Enums.WaterModeType.Timed:MixLogs.DisplayState = HC06Support.DataViewConversions.MixLogDisplayState.UnitedStatesTimeImperialDoubleMoisture;break;
 						default:MixLogs.DisplayState = HC06Support.DataViewConversions.MixLogDisplayState.UnitedStatesVolumeImperialWithMoisture;break;
 					}
 					// Rebinding after setting DisplayState is what brings the converted values
@@ -437,8 +437,8 @@ namespace Hydro_Control_VI.Forms.Mix_Log
 				{
 					switch (Classes.ClassGlobal.CurrentSystemParameters.WaterMode)
 					{
-						case HC06Support.Enums.WaterModeType.Weight: MixLogs.DisplayState = HC06Support.DataViewConversions.MixLogDisplayState.UnitedStatesWeightImperial; break;
-						case HC06Support.Enums.WaterModeType.Time: MixLogs.DisplayState = HC06Support.DataViewConversions.MixLogDisplayState.UnitedStatesTimeImperial; break;
+						case HC06Support.Enums.WaterModeType.Weighed: MixLogs.DisplayState = HC06Support.DataViewConversions.MixLogDisplayState.UnitedStatesWeightImperial; break;
+						case HC06Support.Enums.WaterModeType.Timed: MixLogs.DisplayState = HC06Support.DataViewConversions.MixLogDisplayState.UnitedStatesTimeImperial; break;
 						default: MixLogs.DisplayState = HC06Support.DataViewConversions.MixLogDisplayState.UnitedStatesVolumeImperial; break;
 					}
 					DGVMixLog.DataSource = MixLogs.GetMixLog();
@@ -950,7 +950,7 @@ namespace Hydro_Control_VI.Forms.Mix_Log
 
 							// The label shows the chosen day in the same day or month order as the
 							// EntryTime column.
-							if (Classes.ClassGlobal.CurrentSystemParameters.LanguageUsed != HC06Support.Enums.Language.English)
+							if (Classes.ClassGlobal.CurrentSystemParameters.LanguageUsed != HC06Support.Enums.Language.English_US)
 								LblFilterDesc.Text = string.Format("{0:dd/MM/yyyy}", DateFilter.SelectedDate);
 							else
 								LblFilterDesc.Text = string.Format("{0:MM/dd/yyyy}", DateFilter.SelectedDate);
@@ -1193,22 +1193,22 @@ namespace Hydro_Control_VI.Forms.Mix_Log
 					DGVMixLog.Columns["AutoTrackWet"].HeaderText = StringSplit(rm.GetString("ATWetEnableText", Classes.ClassGlobal.Culture));
 
 
-					DGVMixLog.Columns["PrewetMixValue"].HeaderText = StringSplit(rm.GetString("PrewetMixValueText", Classes.ClassGlobal.Culture)) + rm.GetString("PercetageUnitText", Classes.ClassGlobal.Culture);
-					DGVMixLog.Columns["PrewetMixDeviation"].HeaderText = StringSplit(rm.GetString("PrewetMixDeviationText", Classes.ClassGlobal.Culture)) + rm.GetString("PercetageUnitText", Classes.ClassGlobal.Culture);
-					DGVMixLog.Columns["InitialMixValue"].HeaderText = StringSplit(rm.GetString("InitialMixValueText", Classes.ClassGlobal.Culture)) + rm.GetString("PercetageUnitText", Classes.ClassGlobal.Culture);
-					DGVMixLog.Columns["InitialMixDeviation"].HeaderText = StringSplit(rm.GetString("InitialMixDeviationText", Classes.ClassGlobal.Culture)) + rm.GetString("PercetageUnitText", Classes.ClassGlobal.Culture);
-					DGVMixLog.Columns["DryMixValue"].HeaderText = StringSplit(rm.GetString("DryMixValueText", Classes.ClassGlobal.Culture)) + rm.GetString("PercetageUnitText", Classes.ClassGlobal.Culture);
-					DGVMixLog.Columns["DryMixDeviation"].HeaderText = StringSplit(rm.GetString("DryMixDeviationText", Classes.ClassGlobal.Culture)) + rm.GetString("PercetageUnitText", Classes.ClassGlobal.Culture);
-					DGVMixLog.Columns["PrewetTargetValue"].HeaderText = StringSplit(rm.GetString("PrewetTargetValueText", Classes.ClassGlobal.Culture))+ rm.GetString("PercetageUnitText", Classes.ClassGlobal.Culture);
-					DGVMixLog.Columns["TargetValue"].HeaderText = StringSplit(rm.GetString("TargetValueText", Classes.ClassGlobal.Culture)) + rm.GetString("PercetageUnitText", Classes.ClassGlobal.Culture);
-					DGVMixLog.Columns["WetMixValue"].HeaderText = StringSplit(rm.GetString("WetMixValueText", Classes.ClassGlobal.Culture)) + rm.GetString("PercetageUnitText", Classes.ClassGlobal.Culture);
-					DGVMixLog.Columns["WetMixDeviation"].HeaderText = StringSplit(rm.GetString("WetMixDeviationText", Classes.ClassGlobal.Culture)) + rm.GetString("PercetageUnitText", Classes.ClassGlobal.Culture);
+					DGVMixLog.Columns["PrewetMixValue"].HeaderText = StringSplit(rm.GetString("PrewetMixValueText", Classes.ClassGlobal.Culture)) + rm.GetString("PercentageUnitText", Classes.ClassGlobal.Culture);
+					DGVMixLog.Columns["PrewetMixDeviation"].HeaderText = StringSplit(rm.GetString("PrewetMixDeviationText", Classes.ClassGlobal.Culture)) + rm.GetString("PercentageUnitText", Classes.ClassGlobal.Culture);
+					DGVMixLog.Columns["InitialMixValue"].HeaderText = StringSplit(rm.GetString("InitialMixValueText", Classes.ClassGlobal.Culture)) + rm.GetString("PercentageUnitText", Classes.ClassGlobal.Culture);
+					DGVMixLog.Columns["InitialMixDeviation"].HeaderText = StringSplit(rm.GetString("InitialMixDeviationText", Classes.ClassGlobal.Culture)) + rm.GetString("PercentageUnitText", Classes.ClassGlobal.Culture);
+					DGVMixLog.Columns["DryMixValue"].HeaderText = StringSplit(rm.GetString("DryMixValueText", Classes.ClassGlobal.Culture)) + rm.GetString("PercentageUnitText", Classes.ClassGlobal.Culture);
+					DGVMixLog.Columns["DryMixDeviation"].HeaderText = StringSplit(rm.GetString("DryMixDeviationText", Classes.ClassGlobal.Culture)) + rm.GetString("PercentageUnitText", Classes.ClassGlobal.Culture);
+					DGVMixLog.Columns["PrewetTargetValue"].HeaderText = StringSplit(rm.GetString("PrewetTargetValueText", Classes.ClassGlobal.Culture))+ rm.GetString("PercentageUnitText", Classes.ClassGlobal.Culture);
+					DGVMixLog.Columns["TargetValue"].HeaderText = StringSplit(rm.GetString("TargetValueText", Classes.ClassGlobal.Culture)) + rm.GetString("PercentageUnitText", Classes.ClassGlobal.Culture);
+					DGVMixLog.Columns["WetMixValue"].HeaderText = StringSplit(rm.GetString("WetMixValueText", Classes.ClassGlobal.Culture)) + rm.GetString("PercentageUnitText", Classes.ClassGlobal.Culture);
+					DGVMixLog.Columns["WetMixDeviation"].HeaderText = StringSplit(rm.GetString("WetMixDeviationText", Classes.ClassGlobal.Culture)) + rm.GetString("PercentageUnitText", Classes.ClassGlobal.Culture);
 
 					// The water amount headers take their bracketed unit from the configured water
 					// mode: volume, time or weight. Any other mode gets no unit.
 					switch (Classes.ClassGlobal.CurrentSystemParameters.WaterMode)
 					{
-						case HC06Support.Enums.WaterModeType.Volume:
+						case HC06Support.Enums.WaterModeType.Metered:
 							DGVMixLog.Columns["PrewetWater"].HeaderText = StringSplit(rm.GetString("PrewetWaterText", Classes.ClassGlobal.Culture)) + " (" + rm.GetString("VolumeUnitText", Classes.ClassGlobal.Culture) + ")";
 							DGVMixLog.Columns["MainWater"].HeaderText = StringSplit(rm.GetString("MainWaterText", Classes.ClassGlobal.Culture)) + " (" + rm.GetString("VolumeUnitText", Classes.ClassGlobal.Culture) + ")";
 							DGVMixLog.Columns["CalculatedWater"].HeaderText = StringSplit(rm.GetString("CalculatedWaterText", Classes.ClassGlobal.Culture)) + " (" + rm.GetString("VolumeUnitText", Classes.ClassGlobal.Culture) + ")";
@@ -1217,7 +1217,7 @@ namespace Hydro_Control_VI.Forms.Mix_Log
 							DGVMixLog.Columns["AdditionError"].HeaderText = StringSplit(rm.GetString("AdditionErrorText", Classes.ClassGlobal.Culture)) + " (" + rm.GetString("VolumeUnitText", Classes.ClassGlobal.Culture) + ")";
 							DGVMixLog.Columns["TotalWater"].HeaderText = StringSplit(rm.GetString("TotalWaterText", Classes.ClassGlobal.Culture)) + " (" + rm.GetString("VolumeUnitText", Classes.ClassGlobal.Culture) + ")";
 							break;
-						case HC06Support.Enums.WaterModeType.Time:
+						case HC06Support.Enums.WaterModeType.Timed:
 							DGVMixLog.Columns["PrewetWater"].HeaderText = StringSplit(rm.GetString("PrewetWaterText", Classes.ClassGlobal.Culture)) + " (" + rm.GetString("TimeUnitText", Classes.ClassGlobal.Culture) + ")";
 							DGVMixLog.Columns["MainWater"].HeaderText = StringSplit(rm.GetString("MainWaterText", Classes.ClassGlobal.Culture)) + " (" + rm.GetString("TimeUnitText", Classes.ClassGlobal.Culture) + ")";
 							DGVMixLog.Columns["CalculatedWater"].HeaderText = StringSplit(rm.GetString("CalculatedWaterText", Classes.ClassGlobal.Culture)) + " (" + rm.GetString("TimeUnitText", Classes.ClassGlobal.Culture) + ")";
@@ -1226,7 +1226,7 @@ namespace Hydro_Control_VI.Forms.Mix_Log
 							DGVMixLog.Columns["AdditionError"].HeaderText = StringSplit(rm.GetString("AdditionErrorText", Classes.ClassGlobal.Culture)) + " (" + rm.GetString("TimeUnitText", Classes.ClassGlobal.Culture) + ")";
 							DGVMixLog.Columns["TotalWater"].HeaderText = StringSplit(rm.GetString("TotalWaterText", Classes.ClassGlobal.Culture)) + " (" + rm.GetString("TimeUnitText", Classes.ClassGlobal.Culture) + ")";
 							break;
-						case HC06Support.Enums.WaterModeType.Weight:
+						case HC06Support.Enums.WaterModeType.Weighed:
 							DGVMixLog.Columns["PrewetWater"].HeaderText = StringSplit(rm.GetString("PrewetWaterText", Classes.ClassGlobal.Culture)) + " (" + rm.GetString("WeightUnitText", Classes.ClassGlobal.Culture) + ")";
 							DGVMixLog.Columns["MainWater"].HeaderText = StringSplit(rm.GetString("MainWaterText", Classes.ClassGlobal.Culture)) + " (" + rm.GetString("WeightUnitText", Classes.ClassGlobal.Culture) + ")";
 							DGVMixLog.Columns["CalculatedWater"].HeaderText = StringSplit(rm.GetString("CalculatedWaterText", Classes.ClassGlobal.Culture)) + " (" + rm.GetString("WeightUnitText", Classes.ClassGlobal.Culture) + ")";
@@ -1346,7 +1346,7 @@ namespace Hydro_Control_VI.Forms.Mix_Log
 				DataSourceSet = true;
 				SwitchDataGridViewBetweenUSAndMoisture();
 				// EntryTime shows seconds and uses the same day or month order as the date label.
-				if (Classes.ClassGlobal.CurrentSystemParameters.LanguageUsed == HC06Support.Enums.Language.English)
+				if (Classes.ClassGlobal.CurrentSystemParameters.LanguageUsed == HC06Support.Enums.Language.English_US)
 					DGVMixLog.Columns["EntryTime"].DefaultCellStyle.Format = "MM/dd/yyyy HH:mm:ss";
 				else
 					DGVMixLog.Columns["EntryTime"].DefaultCellStyle.Format = "dd/MM/yyyy HH:mm:ss";
@@ -1366,7 +1366,7 @@ namespace Hydro_Control_VI.Forms.Mix_Log
 			// The label shows today in the language's day or month order, matching the filter just
 			// set.
 			LblFilterDesc.Visible = true;
-			if (Classes.ClassGlobal.CurrentSystemParameters.LanguageUsed != HC06Support.Enums.Language.English)
+			if (Classes.ClassGlobal.CurrentSystemParameters.LanguageUsed != HC06Support.Enums.Language.English_US)
 				LblFilterDesc.Text = string.Format("{0:dd/MM/yyyy}", System.DateTime.Today);
 			else
 				LblFilterDesc.Text = string.Format("{0:MM/dd/yyyy}", System.DateTime.Today);

@@ -50,7 +50,7 @@ namespace Hydro_Control_VI.Forms.Mix_Log
         /// Strings for the calibration result message boxes. These come from the message box's
         /// resource set, not this form's.
         /// </summary>
-        private ResourceManager rm2 = new ResourceManager("Hydro_Control_VI.LanguagesFolder.Common_Controls.FrmCustomMessageBox.LanguageStrings", System.Reflection.Assembly.GetExecutingAssembly());
+        private ResourceManager rm2 = new ResourceManager("Hydro_Control_VI.LanguagesFolder.Common_Controls.FrmCustomMessagebox.LanguageStrings", System.Reflection.Assembly.GetExecutingAssembly());
         /// <summary>
         /// Starts false, so the grid first shows ThisMixTraceMoisture and the toggle button shows
         /// its "B" text. BtnMoistureUnscaled_Click flips it.
@@ -457,7 +457,7 @@ namespace Hydro_Control_VI.Forms.Mix_Log
                 {
                     //Input new prewet target
                     FrmTextEntry FormAlarmSetting = new FrmTextEntry(rm.GetString("PrewetEntryTitleText", ClassGlobal.Culture), rm.GetString("PrewetEntryText", ClassGlobal.Culture), "8", "%", ClassGlobal.Culture);
-                    FormAlarmSetting.KeyPadRequired = FrmTextEntry.KeypadType.Integer;
+                    FormAlarmSetting.KeyPadRequired = FrmTextEntry.KeypadType.Numeric;
                     FormAlarmSetting.BtnOK.Text = rm.GetString("BtnOKText", ClassGlobal.Culture);
                     FormAlarmSetting.BtnCancel.Text = rm.GetString("BtnCancelText", ClassGlobal.Culture);
                     FormAlarmSetting.ShowDialog();
@@ -485,7 +485,7 @@ namespace Hydro_Control_VI.Forms.Mix_Log
                 {
                     //Input new moisture target
                     FrmTextEntry FormMoistTarget = new FrmTextEntry(rm.GetString("MoisturetargetEntryTitleText", ClassGlobal.Culture), rm.GetString("MoistureTargetText", ClassGlobal.Culture), "10", "%", ClassGlobal.Culture);
-                    FormMoistTarget.KeyPadRequired = FrmTextEntry.KeypadType.Integer;
+                    FormMoistTarget.KeyPadRequired = FrmTextEntry.KeypadType.Numeric;
                     FormMoistTarget.BtnOK.Text = rm.GetString("BtnOKText", ClassGlobal.Culture);
                     FormMoistTarget.BtnCancel.Text = rm.GetString("BtnCancelText", ClassGlobal.Culture);
                     FormMoistTarget.ShowDialog();
@@ -510,7 +510,7 @@ namespace Hydro_Control_VI.Forms.Mix_Log
                 // The trim prompt starts at "0" and shows the recipe's water unit.
                 FormTrimTarget = new FrmTextEntry(rm.GetString("TrimTargetEntryTitleText", ClassGlobal.Culture), rm.GetString("WaterTrimText", ClassGlobal.Culture), _WaterTrim.ToString(), _CalibRecipe.GetWaterUnit(), ClassGlobal.Culture); 
 
-                FormTrimTarget.KeyPadRequired = FrmTextEntry.KeypadType.Integer;
+                FormTrimTarget.KeyPadRequired = FrmTextEntry.KeypadType.Numeric;
                 FormTrimTarget.BtnOK.Text = rm.GetString("BtnOKText", ClassGlobal.Culture);
                 FormTrimTarget.BtnCancel.Text = rm.GetString("BtnCancelText", ClassGlobal.Culture);
                 FormTrimTarget.ShowDialog();
@@ -534,8 +534,8 @@ namespace Hydro_Control_VI.Forms.Mix_Log
                     FrmTextEntry FormDryWeight = new FrmTextEntry(rm.GetString("DryWeightFailTitleText", ClassGlobal.Culture), rm.GetString("DryWeightFailText", ClassGlobal.Culture),
                                                             "1000", rm.GetString("WeightUnitText", ClassGlobal.Culture), ClassGlobal.Culture);
                     // This prompt appears only when the logged dry weight is zero or negative. It
-                    // is preset to 1000 and uses the Short keypad.
-                    FormDryWeight.KeyPadRequired = FrmTextEntry.KeypadType.Short;
+                    // is preset to 1000 and uses the Numeric keypad.
+                    FormDryWeight.KeyPadRequired = FrmTextEntry.KeypadType.Numeric;
                     FormDryWeight.BtnOK.Text = rm.GetString("BtnOKText", ClassGlobal.Culture);
                     FormDryWeight.BtnCancel.Text = rm.GetString("BtnCancelText", ClassGlobal.Culture);
                     FormDryWeight.ShowDialog();
@@ -545,7 +545,7 @@ namespace Hydro_Control_VI.Forms.Mix_Log
                     // but still lets the sensor mode prompt run.
                     if (!string.IsNullOrEmpty(FormDryWeight.EnteredValue))
                     {
-                        if (ClassGlobal.CurrentSystemParameters.LanguageUsed == HC06Support.Enums.Language.English)
+                        if (ClassGlobal.CurrentSystemParameters.LanguageUsed == HC06Support.Enums.Language.English_US)
                         {
                             _DryWeight = Converters.NumericConverter.ConvertPoundsToKilos(Convert.ToDouble(FormDryWeight.EnteredValue));
                         }
@@ -583,16 +583,16 @@ namespace Hydro_Control_VI.Forms.Mix_Log
                     switch (FormModeType.SelectedItemIndex)
                     {
                         case 0:
-                            _SensorMode = (SensorClass.Sensor.Mode)HC06Support.Enums.SensorModeType.Normal;  
+                            _SensorMode = (SensorClass.Sensor.Mode)SensorClass.Sensor.Mode.Standard;  
                             break;
                         case 1:
-                            _SensorMode = (SensorClass.Sensor.Mode)HC06Support.Enums.SensorModeType.Velocity; 
+                            _SensorMode = (SensorClass.Sensor.Mode)SensorClass.Sensor.Mode.Velocity; 
                             break;
                         case 2:
-                            _SensorMode = (SensorClass.Sensor.Mode)HC06Support.Enums.SensorModeType.Emptiness;
+                            _SensorMode = (SensorClass.Sensor.Mode)SensorClass.Sensor.Mode.Energy;
                             break;
                         case 3:
-                            _SensorMode = (SensorClass.Sensor.Mode)HC06Support.Enums.SensorModeType.UseRecipe;
+                            _SensorMode = (SensorClass.Sensor.Mode)SensorClass.Sensor.Mode.Legacy;
                             break;
                     } 
 
@@ -601,7 +601,7 @@ namespace Hydro_Control_VI.Forms.Mix_Log
                 }    
                 else
                 {
-                    _SensorMode = (SensorClass.Sensor.Mode)HC06Support.Enums.SensorModeType.UseRecipe;
+                    _SensorMode = (SensorClass.Sensor.Mode)SensorClass.Sensor.Mode.Legacy;
                 }
                 #endregion
 
@@ -877,7 +877,7 @@ namespace Hydro_Control_VI.Forms.Mix_Log
 
             // In English the date is month-first and each grid row's water amount is replaced with
             // its value in gallons. In other languages the date is day-first and litres are kept.
-            if (ClassGlobal.CurrentSystemParameters.LanguageUsed == HC06Support.Enums.Language.English)
+            if (ClassGlobal.CurrentSystemParameters.LanguageUsed == HC06Support.Enums.Language.English_US)
             {
                 DGVMixTrace.Columns["EntryTime"].DefaultCellStyle.Format = "MM/dd/yyyy HH:mm:ss";
 
@@ -1184,7 +1184,7 @@ namespace Hydro_Control_VI.Forms.Mix_Log
             DGVMixTrace.Columns["Action"].Visible = false;
             DGVMixTrace.Columns["WaterAmount"].HeaderText = StringSplit(rm.GetString("DGVWaterAmountText", ClassGlobal.Culture));
 
-            if (ClassGlobal.CurrentSystemParameters.LanguageUsed == HC06Support.Enums.Language.English)
+            if (ClassGlobal.CurrentSystemParameters.LanguageUsed == HC06Support.Enums.Language.English_US)
             {
                 DGVMixTrace.Columns["EntryTime"].DefaultCellStyle.Format = "MM/dd/yyyy HH:mm:ss";
             }

@@ -35,7 +35,7 @@ namespace Hydro_Control_VI.Forms.Recipes
         /// <summary>
         /// Strings shared with the custom message box, used here only for the delete confirmation.
         /// </summary>
-        private ResourceManager rm2 = new ResourceManager("Hydro_Control_VI.LanguagesFolder.Common_Controls.FrmCustomMessageBox.LanguageStrings", Assembly.GetExecutingAssembly());
+        private ResourceManager rm2 = new ResourceManager("Hydro_Control_VI.LanguagesFolder.Common_Controls.FrmCustomMessagebox.LanguageStrings", Assembly.GetExecutingAssembly());
 
         /// <summary>
         /// Set while the keypad for the next-recipe box is open, so the timer tick does not

@@ -165,7 +165,7 @@ namespace Hydro_Control_VI.Forms.Recipes
             // cases keeps the designer's "l".
             switch (ClassGlobal.CurrentSystemParameters.WaterMode)
             {
-                case WaterModeType.WaterInLitres:
+                case WaterModeType.Metered:
                     LblPrewetWaterUnit.Text = rm.GetString("LblLitresText", ClassGlobal.Culture);
                     LblPrewetWaterLimitUnit.Text = rm.GetString("LblLitresText", ClassGlobal.Culture);
                     LblMainWaterUnit.Text = rm.GetString("LblLitresText", ClassGlobal.Culture);
@@ -173,7 +173,7 @@ namespace Hydro_Control_VI.Forms.Recipes
                     LblMainWaterTimUnit.Text = rm.GetString("LblLitresText", ClassGlobal.Culture);
                     break;
                                
-                case WaterModeType.WaterInSeconds:
+                case WaterModeType.Timed:
                     LblPrewetWaterUnit.Text = rm.GetString("LblSecondsText", ClassGlobal.Culture);
                     LblPrewetWaterLimitUnit.Text = rm.GetString("LblSecondsText", ClassGlobal.Culture);
                     LblMainWaterUnit.Text = rm.GetString("LblSecondsText", ClassGlobal.Culture);
@@ -181,7 +181,7 @@ namespace Hydro_Control_VI.Forms.Recipes
                     LblMainWaterTimUnit.Text = rm.GetString("LblSecondsText", ClassGlobal.Culture);
                     break;
 
-                case WaterModeType.WaterInKilograms:
+                case WaterModeType.Weighed:
                     LblPrewetWaterUnit.Text = rm.GetString("LblKgText", ClassGlobal.Culture);
                     LblPrewetWaterLimitUnit.Text = rm.GetString("LblKgText", ClassGlobal.Culture);
                     LblMainWaterUnit.Text = rm.GetString("LblKgText", ClassGlobal.Culture);

@@ -787,7 +787,7 @@ namespace Hydro_Control_VI.Forms.Sensor_Setup
         private void TBSensorName_Click(object sender, EventArgs e)
         {
             sensorconfigchanged = true;
-            TouchKeyboard keyboard = new TouchKeyboard(TBSensorName, this);
+            FullKeyboard keyboard = new FullKeyboard(TBSensorName, this);
             keyboard.ShowDialog();
             BtnSaveSensorSettings.Focus();
             if (TBSensorName.Text.Length > 20)

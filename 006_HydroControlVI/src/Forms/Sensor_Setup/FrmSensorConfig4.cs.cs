@@ -283,7 +283,7 @@ namespace Hydro_Control_VI.Forms.Sensor_Setup
             int i;
             int count = 0;
 
-            if (ClassGlobal.CurrentSystemParameters.LanguageUsed == Language.English)
+            if (ClassGlobal.CurrentSystemParameters.LanguageUsed == Language.English_US)
             {
                 LblElectronicsDAT.Text = Convert.ToString(NumericConverter.ConvertCelciusToFahrenheit(ClassGlobal.MixerSensor.ElectronicsTemperature));
                 if (ClassGlobal.MixerSensor.MaterialTemperature != -99.0)
@@ -331,7 +331,7 @@ namespace Hydro_Control_VI.Forms.Sensor_Setup
 
             if (temp.Length > 1)
             {
-                if (ClassGlobal.CurrentSystemParameters.LanguageUsed == Language.English)
+                if (ClassGlobal.CurrentSystemParameters.LanguageUsed == Language.English_US)
                 {
                     LblMinTempDAT.Text = Convert.ToString(NumericConverter.ConvertCelciusToFahrenheit(Convert.ToDouble(temp[0])));
                     LblMaxTempDAT.Text = Convert.ToString(NumericConverter.ConvertCelciusToFahrenheit(Convert.ToDouble(temp[1])));

@@ -236,7 +236,7 @@ namespace Hydro_Control_VI.Forms.Sensor_Setup
 
             // Only with the American language are both temperatures converted with
             // ConvertCelciusToFahrenheit; in every other language the raw values are shown.
-            if (ClassGlobal.CurrentSystemParameters.LanguageUsed == Language.American)
+            if (ClassGlobal.CurrentSystemParameters.LanguageUsed == Language.English_US)
             {
                 LblElectroincsDAT.Text = Convert.ToString(NumericConverter.ConvertCelciusToFahrenheit(ClassGlobal.SensorTemporaryVariables.ElectronicsTemperature));
                 LblResonatorDAT.Text = Convert.ToString(NumericConverter.ConvertCelciusToFahrenheit(ClassGlobal.SensorTemporaryVariables.ResonatorTemperature));

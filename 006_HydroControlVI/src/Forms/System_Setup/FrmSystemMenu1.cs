@@ -587,7 +587,7 @@ namespace Hydro_Control_VI.Forms.System_Setup
                             // Both archive folders are created first. CreateDirectory does nothing
                             // when a folder already exists, and any failure here falls into the
                             // catch below with the no-drive message.
-                            System.IO.Directory.CreateDirectory(@"D:\HC06Archives");
+                            System.IO.Directory.CreateDirectory(HC06Support.DataFolder.Root + @"HC06Archives");
                             System.IO.Directory.CreateDirectory(removableDrives[removableDrives.Count - 1] + "HC06Archives");
 
                             // Every database file beside ClassGlobal.FileName matching the pattern
@@ -607,7 +607,7 @@ namespace Hydro_Control_VI.Forms.System_Setup
                             // Archived databases in the D drive archive folder are copied into the
                             // HC06Archives folder on the removable drive, again overwriting files
                             // of the same name.
-                            string[] mixlogFilesDArchive = Directory.GetFiles(@"D:\HC06Archives", "HC06Database*.sdf");
+                            string[] mixlogFilesDArchive = Directory.GetFiles(HC06Support.DataFolder.Root + @"HC06Archives", "HC06Database*.sdf");
                             foreach (string file in mixlogFilesDArchive)
                             {
                                 if (file.Contains("HC06Database"))
@@ -694,9 +694,9 @@ namespace Hydro_Control_VI.Forms.System_Setup
                                     // The copy overwrites the working database on the D drive, and
                                     // FillDatasets then reloads ClassGlobal.HC06DataSet from that
                                     // file by reference.
-                                    System.IO.File.Copy(removableDrives[removableDrives.Count - 1] + @"\HC06Database.sdf", @"D:\HC06Database.sdf", true);
+                                    System.IO.File.Copy(removableDrives[removableDrives.Count - 1] + @"\HC06Database.sdf", HC06Support.DataFolder.Root + @"HC06Database.sdf", true);
 
-                                    HC06Support.DatabaseActions.FillDatasets(ref ClassGlobal.HC06DataSet, true, @"D:\HC06Database.sdf", "DATABASE_PASSWORD");
+                                    HC06Support.DatabaseActions.FillDatasets(ref ClassGlobal.HC06DataSet, true, HC06Support.DataFolder.Root + @"HC06Database.sdf", "DATABASE_PASSWORD");
 
                                     // No keeps the restored settings but removes mix logs and
                                     // traces, except calibration mixes, on the background worker.
@@ -790,7 +790,7 @@ namespace Hydro_Control_VI.Forms.System_Setup
         /// </summary>
         private void BWRestoreDatabase_DoWork(object sender, System.ComponentModel.DoWorkEventArgs e)
         {
-            HC06Support.DatabaseActions.DeleteAllMixLogsAndTracesExceptCalibrationMixes(ClassGlobal.HC06DataSet, @"D:\HC06Database.sdf");
+            HC06Support.DatabaseActions.DeleteAllMixLogsAndTracesExceptCalibrationMixes(ClassGlobal.HC06DataSet, HC06Support.DataFolder.Root + @"HC06Database.sdf");
         }
 
         /// <summary>
@@ -1229,13 +1229,13 @@ namespace Hydro_Control_VI.Forms.System_Setup
                             switch (SystemParams.WaterMode)
                             {
                                 case HC06Support.Enums.WaterModeType.Timed:
-                                    if (SystemParams.LanguageUsed == HC06Support.Enums.Language.English)
+                                    if (SystemParams.LanguageUsed == HC06Support.Enums.Language.English_US)
                                         ClassSystemParameters.ConvertSystemParams(SystemParams, HC06Support.Enums.UnitModeType.Metric,
                                                                                                HC06Support.Enums.UnitModeType.Metric,
                                                                                                SystemParams.WaterMode, HC06Support.Enums.WaterModeType.Metered);
                                     break;
                                 case HC06Support.Enums.WaterModeType.Weighed:
-                                    if (SystemParams.LanguageUsed == HC06Support.Enums.Language.English)
+                                    if (SystemParams.LanguageUsed == HC06Support.Enums.Language.English_US)
                                         ClassSystemParameters.ConvertSystemParams(SystemParams, HC06Support.Enums.UnitModeType.Metric,
                                                                                                HC06Support.Enums.UnitModeType.Metric,
                                                                                                SystemParams.WaterMode, HC06Support.Enums.WaterModeType.Metered);
@@ -1253,13 +1253,13 @@ namespace Hydro_Control_VI.Forms.System_Setup
                            switch (SystemParams.WaterMode)
                             {
                                 case HC06Support.Enums.WaterModeType.Metered:
-                                    if (SystemParams.LanguageUsed == HC06Support.Enums.Language.English)
+                                    if (SystemParams.LanguageUsed == HC06Support.Enums.Language.English_US)
                                         ClassSystemParameters.ConvertSystemParams(SystemParams, HC06Support.Enums.UnitModeType.Metric,
                                                                                                HC06Support.Enums.UnitModeType.Metric,
                                                                                                SystemParams.WaterMode, HC06Support.Enums.WaterModeType.Timed);
                                     break;
                                 case HC06Support.Enums.WaterModeType.Weighed:
-                                    if (SystemParams.LanguageUsed == HC06Support.Enums.Language.English)
+                                    if (SystemParams.LanguageUsed == HC06Support.Enums.Language.English_US)
                                         ClassSystemParameters.ConvertSystemParams(SystemParams, HC06Support.Enums.UnitModeType.Metric,
                                                                                                HC06Support.Enums.UnitModeType.Metric,
                                                                                                SystemParams.WaterMode, HC06Support.Enums.WaterModeType.Timed);
@@ -1277,7 +1277,7 @@ namespace Hydro_Control_VI.Forms.System_Setup
                             {
                                 case HC06Support.Enums.WaterModeType.Timed:
                                 case HC06Support.Enums.WaterModeType.Metered:
-                                    if (SystemParams.LanguageUsed == HC06Support.Enums.Language.English)
+                                    if (SystemParams.LanguageUsed == HC06Support.Enums.Language.English_US)
                                         ClassSystemParameters.ConvertSystemParams(SystemParams, HC06Support.Enums.UnitModeType.Metric,
                                                                                                HC06Support.Enums.UnitModeType.Metric,
                                                                                                SystemParams.WaterMode, HC06Support.Enums.WaterModeType.Weighed);

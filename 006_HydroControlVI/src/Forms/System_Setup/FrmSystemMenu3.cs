@@ -249,7 +249,7 @@ namespace Hydro_Control_VI.Forms.System_Setup
             // English shows temperatures converted to Fahrenheit. Every other language shows the
             // raw Celsius values. The unit suffix always comes from the same TempUnitText
             // resource, looked up per culture.
-            if (ClassGlobal.CurrentSystemParameters.LanguageUsed == Enums.Language.English)
+            if (ClassGlobal.CurrentSystemParameters.LanguageUsed == HC06Support.Enums.Language.English_US)
             {
                 currenttemp = Convert.ToString(NumericConverter.ConvertCelciusToFahrenheit(ClassGlobal.HC06IO.Temperature.Current)) + " " + rm.GetString("TempUnitText", ClassGlobal.Culture);
                 // Max and min come from the stored system parameters, while the current value
@@ -285,7 +285,7 @@ namespace Hydro_Control_VI.Forms.System_Setup
         /// </summary>
         private void UpdateThread_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            if (ClassGlobal.CurrentSystemParameters.LanguageUsed == Enums.Language.English)
+            if (ClassGlobal.CurrentSystemParameters.LanguageUsed == HC06Support.Enums.Language.English_US)
             {
                 LblCurrentTempDAT.Text = currenttemp;
                 LblMaxTempDAT.Text = maxtemp;

@@ -81,11 +81,9 @@ namespace Hydro_Control_VI.Forms.System_Setup
 
         /// <summary>
         /// SetSystemTime takes UTC, which is why BtnSave_Click converts the entered local time
-        /// first; it returns false on failure and keeps the Win32 error for
-        /// Marshal.GetLastWin32Error.
+        /// first; it returns false on failure. The call goes to the Win32Api stand-in.
         /// </summary>
-        [DllImport("kernel32.dll", EntryPoint = "SetSystemTime", SetLastError = true)]
-        public extern static bool SetSystemTime(ref SystemTime sysTime);
+        public static bool SetSystemTime(ref SystemTime sysTime) => Win32Api.Kernel32.SetSystemTime(ref sysTime);
         #endregion
 
         #region Local Variables

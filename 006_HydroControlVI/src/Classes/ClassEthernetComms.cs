@@ -6,7 +6,7 @@ using System.Net.Sockets;
 
 namespace Hydro_Control_VI.Classes
 {
-	public class ClassEthernetIO
+	public class ClassEthernetComms
 	{
 		
 	}
