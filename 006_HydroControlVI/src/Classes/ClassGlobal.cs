@@ -265,8 +265,8 @@ namespace Hydro_Control_VI.Classes
             // True therefore means the port is open, whether it was added now or was there before.
             if (!IsPortEnabled(portNumber, protocol))
             {
-                // A new open-port object (the stand-in's, for ProgramIDOpenPort) is filled in. It changes
-                // nothing until the Add below succeeds.
+                // A new open-port object (the stand-in's, for ProgramIDOpenPort) is filled in.
+                // It changes nothing until the Add below succeeds.
                 Type objectType = typeof(NetFwOpenPort);
                 INetFwOpenPort port = Activator.CreateInstance(objectType) as INetFwOpenPort;
 

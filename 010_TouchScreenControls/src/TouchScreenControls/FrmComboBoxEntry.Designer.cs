@@ -156,7 +156,7 @@ namespace TouchScreenControls
             this.BtnCancel.Location = new System.Drawing.Point(280, 133);
             this.BtnCancel.Name = "BtnCancel";
             this.BtnCancel.RepeatActionSpeed = 0;
-            this.BtnCancel.ScrollDirection = CustomControls.DalvevioButton.ScrollType.none;
+            this.BtnCancel.ScrollDirection = CustomControls.DalvevioButton.ScrollType.None;
             this.BtnCancel.SecondShade = System.Drawing.Color.SkyBlue;
             this.BtnCancel.Size = new System.Drawing.Size(135, 83);
             this.BtnCancel.TabIndex = 197;
@@ -185,7 +185,7 @@ namespace TouchScreenControls
             this.BtnOK.Location = new System.Drawing.Point(95, 133);
             this.BtnOK.Name = "BtnOK";
             this.BtnOK.RepeatActionSpeed = 0;
-            this.BtnOK.ScrollDirection = CustomControls.DalvevioButton.ScrollType.none;
+            this.BtnOK.ScrollDirection = CustomControls.DalvevioButton.ScrollType.None;
             this.BtnOK.SecondShade = System.Drawing.Color.SkyBlue;
             this.BtnOK.Size = new System.Drawing.Size(135, 83);
             this.BtnOK.TabIndex = 195;

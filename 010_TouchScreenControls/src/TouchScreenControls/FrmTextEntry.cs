@@ -141,7 +141,7 @@ namespace TouchScreenControls
             {
                 case KeypadType.Keyboard:
                 {
-                    TouchKeyboard kb = new TouchKeyboard(TBEntryValue, this);
+                    FullKeyboard kb = new FullKeyboard(TBEntryValue, this);
                     kb.ShowDialog();
                     break;
                 }
