@@ -2,11 +2,6 @@ using System;
 using System.Threading;
 using System.Windows.Forms;
 
-using Hydro_Control_VI.LanguagesFolder.Common_Controls.FrmCustomMessagebox;
-using Hydro_Control_VI.LanguagesFolder.Common_Controls.FrmInformation;
-using Hydro_Control_VI.LanguagesFolder.GNC.FrmGNCSetup;
-using Hydro_Control_VI.LanguagesFolder.MLC.FrmMLCSetup;
-using Hydro_Control_VI.LanguagesFolder.NPT.FrmNPTSetup;
 
 using HydroLinkProtocol;
 

@@ -14,7 +14,6 @@ using HC06Support;
 using System.Windows.Forms;
 using System.Data;
 using SensorClass;
-using CrossThreadFormUpdates;
 
 namespace Hydro_Control_VI.Classes
 {

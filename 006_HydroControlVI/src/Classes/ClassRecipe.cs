@@ -17,7 +17,6 @@ using HC06Support;
 using System.Windows.Forms;
 using System.Data;
 using Converters;
-using Hydro_Control_VI.LanguagesFolder.Common_Controls.FrmCustomMessagebox;
 using System.Reflection;
 using Hydro_Control_VI.LanguagesFolder.Recipes.FrmViewRecipe1;
 using Hydro_Control_VI.LanguagesFolder.Recipes.FrmViewRecipe2;

@@ -12,7 +12,6 @@ using System.Data;
 using System.Windows.Forms;
 using Hydro_Control_VI.Classes;
 using System.Resources;
-using Hydro_Control_VI.Events;
 
 namespace Hydro_Control_VI.Forms.Common_Controls
 {

@@ -19,8 +19,6 @@ using Hydro_Control_VI.Classes;
 using Hydro_Control_VI.Forms;
 using System.Runtime.Remoting.Channels.Http;
 using System.Runtime.Remoting.Channels;
-using FancyButton;
-using CrossUpdate;
 
 namespace Hydro_Control_VI.Forms.Common_Controls
 {

@@ -11,13 +11,7 @@ using System.Management;
 using System.Resources;
 using System.Windows.Forms;
 using Hydro_Control_VI.Classes;
-using Hydro_Control_VI.CustomControls;
-using Hydro_Control_VI.CustomEvents;
-using Hydro_Control_VI.EnhancedMessageBox;
-using Hydro_Control_VI.Forms.Base_Forms;
-using Hydro_Control_VI.Port_Timers;
 using HardwareClass;
-using CrossThreadFormUpdates;
 using Converters;
 namespace Hydro_Control_VI.Forms.Common_Controls
 {

@@ -12,7 +12,6 @@ using System.Data;
 using System.Text;
 using System.Windows.Forms;
 using Hydro_Control_VI.Classes;
-using Hydro_Control_VI.Forms.Dialogs;
 using MPK_Calendar;
 using System.IO.Ports;
 using System.Management;

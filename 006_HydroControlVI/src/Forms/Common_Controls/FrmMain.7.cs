@@ -8,8 +8,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using Hydro_Control_VI.Classes;
 using HardwareClass;
-using FancyButton;
-using AlphaBlendTextBox;
 using HydroLinkProtocol;
 using hwState = HardwareClass.GenericHydroControl.hwState;
 

@@ -16,8 +16,6 @@ using System.Runtime.Remoting.Channels;
 using System.Reflection;
 using System.Text;
 using System.Windows.Forms;
-using FancyButton;
-using Hydro_Control_VI.CustomControls;
 using Hydro_Control_VI.Forms.Mix_Log;
 using Hydro_Control_VI.Classes;
 using Ionic.Zip;

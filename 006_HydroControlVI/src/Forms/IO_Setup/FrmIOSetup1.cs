@@ -18,7 +18,7 @@ using System.Windows.Forms;
 using Hydro_Control_VI.Forms.Common_Controls;
 using System.Threading;
 using HC06Support.Enums;
-using HardwareClass.GenericHydroControl;
+using static HardwareClass.GenericHydroControl;
 using Hydro_Control_VI.Classes;
 using CustomControls;
 using System.Resources;

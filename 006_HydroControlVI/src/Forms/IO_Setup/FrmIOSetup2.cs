@@ -9,8 +9,6 @@
  */
 #region Using Directives
 
-using CrossThreadFormUpdates;
-using CrossThreadTextBoxUpdates;
 using CustomControls;
 using Hydro_Control_VI.Classes;
 using Hydro_Control_VI.Forms.Common_Controls;

@@ -13,7 +13,6 @@ using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 using Hydro_Control_VI.Classes;
-using Hydro_Control_VI.CustomControls;
 using Hydro_Control_VI.Forms.Common_Controls;
 using TouchScreenControls;
 

@@ -8,7 +8,6 @@ using System.Drawing.Drawing2D;
 using System.Data.Sql;
 using Hydro_Control_VI.Classes;
 using System.Resources;
-using Hydro_Control_VI.LanguagesFolder.Controls;
 using System.Reflection;
 
 using System.Data.SqlClient;
