@@ -518,6 +518,7 @@ namespace GraphControl
                 {
                     // change color of the current pen and brush to the color of the selected line
                     MyPen.Color = GraphData[LineCounter].LineColor;
+                    MyPen.DashStyle = GraphData[LineCounter].LineStyle;
                     MyBrush.Color = GraphData[LineCounter].LineColor;
 					
                     // validate each point given the upper and lower limits
