@@ -220,7 +220,7 @@ namespace SensorClass
                     // Every call goes to the same sensor instance, in list order, and an exception
                     // thrown inside the sensor method arrives wrapped in
                     // TargetInvocationException.
-                    Method.Invoke(SensorToRead, new Object[] { ModeRequired });
+                    Method.Invoke(SensorToRead, null);
                 }
             }
 

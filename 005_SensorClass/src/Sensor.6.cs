@@ -951,8 +951,8 @@ namespace SensorClass
         {
             if (customconfigs == SensorConfig.HPORBPRE214 || customconfigs == SensorConfig.HPORBPOST214 || customconfigs == SensorConfig.HPORB2 || customconfigs == SensorConfig.HM07 || customconfigs == SensorConfig.HT02 || customconfigs == SensorConfig.HL01 || customconfigs == SensorConfig.HP03 || IsMultiMode || IsModeRestricted)
             {
-                ActionToSensor(5);
-                if (string.Compare(ActionToSensor(5), "0") == 0 || string.Compare(ActionToSensor(5), "!") == 0)
+                string reply = ActionToSensor(5);
+                if (string.Compare(reply, "0") == 0 || string.Compare(reply, "!") == 0)
                     return HS_STATUS.HS_SUCCESS;
                 else
                     return HS_STATUS.HS_FAIL;

@@ -703,7 +703,7 @@ namespace SensorClass
             // returns null when no such instance field exists, and SetValue then throws
             // NullReferenceException after the sensor has already been read. The field must be a
             // double for SetValue to accept the boxed result.
-            this.GetType().GetField("calibcoeffAMode" + this.GetModeString(ModeRequired).Trim(), BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).SetValue(this, returnvalue);
+            this.GetType().GetField("calibcoeffAMode" + GetModeString(ModeRequired).Trim(), BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).SetValue(this, returnvalue);
             return returnvalue;
         }
 
@@ -734,7 +734,7 @@ namespace SensorClass
         {
             if (WriteToSensor(1, TableNumber, Number, ModeToWrite) == 0)
             {
-                this.GetType().GetField("calibcoeffAMode" + this.GetModeString(ModeToWrite).Trim(), BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).SetValue(this, Number);
+                this.GetType().GetField("calibcoeffAMode" + GetModeString(ModeToWrite).Trim(), BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).SetValue(this, Number);
                 return HS_STATUS.HS_SUCCESS;
             }
             else
@@ -779,7 +779,7 @@ namespace SensorClass
         {
             double returnvalue;
             returnvalue = this.ReadSensorDouble(2, ModeRequired, TableNumber);
-            this.GetType().GetField("calibcoeffBMode" + this.GetModeString(ModeRequired).Trim(), BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).SetValue(this, returnvalue);
+            this.GetType().GetField("calibcoeffBMode" + GetModeString(ModeRequired).Trim(), BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).SetValue(this, returnvalue);
             return returnvalue;
         }
 
@@ -842,7 +842,7 @@ namespace SensorClass
         {
             if (WriteToSensor(2, TableNumber, Number, ModeToWrite) == 0)
             {
-                this.GetType().GetField("calibcoeffBMode" + this.GetModeString(ModeToWrite).Trim(), BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).SetValue(this, Number);
+                this.GetType().GetField("calibcoeffBMode" + GetModeString(ModeToWrite).Trim(), BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).SetValue(this, Number);
                 return HS_STATUS.HS_SUCCESS;
             }
             else
@@ -884,7 +884,7 @@ namespace SensorClass
         {
             double returnvalue;
             returnvalue = this.ReadSensorDouble(3, ModeRequired, TableNumber);
-            this.GetType().GetField("calibcoeffCMode" + this.GetModeString(ModeRequired).Trim(), BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).SetValue(this, returnvalue);
+            this.GetType().GetField("calibcoeffCMode" + GetModeString(ModeRequired).Trim(), BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).SetValue(this, returnvalue);
             return returnvalue;
         }
 

@@ -1085,24 +1085,24 @@ namespace SensorClass
             string retStr;
             switch (ArmType)
             {
-                // Case 0 is written as a literal, so none of the OrbArmType values used below can
+                // Case 0 is written as a literal, so none of the OrbiterArmType values used below can
                 // be 0 or equal to each other, or the switch would not compile.
                 case 0:
                     retStr = RM.GetString("ConfigOrbiterArmType_Undefined", RequiredCulture);
                     break;
-                case (int)OrbArmType.OrbA1:
+                case (int)OrbiterArmType.OrbiterId:
                     retStr = RM.GetString("ConfigOrbiterArmType_ORBA1", RequiredCulture);
                     break;
-                case (int)OrbArmType.OrbA2560:
+                case (int)OrbiterArmType.Orbiter560:
                     retStr = RM.GetString("ConfigOrbiterArmType_ORBA2560", RequiredCulture);
                     break;
-                case (int)OrbArmType.OrbA2700:
+                case (int)OrbiterArmType.Orbiter700:
                     retStr = RM.GetString("ConfigOrbiterArmType_ORBA2700", RequiredCulture);
                     break;
-                case (int)OrbArmType.OrbA21200:
+                case (int)OrbiterArmType.Orbiter1200:
                     retStr = RM.GetString("ConfigOrbiterArmType_ORBA21200", RequiredCulture);
                     break;
-                case (int)OrbArmType.OrbA21420:
+                case (int)OrbiterArmType.Orbiter1420:
                     retStr = RM.GetString("ConfigOrbiterArmType_ORBA21420", RequiredCulture);
                     break;
                 default:

@@ -183,7 +183,7 @@ namespace SensorClass
         };
 
         /// <summary>
-        /// Unlike Product, these values are contiguous from 0x00 to 0x1A.
+        /// Unlike Product, these values are contiguous from 0x00.
         /// </summary>
         public enum SensorConfig : int
         {
@@ -220,7 +220,40 @@ namespace SensorClass
             /// <summary>
             /// UNSPECIFIED sits at the end of the range (0x1A), not at zero.
             /// </summary>
-            UNSPECIFIED = 0x1A
+            UNSPECIFIED = 0x1A,
+            /// <summary>
+            /// Custom configuration names, numbered on from UNSPECIFIED. SetSensorConfig never
+            /// chooses one of them.
+            /// </summary>
+            CUSTOM = 0x1B, RMMIB, AMMIB, RMFMFM, AMFMFM, Custom1, Custom2, Custom3, Custom4, Custom5, Custom6, Custom7, Custom8, Custom9, Custom10, Custom11, Custom12,
+            Mixer, MixerDSP1, MixerDSP2, MixerLevel, MixerLevelDSP1, MixerLevelDSP1DSP2, MixerLevelDSP2, MixerExtTemp, MixerTemp, MixerTempDSP, MixerMinDSP1, MixerMinDSP2, MixerMinDSP3, MixerMaxDSP1, MixerMaxDSP2, GrainNoTempDSP, GrainTempDSP,
+            WaterAir, WaterAirMaterial, Orbiter, Mill, Material, ResonatorMaterial, ElectronicsMaterial, OrbiterElectronicsMaterial, MillResonator, OrbiterMill, OrbiterResonatorElectronicsMill, ResonatorElectronicsMill, OrbiterResonatorElectronicsMaterial, ResonatorElectronicsMaterial, OrbiterHVAC, MixerSetup, HVAC, ResonatorMill,
+            MOL_Carbon, MOL_Flush_Carbon, Surface_Carbon, Surface_Flush_Carbon,
+            plantStd_Mixer11Sal2K_Mains110, plantStd_Mixer11Sal2K_Mains220, plantStd_Mixer11Sal2K_Mains240, plantStd_Mixer11Sal2K_Mains400, plantShaker_Mixer11Sal2K_Mains220, plantShaker_Mixer11Sal2K_Mains240, plantShaker_Mixer11Sal2K_Mains400, plantCrusher_Mixer43Sal8K_Mains110, plantCrusher_Mixer43Sal8K_Mains220, plantCrusher_Mixer43Sal8K_Mains240, plantCrusher_400Vac, m2Std_Mixer43Sal2K_Mains220, m2Std_Mixer43Sal2K_Mains240, m2Crusher_Mixer43Sal8K_Mains220
+        };
+
+        /// <summary>
+        /// Orbiter arm types as ConfigOrbArmType holds them; 0 is undefined.
+        /// </summary>
+        public enum OrbiterArmType
+        {
+            OrbiterId = 1,
+            Orbiter560,
+            Orbiter700,
+            Orbiter1200,
+            Orbiter1420
+        };
+
+        /// <summary>
+        /// Analogue output types as UnscaledType and UnscaledType2 hold them.
+        /// </summary>
+        public enum AnalogueOpType
+        {
+            Standard = 0,
+            VMode,
+            EMode,
+            FMode,
+            Undefined
         };
 
         //Publicly useful structures

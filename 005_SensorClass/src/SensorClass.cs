@@ -16,12 +16,10 @@ namespace SensorClass
 		private const double CommsError = -99;
 		#region RestoreSensorDelegate
 		/// <summary>
-		/// Raised with a progress count and a status text while a restore is running. The
-		/// completion event below carries a sender and AsyncEventArgs instead.
+		/// Raised with a progress count while a restore is running, and with its success at the
+		/// end. The delegates are declared in SensorClass.5.cs.
 		/// </summary>
-		public delegate void RestoreSensorProgressDelegate(int progress, string statusString); 
 		public event RestoreSensorProgressDelegate RestoreSensorProgress;
-		public delegate void RestoreSensorCompleteDelegate(object sender, AsyncEventArgs e);
 		public event RestoreSensorCompleteDelegate RestoreSensorComplete;
 	
 		 
@@ -1097,7 +1095,7 @@ namespace SensorClass
 			{
 				if (!demo)
 				{
-					if (value >= 0 && value < 4096) WriteDACLoop1(value);
+					if (value >= 0 && value < 4096) WriteDACLoop2(value);
 				}
 				else dacloop2 = value;
 			}

@@ -492,7 +492,7 @@ namespace Hydro_Control_VI.Forms.Common_Controls
             CloseButton.FirstShade = Color.SteelBlue;
             CloseButton.SecondShade = Color.SkyBlue;
             CloseButton.Font = new Font(FontFamily.GenericSansSerif, 25);
-            CloseButton.ScrollDirection = DalvevioButton.ScrollType.NoScroll;
+            CloseButton.ScrollDirection = DalvevioButton.ScrollType.None;
             CloseButton.Click += new EventHandler(CloseButton_Click);
             GBGraphDisplay.Controls.Add(CloseButton);
 

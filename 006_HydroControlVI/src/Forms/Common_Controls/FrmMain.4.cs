@@ -315,9 +315,9 @@ namespace Hydro_Control_VI.Forms.Common_Controls
 				frmCustomMessageBox.ShowDialog();
 				ClassAlarm.ResetAlarms();
 				// All four accept and reject flags are written in both branches so that exactly
-				// one is true in the log. Only an OK result calls ResumeCycle; any other answer
+				// one is true in the log. Only a Yes result calls ResumeCycle; any other answer
 				// logs a rejection and leaves the cycle as it is.
-				if (frmCustomMessageBox.Result == FrmCustomMessageBox.DialogResultType.OK)
+				if (frmCustomMessageBox.Result == FrmCustomMessageBox.MBResult.Yes)
 				{
 					ClassWaterControl.CurrentMixLog.MixTooWetRejected = false;
 					ClassWaterControl.CurrentMixLog.MixTooWetAccepted = false;
@@ -344,7 +344,7 @@ namespace Hydro_Control_VI.Forms.Common_Controls
 				frmCustomMessageBox2.TopMost = true;
 				frmCustomMessageBox2.ShowDialog();
 				ClassAlarm.ResetAlarms();
-				if (frmCustomMessageBox2.Result == FrmCustomMessageBox.DialogResultType.OK)
+				if (frmCustomMessageBox2.Result == FrmCustomMessageBox.MBResult.Yes)
 				{
 					ClassWaterControl.CurrentMixLog.MixTooWetRejected = false;
 					ClassWaterControl.CurrentMixLog.MixTooWetAccepted = true;

@@ -120,7 +120,7 @@ namespace Hydro_Control_VI.Forms.Recipes
             this.BtnViewCalibration.Location = new System.Drawing.Point(197, 335);
             this.BtnViewCalibration.Name = "BtnViewCalibration";
             this.BtnViewCalibration.RepeatActionSpeed = 0;
-            this.BtnViewCalibration.ScrollDirection = CustomControls.DalvevioButton.ScrollType.NotAtAll;
+            this.BtnViewCalibration.ScrollDirection = CustomControls.DalvevioButton.ScrollType.None;
             this.BtnViewCalibration.SecondShade = System.Drawing.Color.SkyBlue;
             this.BtnViewCalibration.Size = new System.Drawing.Size(177, 83);
             this.BtnViewCalibration.TabIndex = 244;
@@ -203,7 +203,7 @@ namespace Hydro_Control_VI.Forms.Recipes
             this.BtnResetCalibration.Location = new System.Drawing.Point(6, 335);
             this.BtnResetCalibration.Name = "BtnResetCalibration";
             this.BtnResetCalibration.RepeatActionSpeed = 0;
-            this.BtnResetCalibration.ScrollDirection = CustomControls.DalvevioButton.ScrollType.NotAtAll;
+            this.BtnResetCalibration.ScrollDirection = CustomControls.DalvevioButton.ScrollType.None;
             this.BtnResetCalibration.SecondShade = System.Drawing.Color.SkyBlue;
             this.BtnResetCalibration.Size = new System.Drawing.Size(177, 83);
             this.BtnResetCalibration.TabIndex = 217;
@@ -330,7 +330,7 @@ namespace Hydro_Control_VI.Forms.Recipes
             this.BtnNext.Location = new System.Drawing.Point(440, 512);
             this.BtnNext.Name = "BtnNext";
             this.BtnNext.RepeatActionSpeed = 0;
-            this.BtnNext.ScrollDirection = CustomControls.DalvevioButton.ScrollType.NotAtAll;
+            this.BtnNext.ScrollDirection = CustomControls.DalvevioButton.ScrollType.None;
             this.BtnNext.SecondShade = System.Drawing.Color.SkyBlue;
             this.BtnNext.Size = new System.Drawing.Size(137, 83);
             this.BtnNext.TabIndex = 216;
@@ -348,7 +348,7 @@ namespace Hydro_Control_VI.Forms.Recipes
             this.BtnRecipeOverview.Location = new System.Drawing.Point(224, 512);
             this.BtnRecipeOverview.Name = "BtnRecipeOverview";
             this.BtnRecipeOverview.RepeatActionSpeed = 0;
-            this.BtnRecipeOverview.ScrollDirection = CustomControls.DalvevioButton.ScrollType.NotAtAll;
+            this.BtnRecipeOverview.ScrollDirection = CustomControls.DalvevioButton.ScrollType.None;
             this.BtnRecipeOverview.SecondShade = System.Drawing.Color.SkyBlue;
             this.BtnRecipeOverview.Size = new System.Drawing.Size(137, 83);
             this.BtnRecipeOverview.TabIndex = 215;
@@ -366,7 +366,7 @@ namespace Hydro_Control_VI.Forms.Recipes
             this.BtnSaveRecipe.Location = new System.Drawing.Point(12, 512);
             this.BtnSaveRecipe.Name = "BtnSaveRecipe";
             this.BtnSaveRecipe.RepeatActionSpeed = 0;
-            this.BtnSaveRecipe.ScrollDirection = CustomControls.DalvevioButton.ScrollType.NotAtAll;
+            this.BtnSaveRecipe.ScrollDirection = CustomControls.DalvevioButton.ScrollType.None;
             this.BtnSaveRecipe.SecondShade = System.Drawing.Color.SkyBlue;
             this.BtnSaveRecipe.Size = new System.Drawing.Size(137, 83);
             this.BtnSaveRecipe.TabIndex = 214;
@@ -384,7 +384,7 @@ namespace Hydro_Control_VI.Forms.Recipes
             this.BtnMenu.Location = new System.Drawing.Point(653, 512);
             this.BtnMenu.Name = "BtnMenu";
             this.BtnMenu.RepeatActionSpeed = 0;
-            this.BtnMenu.ScrollDirection = CustomControls.DalvevioButton.ScrollType.NotAtAll;
+            this.BtnMenu.ScrollDirection = CustomControls.DalvevioButton.ScrollType.None;
             this.BtnMenu.SecondShade = System.Drawing.Color.SkyBlue;
             this.BtnMenu.Size = new System.Drawing.Size(137, 83);
             this.BtnMenu.TabIndex = 213;

@@ -310,9 +310,9 @@ namespace Hydro_Control_VI.Forms.Remote_Comms
                 messageBox.BtnYes.Text = this.rm2.GetString("BtnYesText", ClassGlobal.Culture);
                 messageBox.ShowDialog();
 
-                // Only an OK result saves; any other result goes straight on to the next form with
+                // Only a Yes result saves; any other result goes straight on to the next form with
                 // the edits unsaved.
-                if (messageBox.Result == FrmCustomMessageBox.DialogValue.OK)
+                if (messageBox.Result == FrmCustomMessageBox.MBResult.Yes)
                 {
                     /* Save the parameters */
                     this.CommitSystemParams();
@@ -358,7 +358,7 @@ namespace Hydro_Control_VI.Forms.Remote_Comms
 
                 // This path calls LoadSystemParamsMetric before CommitToDisk; BtnNext_Click calls
                 // them the other way round.
-                if (messageBox.Result == FrmCustomMessageBox.DialogValue.OK)
+                if (messageBox.Result == FrmCustomMessageBox.MBResult.Yes)
                 {
                     /* Save the parameters */
                     this.CommitSystemParams();
@@ -400,7 +400,7 @@ namespace Hydro_Control_VI.Forms.Remote_Comms
                 messageBox.BtnYes.Text = this.rm2.GetString("BtnYesText", ClassGlobal.Culture);
                 messageBox.ShowDialog();
 
-                if (messageBox.Result == FrmCustomMessageBox.DialogValue.OK)
+                if (messageBox.Result == FrmCustomMessageBox.MBResult.Yes)
                 {
                     /* Save the parameters */
                     this.CommitSystemParams();

@@ -469,7 +469,7 @@ namespace Hydro_Control_VI.Forms.Remote_Comms
           this.BtnMenu.Location = new System.Drawing.Point(653, 512);
           this.BtnMenu.Name = "BtnMenu";
           this.BtnMenu.RepeatActionSpeed = 0;
-          this.BtnMenu.ScrollDirection = CustomControls.DalvevioButton.ScrollType.All;
+          this.BtnMenu.ScrollDirection = CustomControls.DalvevioButton.ScrollType.None;
           this.BtnMenu.SecondShade = System.Drawing.Color.SkyBlue;
           this.BtnMenu.Size = new System.Drawing.Size(137, 83);
           this.BtnMenu.TabIndex = 192;
@@ -691,7 +691,7 @@ namespace Hydro_Control_VI.Forms.Remote_Comms
           this.BtnNext.Location = new System.Drawing.Point(440, 512);
           this.BtnNext.Name = "BtnNext";
           this.BtnNext.RepeatActionSpeed = 0;
-          this.BtnNext.ScrollDirection = CustomControls.DalvevioButton.ScrollType.All;
+          this.BtnNext.ScrollDirection = CustomControls.DalvevioButton.ScrollType.None;
           this.BtnNext.SecondShade = System.Drawing.Color.SkyBlue;
           this.BtnNext.Size = new System.Drawing.Size(137, 83);
           this.BtnNext.TabIndex = 227;
@@ -709,7 +709,7 @@ namespace Hydro_Control_VI.Forms.Remote_Comms
           this.BtnSaveSystemParams.Location = new System.Drawing.Point(14, 512);
           this.BtnSaveSystemParams.Name = "BtnSaveSystemParams";
           this.BtnSaveSystemParams.RepeatActionSpeed = 0;
-          this.BtnSaveSystemParams.ScrollDirection = CustomControls.DalvevioButton.ScrollType.All;
+          this.BtnSaveSystemParams.ScrollDirection = CustomControls.DalvevioButton.ScrollType.None;
           this.BtnSaveSystemParams.SecondShade = System.Drawing.Color.SkyBlue;
           this.BtnSaveSystemParams.Size = new System.Drawing.Size(137, 83);
           this.BtnSaveSystemParams.TabIndex = 224;
@@ -727,7 +727,7 @@ namespace Hydro_Control_VI.Forms.Remote_Comms
           this.BtnClear.Location = new System.Drawing.Point(224, 512);
           this.BtnClear.Name = "BtnClear";
           this.BtnClear.RepeatActionSpeed = 0;
-          this.BtnClear.ScrollDirection = CustomControls.DalvevioButton.ScrollType.All;
+          this.BtnClear.ScrollDirection = CustomControls.DalvevioButton.ScrollType.None;
           this.BtnClear.SecondShade = System.Drawing.Color.SkyBlue;
           this.BtnClear.Size = new System.Drawing.Size(137, 83);
           this.BtnClear.TabIndex = 228;

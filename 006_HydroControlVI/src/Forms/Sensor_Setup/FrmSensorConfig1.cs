@@ -226,7 +226,7 @@ namespace Hydro_Control_VI.Forms.Sensor_Setup
                 msg.BtnYes.Text = rm2.GetString("BtnYesText", ClassGlobal.Culture);
                 msg.BtnNo.Text = rm2.GetString("BtnNoText", ClassGlobal.Culture);
                 msg.ShowDialog();
-                if (msg.Result == FrmCustomMessageBox.ResultType.Yes)
+                if (msg.Result == FrmCustomMessageBox.MBResult.Yes)
                 {
                     SaveSensorSettings();
                 }
@@ -250,7 +250,7 @@ namespace Hydro_Control_VI.Forms.Sensor_Setup
                 msg.BtnYes.Text = rm2.GetString("BtnYesText", ClassGlobal.Culture);
                 msg.BtnNo.Text = rm2.GetString("BtnNoText", ClassGlobal.Culture);
                 msg.ShowDialog();
-                if (msg.Result == FrmCustomMessageBox.ResultType.Yes)
+                if (msg.Result == FrmCustomMessageBox.MBResult.Yes)
                 {
                     SaveSensorSettings();
                 }

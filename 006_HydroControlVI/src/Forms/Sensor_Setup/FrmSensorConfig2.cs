@@ -169,7 +169,7 @@ namespace Hydro_Control_VI.Forms.Sensor_Setup
                 // ShowDialog blocks until the operator answers, so Result is read only after the
                 // box has closed.
                 savesettings.ShowDialog();
-                if (savesettings.Result == Common_Controls.FrmCustomMessageBox.ReturnValue.Yes)
+                if (savesettings.Result == Common_Controls.FrmCustomMessageBox.MBResult.Yes)
                 {
                     SaveSensorSettings();
                 }
@@ -194,7 +194,7 @@ namespace Hydro_Control_VI.Forms.Sensor_Setup
                 savesettings.BtnYes.Text = rm2.GetString("BtnYesText", Classes.ClassGlobal.Culture);
                 savesettings.BtnNo.Text = rm2.GetString("BtnNoText", Classes.ClassGlobal.Culture);
                 savesettings.ShowDialog();
-                if (savesettings.Result == Common_Controls.FrmCustomMessageBox.ReturnValue.Yes)
+                if (savesettings.Result == Common_Controls.FrmCustomMessageBox.MBResult.Yes)
                 {
                     SaveSensorSettings();
                 }

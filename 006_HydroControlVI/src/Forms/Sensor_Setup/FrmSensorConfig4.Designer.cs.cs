@@ -110,7 +110,7 @@ namespace Hydro_Control_VI.Forms.Sensor_Setup
             this.BtnNext.Location = new System.Drawing.Point(440, 512);
             this.BtnNext.Name = "BtnNext";
             this.BtnNext.RepeatActionSpeed = 0;
-            this.BtnNext.ScrollDirection = CustomControls.DalvevioButton.ScrollType.Double;
+            this.BtnNext.ScrollDirection = CustomControls.DalvevioButton.ScrollType.None;
             this.BtnNext.SecondShade = System.Drawing.Color.SkyBlue;
             this.BtnNext.Size = new System.Drawing.Size(137, 83);
             this.BtnNext.TabIndex = 228;
@@ -128,7 +128,7 @@ namespace Hydro_Control_VI.Forms.Sensor_Setup
             this.BtnEnableOutputTest.Location = new System.Drawing.Point(12, 512);
             this.BtnEnableOutputTest.Name = "BtnEnableOutputTest";
             this.BtnEnableOutputTest.RepeatActionSpeed = 0;
-            this.BtnEnableOutputTest.ScrollDirection = CustomControls.DalvevioButton.ScrollType.Double;
+            this.BtnEnableOutputTest.ScrollDirection = CustomControls.DalvevioButton.ScrollType.None;
             this.BtnEnableOutputTest.SecondShade = System.Drawing.Color.SkyBlue;
             this.BtnEnableOutputTest.Size = new System.Drawing.Size(137, 83);
             this.BtnEnableOutputTest.TabIndex = 227;
@@ -146,7 +146,7 @@ namespace Hydro_Control_VI.Forms.Sensor_Setup
             this.BtnMenu.Location = new System.Drawing.Point(653, 512);
             this.BtnMenu.Name = "BtnMenu";
             this.BtnMenu.RepeatActionSpeed = 0;
-            this.BtnMenu.ScrollDirection = CustomControls.DalvevioButton.ScrollType.Double;
+            this.BtnMenu.ScrollDirection = CustomControls.DalvevioButton.ScrollType.None;
             this.BtnMenu.SecondShade = System.Drawing.Color.SkyBlue;
             this.BtnMenu.Size = new System.Drawing.Size(137, 83);
             this.BtnMenu.TabIndex = 226;
@@ -631,7 +631,7 @@ namespace Hydro_Control_VI.Forms.Sensor_Setup
             this.BtnUpgrade.Location = new System.Drawing.Point(269, 16);
             this.BtnUpgrade.Name = "BtnUpgrade";
             this.BtnUpgrade.RepeatActionSpeed = 0;
-            this.BtnUpgrade.ScrollDirection = CustomControls.DalvevioButton.ScrollType.Double;
+            this.BtnUpgrade.ScrollDirection = CustomControls.DalvevioButton.ScrollType.None;
             this.BtnUpgrade.SecondShade = System.Drawing.Color.SkyBlue;
             this.BtnUpgrade.Size = new System.Drawing.Size(115, 83);
             this.BtnUpgrade.TabIndex = 236;
@@ -777,7 +777,7 @@ namespace Hydro_Control_VI.Forms.Sensor_Setup
             this.BtnResetCommCount.Location = new System.Drawing.Point(224, 512);
             this.BtnResetCommCount.Name = "BtnResetCommCount";
             this.BtnResetCommCount.RepeatActionSpeed = 0;
-            this.BtnResetCommCount.ScrollDirection = CustomControls.DalvevioButton.ScrollType.Double;
+            this.BtnResetCommCount.ScrollDirection = CustomControls.DalvevioButton.ScrollType.None;
             this.BtnResetCommCount.SecondShade = System.Drawing.Color.SkyBlue;
             this.BtnResetCommCount.Size = new System.Drawing.Size(137, 83);
             this.BtnResetCommCount.TabIndex = 235;

@@ -134,7 +134,7 @@ namespace Hydro_Control_VI.Forms.Sensor_Setup
             VirtualSensorMessageBox.ShowDialog();
             // A Yes result calls ConnectVirtualSensor with false, and every other result calls it
             // with true.
-            if (VirtualSensorMessageBox.Result == FrmCustomMessageBox.MessageBoxResultEnum.Yes)
+            if (VirtualSensorMessageBox.Result == FrmCustomMessageBox.MBResult.Yes)
                 ClassSensorComms.ConnectVirtualSensor(false);
             else
                 ClassSensorComms.ConnectVirtualSensor(true);

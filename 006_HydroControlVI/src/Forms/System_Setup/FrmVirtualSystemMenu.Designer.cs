@@ -60,7 +60,7 @@ namespace Hydro_Control_VI.Forms.System_Setup
             this.BtnNext.Location = new System.Drawing.Point(440, 512);
             this.BtnNext.Name = "BtnNext";
             this.BtnNext.RepeatActionSpeed = 0;
-            this.BtnNext.ScrollDirection = CustomControls.DalvevioButton.ScrollType.Next;
+            this.BtnNext.ScrollDirection = CustomControls.DalvevioButton.ScrollType.None;
             this.BtnNext.SecondShade = System.Drawing.Color.SkyBlue;
             this.BtnNext.Size = new System.Drawing.Size(137, 83);
             this.BtnNext.TabIndex = 217;
@@ -78,7 +78,7 @@ namespace Hydro_Control_VI.Forms.System_Setup
             this.BtnMenu.Location = new System.Drawing.Point(653, 512);
             this.BtnMenu.Name = "BtnMenu";
             this.BtnMenu.RepeatActionSpeed = 0;
-            this.BtnMenu.ScrollDirection = CustomControls.DalvevioButton.ScrollType.Next;
+            this.BtnMenu.ScrollDirection = CustomControls.DalvevioButton.ScrollType.None;
             this.BtnMenu.SecondShade = System.Drawing.Color.SkyBlue;
             this.BtnMenu.Size = new System.Drawing.Size(137, 83);
             this.BtnMenu.TabIndex = 215;
