@@ -31,7 +31,7 @@ namespace Hydro_Control_VI.Classes
         /// Raising this turns both the Custom and Alarm outputs on, while clearing it turns only
         /// Custom off, so the Alarm output stays on until ResetAlarms.
         /// </summary>
-        public static bool WaitingForWaterTankToFill { get { return waitingforwatertanktofill; } set { waitingforwatertanktofill = value; if (value) { ClassGlobal.HC06IO.Custom.Status = HardwareClass.GenericHydroControl.hwState.on; ClassGlobal.HC06IO.Alarm.Status = HardwareClass.GenericHydroControl.hwState.on; } else { ClassGlobal.HC06IO.Custom.Status = HardwareClass.GenericHydroControl.hwState.off; } } }
+        public static bool WaitingForWaterTankToFill { get { return waitingforwatertanktofill; } set { waitingforwatertanktofill = value; if (value) { ClassGlobal.HC06IO.Custom.Status = HardwareClass.GenericHydroControl.hwState.Active; ClassGlobal.HC06IO.Alarm.Status = HardwareClass.GenericHydroControl.hwState.Active; } else { ClassGlobal.HC06IO.Custom.Status = HardwareClass.GenericHydroControl.hwState.Inactive; } } }
 
         #endregion
 
@@ -42,77 +42,77 @@ namespace Hydro_Control_VI.Classes
         /// Pattern shared by the plain alarm flags below: true stores the flag and turns the Alarm
         /// output on, while false only stores the flag and leaves the output as it was.
         /// </summary>
-        public static bool WaterMeterTimeout { get { return watermetertimeout; } set { watermetertimeout = value; if (value) { ClassGlobal.HC06IO.Alarm.Status = HardwareClass.GenericHydroControl.hwState.on; } } }
+        public static bool WaterMeterTimeout { get { return watermetertimeout; } set { watermetertimeout = value; if (value) { ClassGlobal.HC06IO.Alarm.Status = HardwareClass.GenericHydroControl.hwState.Active; } } }
 
         #endregion
 
         #region CementInTimeout
 
         private static bool cementintimeout = false;
-        public static bool CementInTimeout { get { return cementintimeout; } set { cementintimeout = value; if (value) { ClassGlobal.HC06IO.Alarm.Status = HardwareClass.GenericHydroControl.hwState.on; } } }
+        public static bool CementInTimeout { get { return cementintimeout; } set { cementintimeout = value; if (value) { ClassGlobal.HC06IO.Alarm.Status = HardwareClass.GenericHydroControl.hwState.Active; } } }
 
         #endregion
 
         #region LeakingWaterValve
 
         private static bool leakingwatervalve = false;
-        public static bool LeakingWaterValve { get { return leakingwatervalve; } set { leakingwatervalve = value; if (value) { ClassGlobal.HC06IO.Alarm.Status = HardwareClass.GenericHydroControl.hwState.on; } } }
+        public static bool LeakingWaterValve { get { return leakingwatervalve; } set { leakingwatervalve = value; if (value) { ClassGlobal.HC06IO.Alarm.Status = HardwareClass.GenericHydroControl.hwState.Active; } } }
 
         #endregion
 
         #region NoWaterRequired
 
         private static bool nowaterrequired = false;
-        public static bool NoWaterRequired { get { return nowaterrequired; } set { nowaterrequired = value; if (value) { ClassGlobal.HC06IO.Alarm.Status = HardwareClass.GenericHydroControl.hwState.on; } } }
+        public static bool NoWaterRequired { get { return nowaterrequired; } set { nowaterrequired = value; if (value) { ClassGlobal.HC06IO.Alarm.Status = HardwareClass.GenericHydroControl.hwState.Active; } } }
 
         #endregion
 
         #region TooMuchWaterCalculated
 
         private static bool toomuchwatercalculated = false;
-        public static bool TooMuchWaterCalculated { get { return toomuchwatercalculated; } set { toomuchwatercalculated = value; if (value) { ClassGlobal.HC06IO.Alarm.Status = HardwareClass.GenericHydroControl.hwState.on; } } }
+        public static bool TooMuchWaterCalculated { get { return toomuchwatercalculated; } set { toomuchwatercalculated = value; if (value) { ClassGlobal.HC06IO.Alarm.Status = HardwareClass.GenericHydroControl.hwState.Active; } } }
 
         #endregion
 
         #region MixTooWet
 
         private static bool mixtoowet = false;
-        public static bool MixTooWet { get { return mixtoowet; } set { mixtoowet = value; if (value) { ClassGlobal.HC06IO.Alarm.Status = HardwareClass.GenericHydroControl.hwState.on; } } }
+        public static bool MixTooWet { get { return mixtoowet; } set { mixtoowet = value; if (value) { ClassGlobal.HC06IO.Alarm.Status = HardwareClass.GenericHydroControl.hwState.Active; } } }
 
         #endregion
 
         #region MixTooDry
 
         private static bool mixtoodry = false;
-        public static bool MixTooDry { get { return mixtoodry; } set { mixtoodry = value; if (value) { ClassGlobal.HC06IO.Alarm.Status = HardwareClass.GenericHydroControl.hwState.on; } } }
+        public static bool MixTooDry { get { return mixtoodry; } set { mixtoodry = value; if (value) { ClassGlobal.HC06IO.Alarm.Status = HardwareClass.GenericHydroControl.hwState.Active; } } }
 
         #endregion
 
         #region PrewetWaterLimitExceeded
 
         private static bool prewetwaterlimitexceeded = false;
-        public static bool PrewetWaterLimitExceeded { get { return prewetwaterlimitexceeded; } set { prewetwaterlimitexceeded = value; if (value) { ClassGlobal.HC06IO.Alarm.Status = HardwareClass.GenericHydroControl.hwState.on; } } }
+        public static bool PrewetWaterLimitExceeded { get { return prewetwaterlimitexceeded; } set { prewetwaterlimitexceeded = value; if (value) { ClassGlobal.HC06IO.Alarm.Status = HardwareClass.GenericHydroControl.hwState.Active; } } }
 
         #endregion
 
         #region WaterLimitExceeded
 
         private static bool waterlimitexceeded = false;
-        public static bool WaterLimitExceeded { get { return waterlimitexceeded; } set { waterlimitexceeded = value; if (value) { ClassGlobal.HC06IO.Alarm.Status = HardwareClass.GenericHydroControl.hwState.on; } } }
+        public static bool WaterLimitExceeded { get { return waterlimitexceeded; } set { waterlimitexceeded = value; if (value) { ClassGlobal.HC06IO.Alarm.Status = HardwareClass.GenericHydroControl.hwState.Active; } } }
 
         #endregion
 
         #region MaxDryMixTimeReached
 
         private static bool maxdrymixtimereached = false;
-        public static bool MaxDryMixTimeReached { get { return maxdrymixtimereached; } set { maxdrymixtimereached = value; if (value) { ClassGlobal.HC06IO.Alarm.Status = HardwareClass.GenericHydroControl.hwState.on; } } }
+        public static bool MaxDryMixTimeReached { get { return maxdrymixtimereached; } set { maxdrymixtimereached = value; if (value) { ClassGlobal.HC06IO.Alarm.Status = HardwareClass.GenericHydroControl.hwState.Active; } } }
 
         #endregion
 
         #region MaxWetMixTimeReached
 
         private static bool maxwetmixtimereached = false;
-        public static bool MaxWetMixTimeReached { get { return maxwetmixtimereached; } set { maxwetmixtimereached = value; if (value) { ClassGlobal.HC06IO.Alarm.Status = HardwareClass.GenericHydroControl.hwState.on; } } }
+        public static bool MaxWetMixTimeReached { get { return maxwetmixtimereached; } set { maxwetmixtimereached = value; if (value) { ClassGlobal.HC06IO.Alarm.Status = HardwareClass.GenericHydroControl.hwState.Active; } } }
 
         #endregion
 
@@ -125,21 +125,21 @@ namespace Hydro_Control_VI.Classes
         /// the water cycle runs in Auto or Calculation mode the fault pauses it. Clearing the fault
         /// resumes any running cycle whatever the control mode.
         /// </summary>
-        public static bool SensorFault { get { return sensorfault; } set { sensorfault = value; if (value) { if (ClassGlobal.CurrentSystemParameters.SensorFaultAlarmEnable) { ClassGlobal.HC06IO.Alarm.Status = HardwareClass.GenericHydroControl.hwState.on; } else { ClassGlobal.HC06IO.Alarm.Status = HardwareClass.GenericHydroControl.hwState.off; } if (ClassWaterControl.Running && (ClassGlobal.CurrentRecipe.MainControlMethod == ControlMode.Auto || ClassGlobal.CurrentRecipe.MainControlMethod == ControlMode.Calculation)) { ClassWaterControl.PauseCycle(); } } else if (ClassWaterControl.Running) { ClassWaterControl.ResumeCycle(); } } }
+        public static bool SensorFault { get { return sensorfault; } set { sensorfault = value; if (value) { if (ClassGlobal.CurrentSystemParameters.SensorFaultAlarmEnable) { ClassGlobal.HC06IO.Alarm.Status = HardwareClass.GenericHydroControl.hwState.Active; } else { ClassGlobal.HC06IO.Alarm.Status = HardwareClass.GenericHydroControl.hwState.Inactive; } if (ClassWaterControl.Running && (ClassGlobal.CurrentRecipe.MainControlMethod == ControlMode.Auto || ClassGlobal.CurrentRecipe.MainControlMethod == ControlMode.Calculation)) { ClassWaterControl.PauseCycle(); } } else if (ClassWaterControl.Running) { ClassWaterControl.ResumeCycle(); } } }
 
         #endregion
 
         #region MixerBladesWorn
 
         private static bool mixerbladesworn = false;
-        public static bool MixerBladesWorn { get { return mixerbladesworn; } set { mixerbladesworn = value; if (value) { ClassGlobal.HC06IO.Alarm.Status = HardwareClass.GenericHydroControl.hwState.on; } } }
+        public static bool MixerBladesWorn { get { return mixerbladesworn; } set { mixerbladesworn = value; if (value) { ClassGlobal.HC06IO.Alarm.Status = HardwareClass.GenericHydroControl.hwState.Active; } } }
 
         #endregion
 
         #region OverTemperature
 
         private static bool overtemperature = false;
-        public static bool OverTemperature { get { return overtemperature; } set { overtemperature = value; if (value) { ClassGlobal.HC06IO.Alarm.Status = HardwareClass.GenericHydroControl.hwState.on; } } }
+        public static bool OverTemperature { get { return overtemperature; } set { overtemperature = value; if (value) { ClassGlobal.HC06IO.Alarm.Status = HardwareClass.GenericHydroControl.hwState.Active; } } }
 
         #endregion
 
@@ -204,7 +204,7 @@ namespace Hydro_Control_VI.Classes
             mixerbladesworn = false;
             overtemperature = false;
             fanstopped = false;
-            ClassGlobal.HC06IO.Alarm.Status = HardwareClass.GenericHydroControl.hwState.off;
+            ClassGlobal.HC06IO.Alarm.Status = HardwareClass.GenericHydroControl.hwState.Inactive;
         }
 
         public static bool AlarmActive()

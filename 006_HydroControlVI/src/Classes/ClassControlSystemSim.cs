@@ -170,15 +170,15 @@ namespace Hydro_Control_VI.Classes
                 // Simulates the next batch being started: a 0.5 s PauseReset pulse, a 5 s gap,
                 // then a 0.5 s StartResume pulse. This repeats on every pass for as long as
                 // MixComplete stays on, blocking the loop about 6 s each time.
-                if (ClassGlobal.HC06IO.MixComplete.Status == HardwareClass.GenericHydroControl.hwState.on)
+                if (ClassGlobal.HC06IO.MixComplete.Status == HardwareClass.GenericHydroControl.hwState.Active)
                 {
-                    ClassGlobal.HC06IO.PauseReset.Status = HardwareClass.GenericHydroControl.hwState.on;
+                    ClassGlobal.HC06IO.PauseReset.Status = HardwareClass.GenericHydroControl.hwState.Active;
                     System.Threading.Thread.Sleep(500);
-                    ClassGlobal.HC06IO.PauseReset.Status = HardwareClass.GenericHydroControl.hwState.off;
+                    ClassGlobal.HC06IO.PauseReset.Status = HardwareClass.GenericHydroControl.hwState.Inactive;
                     System.Threading.Thread.Sleep(5000);
-                    ClassGlobal.HC06IO.StartResume.Status = HardwareClass.GenericHydroControl.hwState.on;
+                    ClassGlobal.HC06IO.StartResume.Status = HardwareClass.GenericHydroControl.hwState.Active;
                     System.Threading.Thread.Sleep(500);
-                    ClassGlobal.HC06IO.StartResume.Status = HardwareClass.GenericHydroControl.hwState.off;
+                    ClassGlobal.HC06IO.StartResume.Status = HardwareClass.GenericHydroControl.hwState.Inactive;
                 }
 
 
@@ -200,19 +200,19 @@ namespace Hydro_Control_VI.Classes
                     {
                         // At or above full weight the tank is reported full; nothing in this loop
                         // clears WaterTankFull again.
-                        ClassGlobal.HC06IO.WaterTankFull.Status = HardwareClass.GenericHydroControl.hwState.on;
+                        ClassGlobal.HC06IO.WaterTankFull.Status = HardwareClass.GenericHydroControl.hwState.Active;
                     }
 
                     // Together with the next check, an open fine valve takes 6 counts (0.06 kg at
                     // the 0.01 kg scaling) off the scale on each pass. Filling adds 100 counts
                     // only when the cycle is idle or waiting for the tank.
-                    if (ClassGlobal.HC06IO.FineValve.Status == HardwareClass.GenericHydroControl.hwState.on)
+                    if (ClassGlobal.HC06IO.FineValve.Status == HardwareClass.GenericHydroControl.hwState.Active)
                     {
                         // Kludge to simulate the weigh scale going down
                         ClassGlobal.HC06IO.WeighScale.LoopValue = ClassGlobal.HC06IO.WeighScale.LoopValue - 1;
                     }
 
-                    if (ClassGlobal.HC06IO.FineValve.Status == HardwareClass.GenericHydroControl.hwState.on)
+                    if (ClassGlobal.HC06IO.FineValve.Status == HardwareClass.GenericHydroControl.hwState.Active)
                     {
                         // Kludge to simulate the weigh scale going down
                         ClassGlobal.HC06IO.WeighScale.LoopValue = ClassGlobal.HC06IO.WeighScale.LoopValue - 5;
@@ -220,20 +220,20 @@ namespace Hydro_Control_VI.Classes
                 }
                 // The 2 s sleep runs on every pass while PreWetDone is on, so it also slows meter
                 // pulses and scale changes during that time.
-                if (ClassGlobal.HC06IO.PreWetDone.Status == HardwareClass.GenericHydroControl.hwState.on)
+                if (ClassGlobal.HC06IO.PreWetDone.Status == HardwareClass.GenericHydroControl.hwState.Active)
                 {
                     System.Threading.Thread.Sleep(2000);
-                    ClassGlobal.HC06IO.CementIn.Status = HardwareClass.GenericHydroControl.hwState.on;
+                    ClassGlobal.HC06IO.CementIn.Status = HardwareClass.GenericHydroControl.hwState.Active;
                 }
                 else
                 {
-                    ClassGlobal.HC06IO.CementIn.Status = HardwareClass.GenericHydroControl.hwState.off;
+                    ClassGlobal.HC06IO.CementIn.Status = HardwareClass.GenericHydroControl.hwState.Inactive;
                 }
 
                 // Each pass emits one meter pulse after sleeping one pulse period. Example:
                 // MeterPulses 100 and both rates 1 give period 1/(100 × 2) = 0.005 s, a 5 ms
                 // sleep, or about 200 pulses per second before loop overhead.
-                if (ClassGlobal.HC06IO.CoarseValve.Status == HardwareClass.GenericHydroControl.hwState.on && ClassGlobal.HC06IO.FineValve.Status == HardwareClass.GenericHydroControl.hwState.on)
+                if (ClassGlobal.HC06IO.CoarseValve.Status == HardwareClass.GenericHydroControl.hwState.Active && ClassGlobal.HC06IO.FineValve.Status == HardwareClass.GenericHydroControl.hwState.Active)
                 {
                     // If both valves are on then do this
                     ClassGlobal.HC06IO.WaterMeter.PulsesPer = Convert.ToSingle(ClassGlobal.CurrentSystemParameters.MeterPulses);
@@ -257,7 +257,7 @@ namespace Hydro_Control_VI.Classes
                         ClassGlobal.HC06IO.WaterMeter.Count++;
                     }
                 }
-                else if (ClassGlobal.HC06IO.CoarseValve.Status == HardwareClass.GenericHydroControl.hwState.off && ClassGlobal.HC06IO.FineValve.Status == HardwareClass.GenericHydroControl.hwState.on)
+                else if (ClassGlobal.HC06IO.CoarseValve.Status == HardwareClass.GenericHydroControl.hwState.Inactive && ClassGlobal.HC06IO.FineValve.Status == HardwareClass.GenericHydroControl.hwState.Active)
                 {
                     // If only the fine valve is open then do this
                     addfineinflight = true;
@@ -272,7 +272,7 @@ namespace Hydro_Control_VI.Classes
                         ClassGlobal.HC06IO.WaterMeter.Count++;
                     }
                 }
-                else if (ClassGlobal.HC06IO.CoarseValve.Status != HardwareClass.GenericHydroControl.hwState.on || ClassGlobal.HC06IO.FineValve.Status != HardwareClass.GenericHydroControl.hwState.off)
+                else if (ClassGlobal.HC06IO.CoarseValve.Status != HardwareClass.GenericHydroControl.hwState.Active || ClassGlobal.HC06IO.FineValve.Status != HardwareClass.GenericHydroControl.hwState.Inactive)
                 {
                     // If both valves are off then add the water still in flight once
                     if (addfineinflight)

@@ -358,8 +358,8 @@ namespace Hydro_Control_VI.Classes
         // Convert hardware state to boolean
         public static bool ConvertHWStateToBool(HardwareClass.GenericHydroControl.hwState HardwareState)
         {
-            // Any state other than On maps to false.
-            if (HardwareState == HardwareClass.GenericHydroControl.hwState.On)
+            // Any state other than Active maps to false.
+            if (HardwareState == HardwareClass.GenericHydroControl.hwState.Active)
                 return true;
             else
                 return false;

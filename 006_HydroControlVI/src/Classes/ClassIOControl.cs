@@ -66,7 +66,7 @@ namespace Hydro_Control_VI.Classes
                     else
                     {
                         // If the Mix complete switch is on, always Reset, otherwise pause
-                        if (ClassGlobal.HC06IO.MixComplete.Status == HardwareClass.GenericHydroControl.hwState.On)
+                        if (ClassGlobal.HC06IO.MixComplete.Status == HardwareClass.GenericHydroControl.hwState.Active)
                         {
                             ClassWaterControl.ResetCycle(false);
                         }
@@ -90,7 +90,7 @@ namespace Hydro_Control_VI.Classes
             try
             {
                 // Remote shutdown switch from water tank sensor
-                if (ClassGlobal.CurrentSystemParameters.WaterTankFullType == 1 && ClassGlobal.HC06IO.WaterTankFull.Status == HardwareClass.GenericHydroControl.hwState.On)
+                if (ClassGlobal.CurrentSystemParameters.WaterTankFullType == 1 && ClassGlobal.HC06IO.WaterTankFull.Status == HardwareClass.GenericHydroControl.hwState.Active)
                 {
                     // Water tank filling - abort recipe if necessary
                     if (ClassWaterControl.Running)
@@ -109,7 +109,7 @@ namespace Hydro_Control_VI.Classes
                 }
 
                 // System is asking for a screen touch calibration
-                if ((ClassGlobal.HC06IO as HardwareClass.GenericHydroControl).ScreenCalRequest.Status == HardwareClass.GenericHydroControl.hwState.On)
+                if ((ClassGlobal.HC06IO as HardwareClass.GenericHydroControl).ScreenCalRequest.Status == HardwareClass.GenericHydroControl.hwState.Active)
                 {
                     // TopMost is cleared on every open form first, so none of them can stay above
                     // the calibration screen.
@@ -125,14 +125,14 @@ namespace Hydro_Control_VI.Classes
                     ClassEWF.CommitToDisk();
                 }                
 
-                if ((ClassGlobal.HC06IO as HardwareClass.GenericHydroControl).FanRunning.Status == HardwareClass.GenericHydroControl.hwState.Off)
+                if ((ClassGlobal.HC06IO as HardwareClass.GenericHydroControl).FanRunning.Status == HardwareClass.GenericHydroControl.hwState.Inactive)
                 {
                     // This code only sets FanStopped; a running fan does not clear it here.
                     ClassAlarm.FanStopped = true;
                 }
 
                 // Switch has been switched off -> switch has been reset... new detection allowed
-                if (ClassGlobal.HC06IO.StartResume.Status == HardwareClass.GenericHydroControl.hwState.Off)
+                if (ClassGlobal.HC06IO.StartResume.Status == HardwareClass.GenericHydroControl.hwState.Inactive)
                 {
                     // Latches are cleared before the InputsDisabled check, so a switch released
                     // while inputs are disabled is ready for its next press.
@@ -140,7 +140,7 @@ namespace Hydro_Control_VI.Classes
                 }
 
                 // Switch has been switched off -> switch has been reset... new detection allowed
-                if (ClassGlobal.HC06IO.PauseReset.Status == HardwareClass.GenericHydroControl.hwState.Off)
+                if (ClassGlobal.HC06IO.PauseReset.Status == HardwareClass.GenericHydroControl.hwState.Inactive)
                 {
                     PauseDetected = false;
                 }
@@ -148,12 +148,12 @@ namespace Hydro_Control_VI.Classes
                 // Only respond to remote IO if allowed to do so
                 if (!ClassGlobal.InputsDisabled)
                 {
-                    if (ClassGlobal.HC06IO.StartResume.Status == HardwareClass.GenericHydroControl.hwState.On)
+                    if (ClassGlobal.HC06IO.StartResume.Status == HardwareClass.GenericHydroControl.hwState.Active)
                     {
                         StartResume();
                     }
 
-                    if (ClassGlobal.HC06IO.PauseReset.Status == HardwareClass.GenericHydroControl.hwState.On)
+                    if (ClassGlobal.HC06IO.PauseReset.Status == HardwareClass.GenericHydroControl.hwState.Active)
                     {
                         PauseReset();
                     }
@@ -166,24 +166,24 @@ namespace Hydro_Control_VI.Classes
                         // with the tank not full gives On.
                         if (ClassWaterControl.Running && !ClassAlarm.WaitingForWaterTankToFill)
                         {
-                            ClassGlobal.HC06IO.Custom.Status = HardwareClass.GenericHydroControl.hwState.Off;
+                            ClassGlobal.HC06IO.Custom.Status = HardwareClass.GenericHydroControl.hwState.Inactive;
                         }
                         else
                         {
-                            if (ClassGlobal.HC06IO.WaterTankFull.Status != HardwareClass.GenericHydroControl.hwState.On)
+                            if (ClassGlobal.HC06IO.WaterTankFull.Status != HardwareClass.GenericHydroControl.hwState.Active)
                             {
-                                ClassGlobal.HC06IO.Custom.Status = HardwareClass.GenericHydroControl.hwState.On;
+                                ClassGlobal.HC06IO.Custom.Status = HardwareClass.GenericHydroControl.hwState.Active;
                             }
                             else
                             {
-                                ClassGlobal.HC06IO.Custom.Status = HardwareClass.GenericHydroControl.hwState.Off;
+                                ClassGlobal.HC06IO.Custom.Status = HardwareClass.GenericHydroControl.hwState.Inactive;
                             }
                         }
                     }
                     else
                     {
                         // In any mode other than Weight, Custom is forced Off on every poll.
-                        ClassGlobal.HC06IO.Custom.Status = HardwareClass.GenericHydroControl.hwState.Off;
+                        ClassGlobal.HC06IO.Custom.Status = HardwareClass.GenericHydroControl.hwState.Inactive;
                     }
 
                     // If there is a recipe change request... and are allowed to load it

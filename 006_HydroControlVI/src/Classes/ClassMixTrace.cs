@@ -165,14 +165,14 @@ namespace Hydro_Control_VI.Classes
                         Mix.CurrentAction = ClassMixTrace.Action.InitialMix;
                         break;
                     case ClassWaterControl.MixStatus.Prewet:
-                        // Coarse and fine both ON gives the two-valve action, and coarse OFF with
-                        // fine ON gives the fine-only action. Any other combination, including
-                        // coarse ON with fine OFF, is logged as addition without water.
-                        if (ClassGlobal.HC06IO.CoarseValve.Status == HardwareClass.GenericHydroControl.hwState.ON && ClassGlobal.HC06IO.FineValve.Status == HardwareClass.GenericHydroControl.hwState.ON)
+                        // Coarse and fine both Active gives the two-valve action, and coarse Inactive with
+                        // fine Active gives the fine-only action. Any other combination, including
+                        // coarse Active with fine Inactive, is logged as addition without water.
+                        if (ClassGlobal.HC06IO.CoarseValve.Status == HardwareClass.GenericHydroControl.hwState.Active && ClassGlobal.HC06IO.FineValve.Status == HardwareClass.GenericHydroControl.hwState.Active)
                         {
                             Mix.CurrentAction = ClassMixTrace.Action.PrewetCoarseAndFineValveOn;
                         }
-                        else if (ClassGlobal.HC06IO.CoarseValve.Status == HardwareClass.GenericHydroControl.hwState.OFF && ClassGlobal.HC06IO.FineValve.Status == HardwareClass.GenericHydroControl.hwState.ON)
+                        else if (ClassGlobal.HC06IO.CoarseValve.Status == HardwareClass.GenericHydroControl.hwState.Inactive && ClassGlobal.HC06IO.FineValve.Status == HardwareClass.GenericHydroControl.hwState.Active)
                         {
                             Mix.CurrentAction = ClassMixTrace.Action.PrewetFineValveOnlyOn;
                         }
@@ -192,11 +192,11 @@ namespace Hydro_Control_VI.Classes
                         break;
                     case ClassWaterControl.MixStatus.MainWaterAddition:
                         // Same valve mapping as the prewet phase, using the main-stage actions.
-                        if (ClassGlobal.HC06IO.CoarseValve.Status == HardwareClass.GenericHydroControl.hwState.ON && ClassGlobal.HC06IO.FineValve.Status == HardwareClass.GenericHydroControl.hwState.ON)
+                        if (ClassGlobal.HC06IO.CoarseValve.Status == HardwareClass.GenericHydroControl.hwState.Active && ClassGlobal.HC06IO.FineValve.Status == HardwareClass.GenericHydroControl.hwState.Active)
                         {
                             Mix.CurrentAction = ClassMixTrace.Action.CoarseAndFineValveOn;
                         }
-                        else if (ClassGlobal.HC06IO.CoarseValve.Status == HardwareClass.GenericHydroControl.hwState.OFF && ClassGlobal.HC06IO.FineValve.Status == HardwareClass.GenericHydroControl.hwState.ON)
+                        else if (ClassGlobal.HC06IO.CoarseValve.Status == HardwareClass.GenericHydroControl.hwState.Inactive && ClassGlobal.HC06IO.FineValve.Status == HardwareClass.GenericHydroControl.hwState.Active)
                         {
                             Mix.CurrentAction = ClassMixTrace.Action.FineValveOnlyOn;
                         }
@@ -221,7 +221,7 @@ namespace Hydro_Control_VI.Classes
                 }
 
                 //Check for trimming
-                if (ClassWaterControl.TrimActive && (ClassGlobal.HC06IO.FineValve.Status == HardwareClass.GenericHydroControl.hwState.ON))
+                if (ClassWaterControl.TrimActive && (ClassGlobal.HC06IO.FineValve.Status == HardwareClass.GenericHydroControl.hwState.Active))
                 {
                     Mix.CurrentAction = ClassMixTrace.Action.Trimming;
                 }

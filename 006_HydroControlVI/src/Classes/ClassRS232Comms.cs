@@ -93,12 +93,13 @@ namespace Hydro_Control_VI.Classes
                 if (!rs232port.IsOpen)
                 {
                     channel = ChannelType.Serial;
-                    // These fields only record values; nothing here applies them to the
-                    // SerialPort's own settings.
+                    // These fields record values; of them only the port name is applied to the
+                    // SerialPort.
                     databits = 8;
                     handshake = HandshakeConfiguration.None;
                     channelopen = true;
                     channeladdress = "COM1";
+                    rs232port.PortName = channeladdress;
                     rs232port.Open();
                     // Clearing both buffers right after opening keeps bytes left over from before
                     // the open from being processed as a message.

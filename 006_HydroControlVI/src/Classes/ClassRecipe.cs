@@ -184,9 +184,8 @@ namespace Hydro_Control_VI.Classes
         {
             set
             {
-                // Uses the string overload of RangeCheck with limits 0 and 25; the label argument
-                // here is the key text itself rather than a string looked up from a resource set.
-                ClassDataValidation.RangeCheck("LblRecipeNameText", value, 0, 25);
+                // Uses the string overload of RangeCheck with limits 0 and 25.
+                ClassDataValidation.RangeCheck(rm.GetString("LblRecipeNameText", ClassGlobal.Culture), value, 0, 25);
                 recipename = value;
             }
             get

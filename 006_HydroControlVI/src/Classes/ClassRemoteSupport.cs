@@ -28,8 +28,12 @@ namespace Hydro_Control_VI.Classes
 
         #region Remote Support Timer (Start / Delegate / Stop)
 
+        /// <summary>
+        /// Asks after an hour (and each hour the operator keeps it) whether to end remote support.
+        /// </summary>
         public static void StartRemoteSupportKillTimer()
         {
+            RemoteSupportKillTimer = new System.Threading.Timer(RemoteSupportKillTimerDelegate, null, 3600000, 3600000);
         }
 
         private static void RemoteSupportKill(Object EventState)
@@ -54,6 +58,8 @@ namespace Hydro_Control_VI.Classes
 
         public static void StopRemoteSupportKillTimer()
         {
+            if (RemoteSupportKillTimer != null)
+                RemoteSupportKillTimer.Dispose();
         }
 
         #endregion

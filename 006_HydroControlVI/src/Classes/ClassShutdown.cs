@@ -101,7 +101,7 @@ namespace Hydro_Control_VI.Classes
                     shutdownquestion.BtnNo.Text = rm2.GetString("BtnNoText", ClassGlobal.Culture);
 
                     shutdownquestion.ShowDialog();
-                    if (shutdownquestion.Result == FrmCustomMessageBox.ReturnResult.Yes)
+                    if (shutdownquestion.Result == FrmCustomMessageBox.MBResult.Yes)
                     {
                         // The flag is set before ExitWindowsEx, so it is already 1 when Windows
                         // begins closing applications, including this one.

@@ -751,37 +751,37 @@ namespace Hydro_Control_VI.Classes
 
                 // HC06IO is cast to GenericHydroControl to reach RemoteRecipe, so a hardware
                 // object of another type throws InvalidCastException. For example, a stored 2
-                // selects Value2PLC and a stored 7 falls to JobBlock.
+                // selects Selector and a stored 7 falls to Binary.
                 switch (remoterecipemethod)
                 {
-                    case 0: ((GenericHydroControl)ClassGlobal.HC06IO).RemoteRecipe.Style = HardwareClass.GenericHydroControl.hwRemoteRecipeStyle.ValuesInPLC;
+                    case 0: ((GenericHydroControl)ClassGlobal.HC06IO).RemoteRecipe.Style = HardwareClass.GenericHydroControl.hwRemoteRecipeStyle.Binary;
                         break;
-                    case 1: ((GenericHydroControl)ClassGlobal.HC06IO).RemoteRecipe.Style = HardwareClass.GenericHydroControl.hwRemoteRecipeStyle.JobBlock;
+                    case 1: ((GenericHydroControl)ClassGlobal.HC06IO).RemoteRecipe.Style = HardwareClass.GenericHydroControl.hwRemoteRecipeStyle.BCD;
                         break;
-                    case 2: ((GenericHydroControl)ClassGlobal.HC06IO).RemoteRecipe.Style = HardwareClass.GenericHydroControl.hwRemoteRecipeStyle.Value2PLC;
+                    case 2: ((GenericHydroControl)ClassGlobal.HC06IO).RemoteRecipe.Style = HardwareClass.GenericHydroControl.hwRemoteRecipeStyle.Selector;
                         break;
-                    default: ((GenericHydroControl)ClassGlobal.HC06IO).RemoteRecipe.Style = HardwareClass.GenericHydroControl.hwRemoteRecipeStyle.JobBlock;
+                    default: ((GenericHydroControl)ClassGlobal.HC06IO).RemoteRecipe.Style = HardwareClass.GenericHydroControl.hwRemoteRecipeStyle.Binary;
                         break;
                 }
 
                 // The weigh scale uses analogue input 1's flag. For example, true gives
-                // Loop0_4_20mA and false gives Loop0_10V, and analogue input 2 follows its own
+                // FourToTwenty and false gives ZeroToTwenty, and analogue input 2 follows its own
                 // flag the same way.
                 if ((analoguein1config))
                 {
-                    ClassGlobal.HC06IO.WeighScale.LoopType = HardwareClass.GenericHydroControl.hwLoopType.Loop0_4_20mA;
+                    ClassGlobal.HC06IO.WeighScale.LoopType = HardwareClass.GenericHydroControl.hwLoopType.FourToTwenty;
                 }
                 else
                 {
-                    ClassGlobal.HC06IO.WeighScale.LoopType = HardwareClass.GenericHydroControl.hwLoopType.Loop0_10V;
+                    ClassGlobal.HC06IO.WeighScale.LoopType = HardwareClass.GenericHydroControl.hwLoopType.ZeroToTwenty;
                 }
                 if ((analoguein2config))
                 {
-                    ClassGlobal.HC06IO.AnalogueIn2.LoopType = HardwareClass.GenericHydroControl.hwLoopType.Loop0_4_20mA;
+                    ClassGlobal.HC06IO.AnalogueIn2.LoopType = HardwareClass.GenericHydroControl.hwLoopType.FourToTwenty;
                 }
                 else
                 {
-                    ClassGlobal.HC06IO.AnalogueIn2.LoopType = HardwareClass.GenericHydroControl.hwLoopType.Loop0_10V;
+                    ClassGlobal.HC06IO.AnalogueIn2.LoopType = HardwareClass.GenericHydroControl.hwLoopType.ZeroToTwenty;
                 }
 
 
@@ -1030,13 +1030,13 @@ namespace Hydro_Control_VI.Classes
             // load, so a changed method takes effect without a reload.
             switch (remoterecipemethod)
             {
-                case 0: ((GenericHydroControl)ClassGlobal.HC06IO).RemoteRecipe.Style = HardwareClass.GenericHydroControl.hwRemoteRecipeStyle.ValuesInPLC;
+                case 0: ((GenericHydroControl)ClassGlobal.HC06IO).RemoteRecipe.Style = HardwareClass.GenericHydroControl.hwRemoteRecipeStyle.Binary;
                     break;
-                case 1: ((GenericHydroControl)ClassGlobal.HC06IO).RemoteRecipe.Style = HardwareClass.GenericHydroControl.hwRemoteRecipeStyle.JobBlock;
+                case 1: ((GenericHydroControl)ClassGlobal.HC06IO).RemoteRecipe.Style = HardwareClass.GenericHydroControl.hwRemoteRecipeStyle.BCD;
                     break;
-                case 2: ((GenericHydroControl)ClassGlobal.HC06IO).RemoteRecipe.Style = HardwareClass.GenericHydroControl.hwRemoteRecipeStyle.Value2PLC;
+                case 2: ((GenericHydroControl)ClassGlobal.HC06IO).RemoteRecipe.Style = HardwareClass.GenericHydroControl.hwRemoteRecipeStyle.Selector;
                     break;
-                default: ((GenericHydroControl)ClassGlobal.HC06IO).RemoteRecipe.Style = HardwareClass.GenericHydroControl.hwRemoteRecipeStyle.JobBlock;
+                default: ((GenericHydroControl)ClassGlobal.HC06IO).RemoteRecipe.Style = HardwareClass.GenericHydroControl.hwRemoteRecipeStyle.Binary;
                     break;
             }
 
@@ -1044,20 +1044,20 @@ namespace Hydro_Control_VI.Classes
             // configuration reaches the hardware right after saving.
             if ((analoguein1config))
             {
-                ClassGlobal.HC06IO.WeighScale.LoopType = HardwareClass.GenericHydroControl.hwLoopType.Loop0_4_20mA;
+                ClassGlobal.HC06IO.WeighScale.LoopType = HardwareClass.GenericHydroControl.hwLoopType.FourToTwenty;
             }
             else
             {
-                ClassGlobal.HC06IO.WeighScale.LoopType = HardwareClass.GenericHydroControl.hwLoopType.Loop0_10V;
+                ClassGlobal.HC06IO.WeighScale.LoopType = HardwareClass.GenericHydroControl.hwLoopType.ZeroToTwenty;
             }
 
             if ((analoguein2config))
             {
-                ClassGlobal.HC06IO.AnalogueIn2.LoopType = HardwareClass.GenericHydroControl.hwLoopType.Loop0_4_20mA;
+                ClassGlobal.HC06IO.AnalogueIn2.LoopType = HardwareClass.GenericHydroControl.hwLoopType.FourToTwenty;
             }
             else
             {
-                ClassGlobal.HC06IO.AnalogueIn2.LoopType = HardwareClass.GenericHydroControl.hwLoopType.Loop0_10V;
+                ClassGlobal.HC06IO.AnalogueIn2.LoopType = HardwareClass.GenericHydroControl.hwLoopType.ZeroToTwenty;
             }
 
             // Only the save path copies the empty and full readings to the scale's low and high

@@ -83,7 +83,6 @@ namespace Hydro_Control_VI.Classes
         /// </summary>
         static ClassWaterControl()
         {
-            Timer ValveLeakTimer = new Timer(ValveLeakCheck, null, 0, 1000);
             archiver.DoWork += new DoWorkEventHandler(archiver_DoWork);
             Initialize();
         }
@@ -129,10 +128,11 @@ namespace Hydro_Control_VI.Classes
         private static double GetTempMultiplier()
         {
             double Temperature = 0;
-            // When analogue input 2 is set up as a 0-10 V loop, its scaled value is used as the
+            // When analogue input 2 is set up for the temperature probe (a 4-20 mA loop, as
+            // ClassSystemParameters sets it for AnalogueIn2Config), its scaled value is used as the
             // mix temperature. Otherwise the moisture sensor's resonator temperature is used. The
             // batch log applies the same choice to MixTemperature.
-            if (ClassGlobal.HC06IO.AnalogueIn2.LoopType == hwLoopType.AnalogueV10V)
+            if (ClassGlobal.HC06IO.AnalogueIn2.LoopType == hwLoopType.FourToTwenty)
             {
                 Temperature = ClassGlobal.HC06IO.AnalogueIn2.ScaledValue - ClassGlobal.CurrentRecipe.TemperatureSetPoint;
             }
@@ -438,11 +438,11 @@ namespace Hydro_Control_VI.Classes
         {
             if (!MixAbort)
             {
-                // With AdmixMode NormalOff the admix output is held Off while prewet water flows
-                // and driven back On once the prewet step ends below.
+                // With AdmixMode NormalOff the admix output is held Active while prewet water flows
+                // and driven back Inactive once the prewet step ends below.
                 if (ClassGlobal.CurrentSystemParameters.AdmixMode == AdmixModeType.Water)
                 {
-                    ClassGlobal.HC06IO.Admix.Status = hwState.Off;
+                    ClassGlobal.HC06IO.Admix.Status = hwState.Active;
 
                 }
 
@@ -464,11 +464,11 @@ namespace Hydro_Control_VI.Classes
                             case WaterModeType.Weighed:
 
                                 // Weighed dosing needs the tank ready: while the tank-full input
-                                // is On, the scale reads below its full value and the batch is not
+                                // is Inactive, the scale reads below its full value and the batch is not
                                 // aborted, the cycle is paused and the tank-fill alarm is raised,
                                 // checking every 10 ms. PauseCycle runs only once because of the
                                 // paused guard.
-                                while ((ClassGlobal.HC06IO.WaterTankFull.Status == hwState.On) && (ClassGlobal.HC06IO.WeighScale.ScaledValue < ClassGlobal.CurrentSystemParameters.WeighScaleFullAVal) && (!MixAbort))
+                                while ((ClassGlobal.HC06IO.WaterTankFull.Status == hwState.Inactive) && (ClassGlobal.HC06IO.WeighScale.ScaledValue < ClassGlobal.CurrentSystemParameters.WeighScaleFullAVal) && (!MixAbort))
                                 {
                                     if (!paused)
                                         PauseCycle();
@@ -479,10 +479,10 @@ namespace Hydro_Control_VI.Classes
                                     Thread.Sleep(10);
                                 }
 
-                                // Drives the Custom output On once the tank wait ends, then
+                                // Drives the Custom output Inactive once the tank wait ends, then
                                 // resumes if the wait had paused the cycle, and only then starts
                                 // the weighed dose.
-                                ClassGlobal.HC06IO.Custom.Status = hwState.On;
+                                ClassGlobal.HC06IO.Custom.Status = hwState.Inactive;
                                 if (paused)
                                     ResumeCycle();
 
@@ -570,7 +570,7 @@ namespace Hydro_Control_VI.Classes
                                 break;
                             case WaterModeType.Weighed:
 
-                                while ((ClassGlobal.HC06IO.WaterTankFull.Status == hwState.On) && (ClassGlobal.HC06IO.WeighScale.ScaledValue < ClassGlobal.CurrentSystemParameters.WeighScaleFullAVal) && (!MixAbort))
+                                while ((ClassGlobal.HC06IO.WaterTankFull.Status == hwState.Inactive) && (ClassGlobal.HC06IO.WeighScale.ScaledValue < ClassGlobal.CurrentSystemParameters.WeighScaleFullAVal) && (!MixAbort))
                                 {
                                     if (!paused)
                                         PauseCycle();
@@ -580,7 +580,7 @@ namespace Hydro_Control_VI.Classes
                                     Thread.Sleep(10);
                                 }
 
-                                ClassGlobal.HC06IO.Custom.Status = hwState.On;
+                                ClassGlobal.HC06IO.Custom.Status = hwState.Inactive;
                                 if (paused)
                                     ResumeCycle();
 
@@ -597,13 +597,13 @@ namespace Hydro_Control_VI.Classes
             currentmixlog.PreWetWater = Convert.ToSingle(PrewetWater);
             if (ClassGlobal.CurrentSystemParameters.AdmixMode == AdmixModeType.Water)
             {
-                ClassGlobal.HC06IO.Admix.Status = hwState.On;
+                ClassGlobal.HC06IO.Admix.Status = hwState.Inactive;
 
             }
         }
 
         /// <summary>
-        /// Unless AdmixMode is MainOnly, a one-shot timer drives the admix output back On one
+        /// Unless AdmixMode is MainOnly, a one-shot timer drives the admix output back Inactive one
         /// second into the mix (see AdmixEnableSwitchOff). The field is overwritten on every phase
         /// that starts the timer.
         /// </summary>
@@ -639,8 +639,8 @@ namespace Hydro_Control_VI.Classes
 
         /// <summary>
         /// Holds the batch between prewet mix and dry mix until cement arrives. It runs only when
-        /// CementTimeout is positive and the batch is not aborted. The PreWetDone output is Off
-        /// during the wait and On afterwards. The loop ends when the CementIn input goes Off, when
+        /// CementTimeout is positive and the batch is not aborted. The PreWetDone output is Active
+        /// during the wait and Inactive afterwards. The loop ends when the CementIn input goes Active, when
         /// the RS232 cement flag is set, on abort, or through ResumeCycle, which clears
         /// WaitingForCement when it returns to this phase.
         /// </summary>
@@ -652,7 +652,7 @@ namespace Hydro_Control_VI.Classes
                 prepausestatus = MixStatus.WaitingForCement;
                 mixphase = MixStatus.WaitingForCement;
 
-                ClassGlobal.HC06IO.PreWetDone.Status = hwState.Off;
+                ClassGlobal.HC06IO.PreWetDone.Status = hwState.Active;
 
                 WaitingForCementTime.Reset();
                 WaitingForCementTime.Start();
@@ -667,7 +667,7 @@ namespace Hydro_Control_VI.Classes
                     }
                     // Any cement signal ends the wait. ResumeCycle restores the phase and resets
                     // alarms, which clears a timeout alarm raised earlier in the wait.
-                    if ((ClassGlobal.HC06IO.CementIn.Status == hwState.Off) || (rs232cementin) || (MixAbort))
+                    if ((ClassGlobal.HC06IO.CementIn.Status == hwState.Active) || (rs232cementin) || (MixAbort))
                     {
                         WaitingForCementTime.Reset();
                         ResumeCycle();
@@ -693,7 +693,7 @@ namespace Hydro_Control_VI.Classes
                     Thread.Sleep(10);
                 }
 
-                ClassGlobal.HC06IO.PreWetDone.Status = hwState.On;
+                ClassGlobal.HC06IO.PreWetDone.Status = hwState.Inactive;
 
             }
 
@@ -757,12 +757,12 @@ namespace Hydro_Control_VI.Classes
             prepausestatus = MixStatus.MainWaterAddition;
 
             mixphase = MixStatus.MainWaterAddition;
-            // With AdmixMode NormalOff or FineOff, the admix output is Off for the whole main
+            // With AdmixMode NormalOff or FineOff, the admix output is Active for the whole main
             // water addition.
             if (((ClassGlobal.CurrentSystemParameters.AdmixMode == AdmixModeType.Water) ||
                 (ClassGlobal.CurrentSystemParameters.AdmixMode == AdmixModeType.HC05Admix)))
             {
-                ClassGlobal.HC06IO.Admix.Status = hwState.Off;
+                ClassGlobal.HC06IO.Admix.Status = hwState.Active;
             }
             switch (ClassGlobal.CurrentRecipe.MainControlMethod)
             {
@@ -788,7 +788,7 @@ namespace Hydro_Control_VI.Classes
                         currentmixlog.CalculatedWater = AdjustedWater + ClassGlobal.CurrentRecipe.WaterTrim;
 
                         // PresetType splits the dose. AdmixEnablePercentage of (water + trim) goes
-                        // in first, then the dry mixer runs again, the admix output goes Off, and
+                        // in first, then the dry mixer runs again, the admix output goes Active, and
                         // the rest is dosed. Example: 44 + 1 trim at 60 % gives 27 first, then 45
                         // − 27 = 18.
                         if (ClassGlobal.CurrentRecipe.PresetType)
@@ -817,7 +817,7 @@ namespace Hydro_Control_VI.Classes
                             // overwrites the dry mix values gathered before the first dose.
                             Mix(DryMixer);
                             if (!MixAbort)
-                                ClassGlobal.HC06IO.Admix.Status = hwState.Off;
+                                ClassGlobal.HC06IO.Admix.Status = hwState.Active;
                             // The sensor reading at the switch between stages goes into the log as
                             // the calibration switch point.
                             currentmixlog.SwitchCalPoint = Convert.ToSingle(Math.Round(ClassGlobal.LastSuccessfulUnscaled, 1));
@@ -845,13 +845,13 @@ namespace Hydro_Control_VI.Classes
                             // Single-stage preset: volumetric doses everything at once. Timed and
                             // weighed still split at AdmixEnablePercentage of the adjusted water,
                             // with the whole trim added to the second part, and switch the admix
-                            // output Off between the parts.
+                            // output Active between the parts.
                             switch (ClassGlobal.CurrentSystemParameters.WaterMode)
                             {
                                 case WaterModeType.Metered:
                                     PresetWaterAddtion((float)(AdjustedWater + ClassGlobal.CurrentRecipe.WaterTrim));
                                     if (!MixAbort)
-                                        ClassGlobal.HC06IO.Admix.Status = hwState.Off;
+                                        ClassGlobal.HC06IO.Admix.Status = hwState.Active;
                                     break;
 
                                 case WaterModeType.Timed:
@@ -860,7 +860,7 @@ namespace Hydro_Control_VI.Classes
                                     // receives it as its offset so the totals carry on from it.
                                     Math.Round(firstwater = (float)(AdjustedWater * ClassGlobal.CurrentRecipe.AdmixEnablePercentage / 100.0f), 0);
                                     if (!MixAbort)
-                                        ClassGlobal.HC06IO.Admix.Status = hwState.Off;
+                                        ClassGlobal.HC06IO.Admix.Status = hwState.Active;
                                     TimedPresetWaterAddition((float)(AdjustedWater - firstwater + ClassGlobal.CurrentRecipe.WaterTrim), firstwater);
 
                                     break;
@@ -869,7 +869,7 @@ namespace Hydro_Control_VI.Classes
                                     WeighedWaterAddition((float)(AdjustedWater * ClassGlobal.CurrentRecipe.AdmixEnablePercentage / 100.0f), 0, true);
                                     Math.Round(firstwater = (float)(AdjustedWater * ClassGlobal.CurrentRecipe.AdmixEnablePercentage / 100.0f), 0);
                                     if (!MixAbort)
-                                        ClassGlobal.HC06IO.Admix.Status = hwState.Off;
+                                        ClassGlobal.HC06IO.Admix.Status = hwState.Active;
                                     WeighedWaterAddition(Convert.ToSingle(AdjustedWater - firstwater) + ClassGlobal.CurrentRecipe.WaterTrim, Convert.ToSingle(firstwater), false);
                                     break;
 
@@ -890,7 +890,7 @@ namespace Hydro_Control_VI.Classes
                     ClassGlobal.CurrentRecipe.PresetWater = Convert.ToSingle(MainWater);
                     currentmixlog.ManualTrim = 0;
                     currentmixlog.AutomaticTrim = 0;
-                    ClassGlobal.HC06IO.Admix.Status = hwState.Off;
+                    ClassGlobal.HC06IO.Admix.Status = hwState.Active;
                     break;
 
                 case ControlMode.Calculation:
@@ -909,7 +909,7 @@ namespace Hydro_Control_VI.Classes
                         }
                         currentmixlog.CalculatedWater = Water + ClassGlobal.CurrentRecipe.WaterTrim;
                         // No water needed: optional alarm and pause, then the recipe preset and
-                        // calculatedwater are zeroed and the admix output is driven Off. The zero
+                        // calculatedwater are zeroed and the admix output is driven Active. The zero
                         // amount skips dosing below.
                         if (Water <= 0)
                         {
@@ -926,7 +926,7 @@ namespace Hydro_Control_VI.Classes
                             Water = 0;
                             calculatedwater = 0;
                             ClassGlobal.CurrentRecipe.PresetWater = 0;
-                            ClassGlobal.HC06IO.Admix.Status = hwState.Off;
+                            ClassGlobal.HC06IO.Admix.Status = hwState.Active;
 
                         }
                         else if (Water > ClassGlobal.CurrentRecipe.WaterLimit)
@@ -971,7 +971,7 @@ namespace Hydro_Control_VI.Classes
                         currentmixlog.NoWaterRequired = false;
                     }
                     // Zero or negative water skips dosing entirely. Timed and weighed doses are
-                    // again split at AdmixEnablePercentage, with the admix output Off between the
+                    // again split at AdmixEnablePercentage, with the admix output Active between the
                     // parts, and the trim goes into the second part.
                     if (Water > 0)
                     {
@@ -985,7 +985,7 @@ namespace Hydro_Control_VI.Classes
                                 TimedPresetWaterAddition(Water * ((float)ClassGlobal.CurrentRecipe.AdmixEnablePercentage / 100.0f), 0);
                                 firstwater = Math.Round((float)(Water * ((float)ClassGlobal.CurrentRecipe.AdmixEnablePercentage / 100.0f)), 0);
                                 if (!MixAbort)
-                                    ClassGlobal.HC06IO.Admix.Status = hwState.Off;
+                                    ClassGlobal.HC06IO.Admix.Status = hwState.Active;
                                 TimedPresetWaterAddition(Water - firstwater + ClassGlobal.CurrentRecipe.WaterTrim, firstwater);
 
                                 break;
@@ -994,7 +994,7 @@ namespace Hydro_Control_VI.Classes
                                 WeighedWaterAddition(Convert.ToSingle(Water * ((float)ClassGlobal.CurrentRecipe.AdmixEnablePercentage / 100.0f)), 0, true);
                                 firstwater = Math.Round((float)(Water * ((float)ClassGlobal.CurrentRecipe.AdmixEnablePercentage / 100.0f)), 0);
                                 if (!MixAbort)
-                                    ClassGlobal.HC06IO.Admix.Status = hwState.Off;
+                                    ClassGlobal.HC06IO.Admix.Status = hwState.Active;
                                 WeighedWaterAddition(Water + Convert.ToSingle(ClassGlobal.HC06IO.WaterMeter.Volume) + ClassGlobal.CurrentRecipe.WaterTrim - Convert.ToSingle(firstwater), Convert.ToSingle(firstwater), false);
                                 break;
 
@@ -1024,20 +1024,20 @@ namespace Hydro_Control_VI.Classes
 
             // Both valves shut, then the thread waits FineValveOffTime seconds before the wet mix
             // starts.
-            ClassGlobal.HC06IO.CoarseValve.Status = hwState.On;
-            ClassGlobal.HC06IO.FineValve.Status = hwState.On;
+            ClassGlobal.HC06IO.CoarseValve.Status = hwState.Inactive;
+            ClassGlobal.HC06IO.FineValve.Status = hwState.Inactive;
 
             Thread.Sleep(Convert.ToInt32(ClassGlobal.CurrentSystemParameters.FineValveOffTime * 1000));
 
         }
 
         /// <summary>
-        /// One-shot timer callback started by the mix phases. It drives the admix output On and
+        /// One-shot timer callback started by the mix phases. It drives the admix output Inactive and
         /// disposes the timer that the field holds at that moment.
         /// </summary>
         static void AdmixEnableSwitchOff(object EventState)
         {
-            ClassGlobal.HC06IO.Admix.Status = hwState.On;
+            ClassGlobal.HC06IO.Admix.Status = hwState.Inactive;
             AdmixEnableSwitchOffTimer.Dispose();
         }
 
@@ -1151,7 +1151,7 @@ namespace Hydro_Control_VI.Classes
         }
 
         /// <summary>
-        /// Signals mix complete by driving the MixComplete output Off, then blocks until MixAbort
+        /// Signals mix complete by driving the MixComplete output Active, then blocks until MixAbort
         /// is set, normally by ResetCycle. A skipped batch clears MixAbort first, so it waits for
         /// that reset too. An aborted batch that was not skipped leaves the output untouched and
         /// falls straight through.
@@ -1163,14 +1163,14 @@ namespace Hydro_Control_VI.Classes
 
             if (skipmix)
             {
-                ClassGlobal.HC06IO.MixComplete.Status = hwState.Off;
+                ClassGlobal.HC06IO.MixComplete.Status = hwState.Active;
                 MixAbort = false;
             }
             else
             {
                 if (!MixAbort)
                 {
-                    ClassGlobal.HC06IO.MixComplete.Status = hwState.Off;
+                    ClassGlobal.HC06IO.MixComplete.Status = hwState.Active;
                 }
             }
 
@@ -1227,8 +1227,8 @@ namespace Hydro_Control_VI.Classes
             }
             mixphase = MixStatus.Paused;
             paused = true;
-            ClassGlobal.HC06IO.FineValve.Status = hwState.On;
-            ClassGlobal.HC06IO.CoarseValve.Status = hwState.On;
+            ClassGlobal.HC06IO.FineValve.Status = hwState.Inactive;
+            ClassGlobal.HC06IO.CoarseValve.Status = hwState.Inactive;
         }
 
         /// <summary>
@@ -1269,17 +1269,17 @@ namespace Hydro_Control_VI.Classes
         }
 
         /// <summary>
-        /// In this code On is the idle state of these outputs: valves are driven Off to let water
-        /// through and On to shut them. The call puts all five outputs in that state and aborts all
+        /// In this code Inactive is the idle state of these outputs: valves are driven Active to let water
+        /// through and Inactive to shut them. The call puts all five outputs in that state and aborts all
         /// four mixers, so any Mix call in progress returns.
         /// </summary>
         private static void ResetOutputsAndAbortTimers()
         {
-            ClassGlobal.HC06IO.Admix.Status = hwState.On;
-            ClassGlobal.HC06IO.PreWetDone.Status = hwState.On;
-            ClassGlobal.HC06IO.MixComplete.Status = hwState.On;
-            ClassGlobal.HC06IO.FineValve.Status = hwState.On;
-            ClassGlobal.HC06IO.CoarseValve.Status = hwState.On;
+            ClassGlobal.HC06IO.Admix.Status = hwState.Inactive;
+            ClassGlobal.HC06IO.PreWetDone.Status = hwState.Inactive;
+            ClassGlobal.HC06IO.MixComplete.Status = hwState.Inactive;
+            ClassGlobal.HC06IO.FineValve.Status = hwState.Inactive;
+            ClassGlobal.HC06IO.CoarseValve.Status = hwState.Inactive;
 
             InitialMixer.Abort();
             PrewetMixer.Abort();
@@ -1323,7 +1323,7 @@ namespace Hydro_Control_VI.Classes
                 sample = MPK_Calendar.TimeZoneInformation.GetLocalTime() - ProcessedTime;
                 ProcessedTime = MPK_Calendar.TimeZoneInformation.GetLocalTime();
 
-                if ((paused) && (ClassGlobal.HC06IO.FineValve.Status == hwState.On))
+                if ((paused) && (ClassGlobal.HC06IO.FineValve.Status == hwState.Inactive))
                 {
                     Stop = Stop.AddSeconds(sample.TotalSeconds);
                     Start = Start.AddSeconds(sample.TotalSeconds);
@@ -1364,16 +1364,16 @@ namespace Hydro_Control_VI.Classes
                 }
                 // The valves are opened again after a pause, or for trim. The coarse valve is
                 // opened too unless the system is fine-valve only.
-                if (ClassGlobal.HC06IO.FineValve.Status == hwState.On)
+                if (ClassGlobal.HC06IO.FineValve.Status == hwState.Inactive)
                 {
                     if (!paused || TrimActive)
                     {
-                        if (ClassGlobal.HC06IO.FineValve.Status == hwState.On)
+                        if (ClassGlobal.HC06IO.FineValve.Status == hwState.Inactive)
                         {
-                            ClassGlobal.HC06IO.FineValve.Status = hwState.Off;
+                            ClassGlobal.HC06IO.FineValve.Status = hwState.Active;
                             if (!ClassGlobal.CurrentSystemParameters.FineValveOnly)
                             {
-                                ClassGlobal.HC06IO.CoarseValve.Status = hwState.Off;
+                                ClassGlobal.HC06IO.CoarseValve.Status = hwState.Active;
                             }
                         }
                     }
@@ -1405,8 +1405,8 @@ namespace Hydro_Control_VI.Classes
                     TotalManualTrim += manualtrim;
                     break;
             }
-            ClassGlobal.HC06IO.FineValve.Status = hwState.On;
-            ClassGlobal.HC06IO.CoarseValve.Status = hwState.On;
+            ClassGlobal.HC06IO.FineValve.Status = hwState.Inactive;
+            ClassGlobal.HC06IO.CoarseValve.Status = hwState.Inactive;
 
         }
 
@@ -1480,23 +1480,23 @@ namespace Hydro_Control_VI.Classes
                     // valves shut.
                     if ((!paused || TrimActive) && (((ThisValue < ClassGlobal.CurrentSystemParameters.FineDelivery) || ClassGlobal.CurrentSystemParameters.FineValveOnly)))
                     {
-                        ClassGlobal.HC06IO.CoarseValve.Status = hwState.On;
-                        ClassGlobal.HC06IO.FineValve.Status = hwState.Off;
+                        ClassGlobal.HC06IO.CoarseValve.Status = hwState.Inactive;
+                        ClassGlobal.HC06IO.FineValve.Status = hwState.Active;
 
                     }
                     else if (paused && !TrimActive)
                     {
-                        ClassGlobal.HC06IO.CoarseValve.Status = hwState.On;
-                        ClassGlobal.HC06IO.FineValve.Status = hwState.On;
+                        ClassGlobal.HC06IO.CoarseValve.Status = hwState.Inactive;
+                        ClassGlobal.HC06IO.FineValve.Status = hwState.Inactive;
                     }
                     else
                     {
-                        ClassGlobal.HC06IO.CoarseValve.Status = hwState.Off;
-                        ClassGlobal.HC06IO.FineValve.Status = hwState.Off;
+                        ClassGlobal.HC06IO.CoarseValve.Status = hwState.Active;
+                        ClassGlobal.HC06IO.FineValve.Status = hwState.Active;
                     }
 
-                    // In main water, NormalOff and FineOff hold the admix output Off for the whole
-                    // dose. FinalAdmix drives it Off once the remaining water falls below (100 −
+                    // In main water, NormalOff and FineOff hold the admix output Active for the whole
+                    // dose. FinalAdmix drives it Active once the remaining water falls below (100 −
                     // AdmixEnablePercentage) % of ControlValue, unless this is a two-stage preset,
                     // and again when less than fine in-flight + 1 remains. Example: ControlValue
                     // 49 at 60 % switches below 19.6.
@@ -1506,7 +1506,7 @@ namespace Hydro_Control_VI.Classes
                             (ClassGlobal.CurrentSystemParameters.AdmixMode == AdmixModeType.HC05Admix)))
                         {
                             if (!MixAbort)
-                                ClassGlobal.HC06IO.Admix.Status = hwState.Off;
+                                ClassGlobal.HC06IO.Admix.Status = hwState.Active;
                         }
                         else if (ClassGlobal.CurrentSystemParameters.AdmixMode == AdmixModeType.AdmixEnable)
                         {
@@ -1514,12 +1514,12 @@ namespace Hydro_Control_VI.Classes
                             {
                                 if ((!ClassGlobal.CurrentRecipe.PresetType) || (ClassGlobal.CurrentRecipe.MainControlMethod != ControlMode.Preset))
                                 {
-                                    ClassGlobal.HC06IO.Admix.Status = hwState.Off;
+                                    ClassGlobal.HC06IO.Admix.Status = hwState.Active;
                                 }
                             }
                             if (ThisValue < (ClassGlobal.CurrentSystemParameters.FineInflightWater + 1))
                             {
-                                ClassGlobal.HC06IO.Admix.Status = hwState.Off;
+                                ClassGlobal.HC06IO.Admix.Status = hwState.Active;
                             }
                         }
                     }
@@ -1552,8 +1552,8 @@ namespace Hydro_Control_VI.Classes
 
             // Valves shut, then a wait of FineValveOffTime plus 1 s. The final reading taken after
             // these waits includes water the meter counted while the valves were closing.
-            ClassGlobal.HC06IO.CoarseValve.Status = hwState.On;
-            ClassGlobal.HC06IO.FineValve.Status = hwState.On;
+            ClassGlobal.HC06IO.CoarseValve.Status = hwState.Inactive;
+            ClassGlobal.HC06IO.FineValve.Status = hwState.Inactive;
             Thread.Sleep(Convert.ToInt32(ClassGlobal.CurrentSystemParameters.FineValveOffTime * 1000));
 
 
@@ -1724,8 +1724,8 @@ namespace Hydro_Control_VI.Classes
             }
             while (paused && (!MixAbort))
             {
-                ClassGlobal.HC06IO.CoarseValve.Status = hwState.On;
-                ClassGlobal.HC06IO.FineValve.Status = hwState.On;
+                ClassGlobal.HC06IO.CoarseValve.Status = hwState.Inactive;
+                ClassGlobal.HC06IO.FineValve.Status = hwState.Inactive;
                 Thread.Sleep(10);
             }
 
@@ -1737,8 +1737,8 @@ namespace Hydro_Control_VI.Classes
                 // The valves are held shut meanwhile, so they cannot stay open on an old reading.
                 while ((ClassGlobal.SensorReadAttempts > 0) || (paused && !MixAbort))
                 {
-                    ClassGlobal.HC06IO.CoarseValve.Status = hwState.On;
-                    ClassGlobal.HC06IO.FineValve.Status = hwState.On;
+                    ClassGlobal.HC06IO.CoarseValve.Status = hwState.Inactive;
+                    ClassGlobal.HC06IO.FineValve.Status = hwState.Inactive;
                     Thread.Sleep(10);
                 }
                 // Water limit per phase: once the measured water passes the prewet or main limit,
@@ -1776,21 +1776,21 @@ namespace Hydro_Control_VI.Classes
                         break;
                 }
 
-                // In main water the admix output goes Off once the reading passes
+                // In main water the admix output goes Active once the reading passes
                 // AdmixEnablePercentage % of the target. Example: target 40 at 60 % switches above
-                // a reading of 24. FineOff switches it Off earlier as well.
+                // a reading of 24. FineOff switches it Active earlier as well.
                 if ((ClassGlobal.LastSuccessfulUnscaled / Target) * 100 > ClassGlobal.CurrentRecipe.AdmixEnablePercentage)
                 {
                     if ((mixphase == MixStatus.MainWaterAddition) && (!MixAbort))
                     {
-                        ClassGlobal.HC06IO.Admix.Status = hwState.Off;
+                        ClassGlobal.HC06IO.Admix.Status = hwState.Active;
                     }
                 }
                 else if (ClassGlobal.CurrentSystemParameters.AdmixMode == AdmixModeType.HC05Admix)
                 {
                     if (mixphase == MixStatus.MainWaterAddition)
                     {
-                        ClassGlobal.HC06IO.Admix.Status = hwState.Off;
+                        ClassGlobal.HC06IO.Admix.Status = hwState.Active;
                     }
                 }
 
@@ -1838,16 +1838,16 @@ namespace Hydro_Control_VI.Classes
                     // the loop comes back after its 200 ms sleep.
                     if ((ControlOutput) > (0xFFFF * 100f / 0xFFFF))
                     {
-                        if (ClassGlobal.HC06IO.FineValve.Status != hwState.Off)
+                        if (ClassGlobal.HC06IO.FineValve.Status != hwState.Active)
                         {
-                            ClassGlobal.HC06IO.FineValve.Status = hwState.Off;
+                            ClassGlobal.HC06IO.FineValve.Status = hwState.Active;
                         }
 
-                        if (ClassGlobal.HC06IO.CoarseValve.Status != hwState.Off)
+                        if (ClassGlobal.HC06IO.CoarseValve.Status != hwState.Active)
                         {
                             if (!ClassGlobal.CurrentSystemParameters.FineValveOnly)
                             {
-                                ClassGlobal.HC06IO.CoarseValve.Status = hwState.Off;
+                                ClassGlobal.HC06IO.CoarseValve.Status = hwState.Active;
                             }
                         }
 
@@ -1902,7 +1902,7 @@ namespace Hydro_Control_VI.Classes
                         // Pulsed delivery on the fine valve only. dtime = 5 × (FineValveOnTime +
                         // FineValveOffTime) × ControlOutput / 100. Example: on 0.5 s, off 0.5 s
                         // and output 70 give 3.5.
-                        ClassGlobal.HC06IO.CoarseValve.Status = hwState.On;
+                        ClassGlobal.HC06IO.CoarseValve.Status = hwState.Inactive;
                         double dtime = 5f * (ClassGlobal.CurrentSystemParameters.FineValveOnTime + ClassGlobal.CurrentSystemParameters.FineValveOffTime) * (ControlOutput / (0xFFFF * 100f / 0xFFFF));
                         // dtime sets how many of five on+off periods the fine valve is open: over
                         // 4 gives 4 open and 1 shut, over 3 gives 3 and 2, over 2 gives 2 and 3,
@@ -1910,13 +1910,13 @@ namespace Hydro_Control_VI.Classes
                         // waits 2 s. The water figures update during and after each part.
                         if (dtime > 4)
                         {
-                            ClassGlobal.HC06IO.FineValve.Status = hwState.Off;
+                            ClassGlobal.HC06IO.FineValve.Status = hwState.Active;
                             DeliveryTime = (ClassGlobal.CurrentSystemParameters.FineValveOnTime + ClassGlobal.CurrentSystemParameters.FineValveOffTime) * 4;
                             DateTime tstart = MPK_Calendar.TimeZoneInformation.GetLocalTime();
                             AutoWaterValveSleep(Convert.ToInt32(DeliveryTime * 1000));
                             OnTime = MPK_Calendar.TimeZoneInformation.GetLocalTime() - tstart;
                             UpdateAutoWater();
-                            ClassGlobal.HC06IO.FineValve.Status = hwState.On;
+                            ClassGlobal.HC06IO.FineValve.Status = hwState.Inactive;
                             OnTime = new TimeSpan();
                             Wait = (ClassGlobal.CurrentSystemParameters.FineValveOnTime + ClassGlobal.CurrentSystemParameters.FineValveOffTime);
                             AutoWaterValveSleep(Convert.ToInt32(Wait * 1000));
@@ -1924,42 +1924,42 @@ namespace Hydro_Control_VI.Classes
                         }
                         else if (dtime > 3)
                         {
-                            ClassGlobal.HC06IO.FineValve.Status = hwState.Off;
+                            ClassGlobal.HC06IO.FineValve.Status = hwState.Active;
                             DeliveryTime = (ClassGlobal.CurrentSystemParameters.FineValveOnTime + ClassGlobal.CurrentSystemParameters.FineValveOffTime) * 3;
                             DateTime tstart = MPK_Calendar.TimeZoneInformation.GetLocalTime();
                             AutoWaterValveSleep(Convert.ToInt32(DeliveryTime * 1000));
                             OnTime = MPK_Calendar.TimeZoneInformation.GetLocalTime() - tstart;
                             UpdateAutoWater();
                             OnTime = new TimeSpan();
-                            ClassGlobal.HC06IO.FineValve.Status = hwState.On;
+                            ClassGlobal.HC06IO.FineValve.Status = hwState.Inactive;
                             Wait = (ClassGlobal.CurrentSystemParameters.FineValveOnTime + ClassGlobal.CurrentSystemParameters.FineValveOffTime) * 2;
                             AutoWaterValveSleep(Convert.ToInt32(Wait * 1000));
                             UpdateAutoWater();
                         }
                         else if (dtime > 2)
                         {
-                            ClassGlobal.HC06IO.FineValve.Status = hwState.Off;
+                            ClassGlobal.HC06IO.FineValve.Status = hwState.Active;
                             DeliveryTime = (ClassGlobal.CurrentSystemParameters.FineValveOnTime + ClassGlobal.CurrentSystemParameters.FineValveOffTime) * 2;
                             DateTime tstart = MPK_Calendar.TimeZoneInformation.GetLocalTime();
                             AutoWaterValveSleep(Convert.ToInt32(DeliveryTime * 1000));
                             OnTime = MPK_Calendar.TimeZoneInformation.GetLocalTime() - tstart;
                             UpdateAutoWater();
                             OnTime = new TimeSpan();
-                            ClassGlobal.HC06IO.FineValve.Status = hwState.On;
+                            ClassGlobal.HC06IO.FineValve.Status = hwState.Inactive;
                             Wait = (ClassGlobal.CurrentSystemParameters.FineValveOnTime + ClassGlobal.CurrentSystemParameters.FineValveOffTime) * 3;
                             AutoWaterValveSleep(Convert.ToInt32(Wait * 1000));
                             UpdateAutoWater();
                         }
                         else
                         {
-                            ClassGlobal.HC06IO.FineValve.Status = hwState.Off;
+                            ClassGlobal.HC06IO.FineValve.Status = hwState.Active;
                             DeliveryTime = (ClassGlobal.CurrentSystemParameters.FineValveOnTime + ClassGlobal.CurrentSystemParameters.FineValveOffTime) * 1;
                             DateTime tstart = MPK_Calendar.TimeZoneInformation.GetLocalTime();
                             AutoWaterValveSleep(Convert.ToInt32(DeliveryTime * 1000));
                             OnTime = MPK_Calendar.TimeZoneInformation.GetLocalTime() - tstart;
                             UpdateAutoWater();
                             OnTime = new TimeSpan();
-                            ClassGlobal.HC06IO.FineValve.Status = hwState.On;
+                            ClassGlobal.HC06IO.FineValve.Status = hwState.Inactive;
                             Wait = (ClassGlobal.CurrentSystemParameters.FineValveOnTime + ClassGlobal.CurrentSystemParameters.FineValveOffTime) * 4;
                             AutoWaterValveSleep(Convert.ToInt32(Wait * 1000));
                             UpdateAutoWater();
@@ -1970,8 +1970,8 @@ namespace Hydro_Control_VI.Classes
                 {
                     // Paused without trim: valves shut, and AdditionStart moves forward by the
                     // last loop time so the timed water measured from it does not count the pause.
-                    ClassGlobal.HC06IO.CoarseValve.Status = hwState.On;
-                    ClassGlobal.HC06IO.FineValve.Status = hwState.On;
+                    ClassGlobal.HC06IO.CoarseValve.Status = hwState.Inactive;
+                    ClassGlobal.HC06IO.FineValve.Status = hwState.Inactive;
                     Thread.Sleep(100);
                     AdditionStart = AdditionStart.AddSeconds(LoopTime.TotalSeconds);
                 }
@@ -1987,7 +1987,7 @@ namespace Hydro_Control_VI.Classes
                         (ClassGlobal.CurrentSystemParameters.AdmixMode == AdmixModeType.HC05Admix)))
                     {
                         if (!MixAbort)
-                            ClassGlobal.HC06IO.Admix.Status = hwState.Off;
+                            ClassGlobal.HC06IO.Admix.Status = hwState.Active;
                     }
                 }
 
@@ -1997,8 +1997,8 @@ namespace Hydro_Control_VI.Classes
             }
             // Leaving the loop always shuts both valves, whether the target was reached or the
             // batch was aborted.
-            ClassGlobal.HC06IO.CoarseValve.Status = hwState.On;
-            ClassGlobal.HC06IO.FineValve.Status = hwState.On;
+            ClassGlobal.HC06IO.CoarseValve.Status = hwState.Inactive;
+            ClassGlobal.HC06IO.FineValve.Status = hwState.Inactive;
 
             if (mixphase == MixStatus.MainWaterAddition)
             {
@@ -2033,20 +2033,20 @@ namespace Hydro_Control_VI.Classes
                     // both valves shut.
                     if ((ThisValue > ClassGlobal.CurrentSystemParameters.FineDelivery) && (!ClassGlobal.CurrentSystemParameters.FineValveOnly))
                     {
-                        ClassGlobal.HC06IO.CoarseValve.Status = hwState.Off;
-                        ClassGlobal.HC06IO.FineValve.Status = hwState.Off;
+                        ClassGlobal.HC06IO.CoarseValve.Status = hwState.Active;
+                        ClassGlobal.HC06IO.FineValve.Status = hwState.Active;
                     }
                     else
                     {
-                        ClassGlobal.HC06IO.CoarseValve.Status = hwState.On;
-                        ClassGlobal.HC06IO.FineValve.Status = hwState.Off;
+                        ClassGlobal.HC06IO.CoarseValve.Status = hwState.Inactive;
+                        ClassGlobal.HC06IO.FineValve.Status = hwState.Active;
 
                     }
                 }
                 else
                 {
-                    ClassGlobal.HC06IO.CoarseValve.Status = hwState.On;
-                    ClassGlobal.HC06IO.FineValve.Status = hwState.On;
+                    ClassGlobal.HC06IO.CoarseValve.Status = hwState.Inactive;
+                    ClassGlobal.HC06IO.FineValve.Status = hwState.Inactive;
 
                 }
                 Thread.Sleep(10);
@@ -2091,13 +2091,13 @@ namespace Hydro_Control_VI.Classes
                         (ClassGlobal.CurrentSystemParameters.AdmixMode == AdmixModeType.HC05Admix)))
                     {
                         if (!MixAbort)
-                            ClassGlobal.HC06IO.Admix.Status = hwState.Off;
+                            ClassGlobal.HC06IO.Admix.Status = hwState.Active;
                     }
                 }
             }
 
-            ClassGlobal.HC06IO.CoarseValve.Status = hwState.On;
-            ClassGlobal.HC06IO.FineValve.Status = hwState.On;
+            ClassGlobal.HC06IO.CoarseValve.Status = hwState.Inactive;
+            ClassGlobal.HC06IO.FineValve.Status = hwState.Inactive;
 
             // Main water replaces TotalMainWater rather than adding to it. A second dose already
             // included the earlier total through FirstDose false, so TotalMainWater ends as first
@@ -2444,8 +2444,8 @@ namespace Hydro_Control_VI.Classes
         /// </summary>
         private static uint WaterMeterCount;
         /// <summary>
-        /// Phase stopwatch. PauseCycle stops it and ResumeCycle starts it. The leak check waits
-        /// until it has run 5 s.
+        /// Phase stopwatch. Setting MixPhase restarts it, PauseCycle stops it and ResumeCycle
+        /// starts it. The leak check waits until it has run 5 s into the phase.
         /// </summary>
         private static ClassChronoMeter PhaseMixTime = new ClassChronoMeter();
 
@@ -2499,6 +2499,10 @@ namespace Hydro_Control_VI.Classes
         public static event DryMixStarted DryMixStartEvent;
 
         public delegate void MixCycleCompleteDelegate();
+        /// <summary>
+        /// Raised on the cycle thread at the end of a batch, once its mix log row is written.
+        /// </summary>
+        public static event MixCycleCompleteDelegate MixCycleCompleted;
         #endregion
 
         #region Variables
@@ -2583,6 +2587,8 @@ namespace Hydro_Control_VI.Classes
             set
             {
                 mixphase = value;
+                PhaseMixTime.Reset();
+                PhaseMixTime.Start();
             }
         }
 
@@ -3092,7 +3098,7 @@ namespace Hydro_Control_VI.Classes
                         break;
 
                     default:
-                        if ((PhaseMixTime.Elapsed.Seconds > 5) && (!TrimActive))
+                        if ((PhaseMixTime.Elapsed.TotalSeconds > 5) && (!TrimActive))
                         {
                             currentmixlog.LeakingWaterValve = true;
                             ClassAlarm.LeakingWaterValve = true;
@@ -3341,10 +3347,10 @@ namespace Hydro_Control_VI.Classes
                 ClassGlobal.CurrentRecipe.BatchCounter = 0;
             }
             ClassGlobal.CurrentRecipe.SaveWaterControlParams();
-            // With AdmixMode MainOnly the admix output is Off from the start of the batch.
+            // With AdmixMode MainOnly the admix output is Active from the start of the batch.
             if (!MixAbort && ClassGlobal.CurrentSystemParameters.AdmixMode == AdmixModeType.AllAdmixings)
             {
-                ClassGlobal.HC06IO.Admix.Status = hwState.Off;
+                ClassGlobal.HC06IO.Admix.Status = hwState.Active;
             }
 
             // The new row provides the ID for this batch's trace records. It is added to the log
@@ -3444,7 +3450,7 @@ namespace Hydro_Control_VI.Classes
             {
                 currentmixlog.AdditionError = Convert.ToSingle(Math.Round(totalwater - (PrewetWater + MainWater + TotalManualTrim), 1));
             }
-            if (ClassGlobal.HC06IO.AnalogueIn2.LoopType != hwLoopType.AnalogueV10V)
+            if (ClassGlobal.HC06IO.AnalogueIn2.LoopType != hwLoopType.FourToTwenty)
             {
                 currentmixlog.MixTemperature = Convert.ToSingle(ClassGlobal.MixerSensor.ResonatorTemperature);
             }
@@ -3484,6 +3490,8 @@ namespace Hydro_Control_VI.Classes
             TimerDelegate.Dispose();
             Initialize();
             running = false;
+            if (MixCycleCompleted != null)
+                MixCycleCompleted.Invoke();
         }
 
         #endregion

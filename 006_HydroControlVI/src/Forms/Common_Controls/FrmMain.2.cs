@@ -56,7 +56,7 @@ namespace Hydro_Control_VI.Forms.Common_Controls
 				BtnMenu.Text = rm.GetString("BtnMenuText", ClassGlobal.Culture);
 				// Logged-out users see the TextA wording and anyone else sees TextB, which matches
 				// the two branches of BtnLoginLogout_Click.
-				if (ClassGlobal.CurrentUser.Access == AccessLevel.LoggedOut)
+				if (!ClassGlobal.CurrentUser.LoggedIn)
 					BtnLoginLogout.Text = rm.GetString("BtnLoginLogoutTextA", ClassGlobal.Culture);
 				else
 					BtnLoginLogout.Text = rm.GetString("BtnLoginLogoutTextB", ClassGlobal.Culture);
@@ -90,7 +90,7 @@ namespace Hydro_Control_VI.Forms.Common_Controls
 				// BtnMain2's caption also depends on whether the fine valve is open.
 				if (ClassWaterControl.MixPhase == ClassWaterControl.MixStatus.MixComplete)
 				{
-					if (ClassGlobal.HC06IO.FineValve.Status == HardwareClass.GenericHydroControl.hwState.Open)
+					if (ClassGlobal.HC06IO.FineValve.Status == HardwareClass.GenericHydroControl.hwState.Active)
 						BtnMain2.Text = rm.GetString("BtnMain2TextB", ClassGlobal.Culture);
 					else
 						BtnMain2.Text = rm.GetString("BtnMain2TextC", ClassGlobal.Culture);
@@ -509,10 +509,9 @@ namespace Hydro_Control_VI.Forms.Common_Controls
 
 		private void BtnLoginLogout_Click(object sender, System.EventArgs e)
 		{
-			// A login form opens only when the user is both logged out by access level and not
-			// marked logged in. Any other state logs out by replacing CurrentUser with a new
-			// account object.
-			if (ClassGlobal.CurrentUser.Access == AccessLevel.LoggedOut && ClassGlobal.CurrentUser.LoggedIn == false)
+			// A login form opens only when the user is not marked logged in. Any other state logs
+			// out by replacing CurrentUser with a new account object.
+			if (ClassGlobal.CurrentUser.LoggedIn == false)
 			{
 				FrmUserLogin frmUserLogin = new FrmUserLogin();
 				frmUserLogin.ShowDialog();
@@ -682,14 +681,20 @@ namespace Hydro_Control_VI.Forms.Common_Controls
 					if (!HardwareCheckComplete)
 					{
 						//hc06io reports that no hardware is attached
-						FrmCustomMessageBox fcmb = new FrmCustomMessageBox(rm3.GetString("NoIOFoundText", ClassGlobal.Culture), rm3.GetString("NoHardwareText", ClassGlobal.Culture), FrmCustomMessageBox.ButtonType.YesNo);
-						fcmb.BtnNo.Text = rm3.GetString("BtnNoText", ClassGlobal.Culture);
-						fcmb.BtnYes.Text = rm3.GetString("BtnYesText", ClassGlobal.Culture);
-						fcmb.ShowDialog();
+						// The question is built and shown on the UI thread; this worker waits for the answer.
+						FrmCustomMessageBox fcmb = null;
+						this.Invoke((MethodInvoker)delegate
+						{
+							fcmb = new FrmCustomMessageBox(rm3.GetString("NoIOFoundText", ClassGlobal.Culture), rm3.GetString("NoHardwareText", ClassGlobal.Culture), FrmCustomMessageBox.ButtonType.YesNo);
+							fcmb.BtnNo.Text = rm3.GetString("BtnNoText", ClassGlobal.Culture);
+							fcmb.BtnYes.Text = rm3.GetString("BtnYesText", ClassGlobal.Culture);
+							fcmb.ShowDialog();
+						});
 						if (fcmb.Result == FrmCustomMessageBox.MBResult.Yes)
 						{
 							//continue on demo
 							ClassControlSystemSim.Activated = true;
+							ClassGlobal.VirtualSetup = true;
 							ClassGlobal.HC06IO.DemoMode = true;								
 							HardwareCheck = false;
 							HardwareCheckComplete = true;

@@ -57,11 +57,15 @@ namespace Hydro_Control_VI.Forms.Common_Controls
 
             if (CurrentTemp >= 80)	// If the temperature reaches or passes 80 degrees...
             {
-                // Show a warning message before shutting down.
+                // Show a warning message before shutting down. It is created and shown on the UI
+                // thread, which keeps it alive after this worker completes.
 
-                FrmCustomMessageBox TempWarningBox = new FrmCustomMessageBox(rm2.GetString("OverTempTitleText", Classes.ClassGlobal.Culture), rm.GetString("OverTempDescText", Classes.ClassGlobal.Culture), FrmCustomMessageBox.ButtonType.OK);
-                TempWarningBox.BtnOK.Text = rm2.GetString("BtnOKText", Classes.ClassGlobal.Culture);
-                TempWarningBox.Show();
+                this.BeginInvoke((MethodInvoker)delegate
+                {
+                    FrmCustomMessageBox TempWarningBox = new FrmCustomMessageBox(rm2.GetString("OverTempTitleText", Classes.ClassGlobal.Culture), rm.GetString("OverTempDescText", Classes.ClassGlobal.Culture), FrmCustomMessageBox.ButtonType.OK);
+                    TempWarningBox.BtnOK.Text = rm2.GetString("BtnOKText", Classes.ClassGlobal.Culture);
+                    TempWarningBox.Show();
+                });
 
                 // Set up and start a new thread that will shutdown the software when water control is no longer running. (Need to allow the valves to close if water is being added.)
 
@@ -302,8 +306,8 @@ namespace Hydro_Control_VI.Forms.Common_Controls
             graph1.GraphData[2].LineVisible = true;
 
             // None, Main and MixComplete show the main target. Prewet shows the prewet target
-            // unless the recipe mixes with prewet. For any other group nothing is drawn, and the
-            // cleared series stay visible but empty.
+            // unless the prewet is Preset, which has no target. For any other group nothing is
+            // drawn, and the cleared series stay visible but empty.
             switch (Classes.ClassWaterControl.GetMixGroup())
             {
                 case Classes.ClassWaterControl.MixGroup.None:
@@ -318,7 +322,7 @@ namespace Hydro_Control_VI.Forms.Common_Controls
 
                 case Classes.ClassWaterControl.MixGroup.Prewet:
 
-                    if (Classes.ClassGlobal.CurrentRecipe.PreWetMode == Classes.ClassPrewet.PreWetType.Mix_With_Prewet)
+                    if (Classes.ClassGlobal.CurrentRecipe.PreWetMode == Classes.ControlMode.Preset)
                     {
                         DrawMoistureTargets(true);
                     }

@@ -150,11 +150,11 @@ namespace Hydro_Control_VI.Forms.Common_Controls
 				// The default limit for non-Auto main control, reused by all three unit cases
 				// below.
 				double waterAmount2 = ClassWaterControl.GetWaterAmount(ClassGlobal.CurrentRecipe.PresetWater + ClassGlobal.CurrentRecipe.WaterTrim);
-				// With Calculation prewet and Percentage main control, the limit is instead preset
+				// With Calculation prewet and Preset main control, the limit is instead preset
 				// water scaled by measured over calibration dry weight, and neither GetWaterAmount
 				// nor WaterTrim is applied: PresetWater 100, DryWeight 1100 and DryWeightCal 1000
 				// give 110.
-				if (ClassGlobal.CurrentRecipe.PreWetMode == ControlMode.Calculation && ClassGlobal.CurrentRecipe.MainControlMethod == ControlMode.Percentage)
+				if (ClassGlobal.CurrentRecipe.PreWetMode == ControlMode.Calculation && ClassGlobal.CurrentRecipe.MainControlMethod == ControlMode.Preset)
 				{
 					waterAmount2 = ClassGlobal.CurrentRecipe.PresetWater * (ClassGlobal.CurrentRecipe.DryWeight / ClassGlobal.CurrentRecipe.DryWeightCal);
 				}

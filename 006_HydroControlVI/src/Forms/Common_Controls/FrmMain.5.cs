@@ -44,7 +44,7 @@ namespace Hydro_Control_VI.Forms.Common_Controls
 					BtnMain1.Text = rm.GetString("BtnMain1TextA", ClassGlobal.Culture);
 					// BtnMain2 is enabled either way here. Only its text depends on whether the
 					// fine valve reports on.
-					if (ClassGlobal.HC06IO.FineValve.Status == HardwareClass.GenericHydroControl.hwState.e_state_on) {
+					if (ClassGlobal.HC06IO.FineValve.Status == HardwareClass.GenericHydroControl.hwState.Active) {
 						BtnMain2.Text = rm.GetString("BtnMain2TextB", ClassGlobal.Culture);
 						BtnMain2.Enabled = true;
 					} else {
@@ -111,9 +111,9 @@ namespace Hydro_Control_VI.Forms.Common_Controls
 				BtnMenu.Enabled = false;
 				BtnLoginLogout.Text = rm.GetString("BtnLoginLogoutTextA", ClassGlobal.Culture);
 			} else {
-				// For a logged-in user with User access, BtnMenu is left in whatever state it
+				// For a logged-in user with PlantOperator access, BtnMenu is left in whatever state it
 				// already had.
-				if (ClassGlobal.CurrentUser.Access != ClassUser.UserAccess.User) {
+				if (ClassGlobal.CurrentUser.Access != AccessLevel.PlantOperator) {
 					BtnMenu.Enabled = true;
 				}
 				

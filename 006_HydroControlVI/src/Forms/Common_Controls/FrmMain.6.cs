@@ -127,7 +127,7 @@ namespace Hydro_Control_VI.Forms.Common_Controls
                     {
                         // The prewet target replaces the main moisture target only while the mix
                         // is in the Prewet group and the recipe actually uses a prewet mode.
-                        if (ClassWaterControl.GetMixGroup() == ClassWaterControl.MixGroup.Prewet && ClassGlobal.CurrentRecipe.PreWetMode != ControlMode.None)
+                        if (ClassWaterControl.GetMixGroup() == ClassWaterControl.MixGroup.Prewet && ClassGlobal.CurrentRecipe.PreWetMode != ControlMode.Preset)
                         {
                             LblMoistureTargetDAT.Text = ClassGlobal.CurrentRecipe.PreWetTarget.ToString($"0.#");
                         }
@@ -152,7 +152,7 @@ namespace Hydro_Control_VI.Forms.Common_Controls
                     else
                     {
 
-                        if (ClassWaterControl.GetMixGroup() == ClassWaterControl.MixGroup.Prewet && ClassGlobal.CurrentRecipe.PreWetMode != ControlMode.None)
+                        if (ClassWaterControl.GetMixGroup() == ClassWaterControl.MixGroup.Prewet && ClassGlobal.CurrentRecipe.PreWetMode != ControlMode.Preset)
                         {
                             LblMoistureTargetDAT.Text = string.Format("{0:0.#}%", ClassGlobal.CurrentRecipe.PrewetTargetPercent);
                             // Sets the meter's upper limit to the moisture at 10 raw units above
@@ -222,7 +222,7 @@ namespace Hydro_Control_VI.Forms.Common_Controls
                     // that mixer's MixValue, either raw under ViewUS or as a moisture percentage.
                     if(PBPhase == PBDisplayMode.PrewetPhase)
                     {
-                        if(ClassWaterControl.PrePauseStatus == ClassWaterControl.MixStatus.None || ClassWaterControl.PrePauseStatus == ClassWaterControl.MixStatus.InitialMix )
+                        if(ClassWaterControl.PrePauseStatus == ClassWaterControl.MixStatus.Standby || ClassWaterControl.PrePauseStatus == ClassWaterControl.MixStatus.InitialMix )
                         { 
                             ClassGlobal.SetText(LblMix1DESC, rm.GetString("LblMix1TextA", ClassGlobal.Culture));
                         }
@@ -237,7 +237,7 @@ namespace Hydro_Control_VI.Forms.Common_Controls
                         
                         // In the prewet view the second label gains its value only once the status
                         // has moved past None, InitialMix, Prewet and PrewetMix.
-                        if (ClassWaterControl.PrePauseStatus == ClassWaterControl.MixStatus.None || ClassWaterControl.PrePauseStatus == ClassWaterControl.MixStatus.InitialMix || ClassWaterControl.PrePauseStatus == ClassWaterControl.MixStatus.Prewet || ClassWaterControl.PrePauseStatus == ClassWaterControl.MixStatus.PrewetMix)
+                        if (ClassWaterControl.PrePauseStatus == ClassWaterControl.MixStatus.Standby || ClassWaterControl.PrePauseStatus == ClassWaterControl.MixStatus.InitialMix || ClassWaterControl.PrePauseStatus == ClassWaterControl.MixStatus.Prewet || ClassWaterControl.PrePauseStatus == ClassWaterControl.MixStatus.PrewetMix)
                         {
                             ClassGlobal.SetText(LblMix2DESC, rm.GetString("LblMix2TextA", ClassGlobal.Culture));
                         }
@@ -254,7 +254,7 @@ namespace Hydro_Control_VI.Forms.Common_Controls
                     {
                         // In the main view the dry-mix label gains its value only after the status
                         // has left every stage up to and including DryMix.
-                        if(ClassWaterControl.PrePauseStatus == ClassWaterControl.MixStatus.None || ClassWaterControl.PrePauseStatus == ClassWaterControl.MixStatus.InitialMix || ClassWaterControl.PrePauseStatus == ClassWaterControl.MixStatus.Prewet || ClassWaterControl.PrePauseStatus == ClassWaterControl.MixStatus.PrewetMix || ClassWaterControl.PrePauseStatus == ClassWaterControl.MixStatus.DryMix)
+                        if(ClassWaterControl.PrePauseStatus == ClassWaterControl.MixStatus.Standby || ClassWaterControl.PrePauseStatus == ClassWaterControl.MixStatus.InitialMix || ClassWaterControl.PrePauseStatus == ClassWaterControl.MixStatus.Prewet || ClassWaterControl.PrePauseStatus == ClassWaterControl.MixStatus.PrewetMix || ClassWaterControl.PrePauseStatus == ClassWaterControl.MixStatus.DryMix)
                         { 
                             ClassGlobal.SetText(LblMix1DESC, rm.GetString("LblMix1TextB", ClassGlobal.Culture));
                         }
@@ -269,7 +269,7 @@ namespace Hydro_Control_VI.Forms.Common_Controls
 
                         // The wet-mix label gains its value only after the status has left every
                         // listed stage up to WetMix, including MainWaterAddition.
-                        if(ClassWaterControl.PrePauseStatus == ClassWaterControl.MixStatus.None || ClassWaterControl.PrePauseStatus == ClassWaterControl.MixStatus.InitialMix || ClassWaterControl.PrePauseStatus == ClassWaterControl.MixStatus.Prewet || ClassWaterControl.PrePauseStatus == ClassWaterControl.MixStatus.PrewetMix || ClassWaterControl.PrePauseStatus == ClassWaterControl.MixStatus.DryMix || ClassWaterControl.PrePauseStatus == ClassWaterControl.MixStatus.MainWaterAddition || ClassWaterControl.PrePauseStatus == ClassWaterControl.MixStatus.WetMix)
+                        if(ClassWaterControl.PrePauseStatus == ClassWaterControl.MixStatus.Standby || ClassWaterControl.PrePauseStatus == ClassWaterControl.MixStatus.InitialMix || ClassWaterControl.PrePauseStatus == ClassWaterControl.MixStatus.Prewet || ClassWaterControl.PrePauseStatus == ClassWaterControl.MixStatus.PrewetMix || ClassWaterControl.PrePauseStatus == ClassWaterControl.MixStatus.DryMix || ClassWaterControl.PrePauseStatus == ClassWaterControl.MixStatus.MainWaterAddition || ClassWaterControl.PrePauseStatus == ClassWaterControl.MixStatus.WetMix)
                         {
                             ClassGlobal.SetText(LblMix2DESC, rm.GetString("LblMix2TextB", ClassGlobal.Culture));
                         }
@@ -302,7 +302,7 @@ namespace Hydro_Control_VI.Forms.Common_Controls
                     // reading is above MixerBladeWornValue, the alarm is enabled and not already
                     // raised. Any update that breaks one of these stops it, and enabling it again
                     // later starts a fresh interval.
-                    if (ClassWaterControl.MixPhase == ClassWaterControl.MixStatus.None)
+                    if (ClassWaterControl.MixPhase == ClassWaterControl.MixStatus.Standby)
                     {
                         if (ClassGlobal.LastSuccessfulUnscaled > ClassGlobal.CurrentSystemParameters.MixerBladeWornValue && !ClassAlarm.MixerBladesWorn && ClassGlobal.CurrentSystemParameters.MixerBladesWornAlarmEnable)
                         {
@@ -387,7 +387,7 @@ namespace Hydro_Control_VI.Forms.Common_Controls
                     // type other than 4-20 mA it comes from the mixer sensor: material temperature
                     // for the four carbon configurations, resonator temperature otherwise. With a
                     // 4-20 mA loop the scaled analogue value is used after conversion.
-                    if (ClassGlobal.HC06IO.AnalogueIn2.LoopType != HardwareClass.GenericHydroControl.hwLoopType.e4_20mA)
+                    if (ClassGlobal.HC06IO.AnalogueIn2.LoopType != HardwareClass.GenericHydroControl.hwLoopType.FourToTwenty)
                     {
                         if (ClassGlobal.MixerSensor.CustomConfigs == SensorClass.Sensor.SensorConfig.MOL_Carbon || ClassGlobal.MixerSensor.CustomConfigs == SensorClass.Sensor.SensorConfig.MOL_Flush_Carbon || ClassGlobal.MixerSensor.CustomConfigs == SensorClass.Sensor.SensorConfig.Surface_Carbon || ClassGlobal.MixerSensor.CustomConfigs == SensorClass.Sensor.SensorConfig.Surface_Flush_Carbon)
                         {
@@ -414,7 +414,7 @@ namespace Hydro_Control_VI.Forms.Common_Controls
                     // With no mix paused or running, total water is read live from the hardware.
                     // Otherwise the running total kept by ClassWaterControl is used. Either figure
                     // goes through GetWaterAmount before display.
-                    if (ClassWaterControl.PrePauseStatus == ClassWaterControl.MixStatus.None)
+                    if (ClassWaterControl.PrePauseStatus == ClassWaterControl.MixStatus.Standby)
                     {
                         if (ClassGlobal.CurrentSystemParameters.WaterMode == HC06Support.Enums.WaterModeType.Weighed)
                         {

@@ -27,14 +27,14 @@ namespace Hydro_Control_VI.Forms.Common_Controls
         {
             // Any status other than Off falls to the else branch and is set to Off, so repeated
             // clicks alternate On and Off.
-            if (ClassGlobal.HC06IO.StartResume.Status == hwState.Off)
+            if (ClassGlobal.HC06IO.StartResume.Status == hwState.Inactive)
             {
-                ClassGlobal.HC06IO.StartResume.Status = hwState.On;
+                ClassGlobal.HC06IO.StartResume.Status = hwState.Active;
                 BtnStart.ForeColor = Color.Black;
             }
             else
             {
-                ClassGlobal.HC06IO.StartResume.Status = hwState.Off;
+                ClassGlobal.HC06IO.StartResume.Status = hwState.Inactive;
                 BtnStart.ForeColor = Color.Red;
             }
 
@@ -43,14 +43,14 @@ namespace Hydro_Control_VI.Forms.Common_Controls
         private void BtnPause_Click(object sender, EventArgs e)
         {
             // Same toggle as the start button, applied to the pause/reset signal.
-            if (ClassGlobal.HC06IO.PauseReset.Status == hwState.Off)
+            if (ClassGlobal.HC06IO.PauseReset.Status == hwState.Inactive)
             {
-                ClassGlobal.HC06IO.PauseReset.Status = hwState.On;
+                ClassGlobal.HC06IO.PauseReset.Status = hwState.Active;
                 BtnPause.ForeColor = Color.Black;
             }
             else
             {
-                ClassGlobal.HC06IO.PauseReset.Status = hwState.Off;
+                ClassGlobal.HC06IO.PauseReset.Status = hwState.Inactive;
                 BtnPause.ForeColor = Color.Red;
             }
 

@@ -60,8 +60,8 @@ namespace Hydro_Control_VI.Forms.Common_Controls
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle1 = new System.Windows.Forms.DataGridViewCellStyle();
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle2 = new System.Windows.Forms.DataGridViewCellStyle();
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle3 = new System.Windows.Forms.DataGridViewCellStyle();
-            this.BtnScrollDown = new Hydro_Control_VI.Forms.CustomControls.DalvevioButton();
-            this.BtnScrollUp = new Hydro_Control_VI.Forms.CustomControls.DalvevioButton();
+            this.BtnScrollDown = new CustomControls.DalvevioButton();
+            this.BtnScrollUp = new CustomControls.DalvevioButton();
             this.DGVRecipeOverview = new System.Windows.Forms.DataGridView();
             this.CBControlMethod = new System.Windows.Forms.ComboBox();
             this.LblControlMethod = new System.Windows.Forms.Label();
@@ -74,13 +74,13 @@ namespace Hydro_Control_VI.Forms.Common_Controls
             this.LblMainWaterTimUnit = new System.Windows.Forms.Label();
             this.TBMainWaterTrim = new System.Windows.Forms.TextBox();
             this.LblMainWaterTrim = new System.Windows.Forms.Label();
-            this.BtnCancel = new Hydro_Control_VI.Forms.CustomControls.DalvevioButton();
-            this.BtnOK = new Hydro_Control_VI.Forms.CustomControls.DalvevioButton();
+            this.BtnCancel = new CustomControls.DalvevioButton();
+            this.BtnOK = new CustomControls.DalvevioButton();
             this.LblMoistureTargetUnit = new System.Windows.Forms.Label();
             this.TBMoistureTarget = new System.Windows.Forms.TextBox();
             this.LblMoistureTarget = new System.Windows.Forms.Label();
             this.TBRecipeNumber = new System.Windows.Forms.TextBox();
-            this.BtnFindRecipe = new Hydro_Control_VI.Forms.CustomControls.DalvevioButton();
+            this.BtnFindRecipe = new CustomControls.DalvevioButton();
             this.CBPrewetMode = new System.Windows.Forms.ComboBox();
             this.LblPrewetMode = new System.Windows.Forms.Label();
             this.LblPrewetWaterUnit = new System.Windows.Forms.Label();
@@ -104,7 +104,7 @@ namespace Hydro_Control_VI.Forms.Common_Controls
             this.BtnScrollDown.Location = new System.Drawing.Point(699, 92);
             this.BtnScrollDown.Name = "BtnScrollDown";
             this.BtnScrollDown.RepeatActionSpeed = 200;
-            this.BtnScrollDown.ScrollDirection = Hydro_Control_VI.Forms.CustomControls.DalvevioButton.ScrollType.Down;
+            this.BtnScrollDown.ScrollDirection = CustomControls.DalvevioButton.ScrollType.Down;
             this.BtnScrollDown.SecondShade = System.Drawing.Color.SkyBlue;
             this.BtnScrollDown.Size = new System.Drawing.Size(91, 83);
             this.BtnScrollDown.TabIndex = 232;
@@ -122,7 +122,7 @@ namespace Hydro_Control_VI.Forms.Common_Controls
             this.BtnScrollUp.Location = new System.Drawing.Point(699, 3);
             this.BtnScrollUp.Name = "BtnScrollUp";
             this.BtnScrollUp.RepeatActionSpeed = 200;
-            this.BtnScrollUp.ScrollDirection = Hydro_Control_VI.Forms.CustomControls.DalvevioButton.ScrollType.Up;
+            this.BtnScrollUp.ScrollDirection = CustomControls.DalvevioButton.ScrollType.Up;
             this.BtnScrollUp.SecondShade = System.Drawing.Color.SkyBlue;
             this.BtnScrollUp.Size = new System.Drawing.Size(91, 83);
             this.BtnScrollUp.TabIndex = 231;
@@ -306,7 +306,7 @@ namespace Hydro_Control_VI.Forms.Common_Controls
             this.BtnCancel.Location = new System.Drawing.Point(206, 505);
             this.BtnCancel.Name = "BtnCancel";
             this.BtnCancel.RepeatActionSpeed = 0;
-            this.BtnCancel.ScrollDirection = Hydro_Control_VI.Forms.CustomControls.DalvevioButton.ScrollType.None;
+            this.BtnCancel.ScrollDirection = CustomControls.DalvevioButton.ScrollType.None;
             this.BtnCancel.SecondShade = System.Drawing.Color.SkyBlue;
             this.BtnCancel.Size = new System.Drawing.Size(137, 83);
             this.BtnCancel.TabIndex = 245;
@@ -324,7 +324,7 @@ namespace Hydro_Control_VI.Forms.Common_Controls
             this.BtnOK.Location = new System.Drawing.Point(399, 505);
             this.BtnOK.Name = "BtnOK";
             this.BtnOK.RepeatActionSpeed = 0;
-            this.BtnOK.ScrollDirection = Hydro_Control_VI.Forms.CustomControls.DalvevioButton.ScrollType.None;
+            this.BtnOK.ScrollDirection = CustomControls.DalvevioButton.ScrollType.None;
             this.BtnOK.SecondShade = System.Drawing.Color.SkyBlue;
             this.BtnOK.Size = new System.Drawing.Size(137, 83);
             this.BtnOK.TabIndex = 244;
@@ -386,7 +386,7 @@ namespace Hydro_Control_VI.Forms.Common_Controls
             this.BtnFindRecipe.Location = new System.Drawing.Point(699, 219);
             this.BtnFindRecipe.Name = "BtnFindRecipe";
             this.BtnFindRecipe.RepeatActionSpeed = 200;
-            this.BtnFindRecipe.ScrollDirection = Hydro_Control_VI.Forms.CustomControls.DalvevioButton.ScrollType.None;
+            this.BtnFindRecipe.ScrollDirection = CustomControls.DalvevioButton.ScrollType.None;
             this.BtnFindRecipe.SecondShade = System.Drawing.Color.SkyBlue;
             this.BtnFindRecipe.Size = new System.Drawing.Size(91, 83);
             this.BtnFindRecipe.TabIndex = 249;

@@ -330,14 +330,14 @@ namespace Hydro_Control_VI.Forms.IO_Setup
         private void ResetOutputs()
         {
             //Reset all confirmation outputs
-            ClassGlobal.HC06IO.CoarseValve.Status = hwState.Off;
+            ClassGlobal.HC06IO.CoarseValve.Status = hwState.Inactive;
             // Coarse, fine, pre-wet, admix and mix-complete outputs are forced off on the hardware
             // object only; the ClassControlSystemSim flags set by the toggle handlers keep their
             // values.
-            ClassGlobal.HC06IO.FineValve.Status = hwState.Off;
-            ClassGlobal.HC06IO.PreWetDone.Status = hwState.Off;
-            ClassGlobal.HC06IO.Admix.Status = hwState.Off;
-            ClassGlobal.HC06IO.MixComplete.Status = hwState.Off;
+            ClassGlobal.HC06IO.FineValve.Status = hwState.Inactive;
+            ClassGlobal.HC06IO.PreWetDone.Status = hwState.Inactive;
+            ClassGlobal.HC06IO.Admix.Status = hwState.Inactive;
+            ClassGlobal.HC06IO.MixComplete.Status = hwState.Inactive;
             // The alarm output is not written here; it is left to ClassAlarm.ResetAlarms.
             ClassAlarm.ResetAlarms();
             // The tank fill output is HC06IO.Custom. In HCWTFCustom water mode it is switched off
@@ -345,14 +345,14 @@ namespace Hydro_Control_VI.Forms.IO_Setup
             // other water mode it is switched off unconditionally.
             if (ClassGlobal.CurrentSystemParameters.WaterMode == WaterModeType.Weighed)
             {
-                if (ClassGlobal.HC06IO.WaterTankFull.Status == hwState.On)
+                if (ClassGlobal.HC06IO.WaterTankFull.Status == hwState.Active)
                 {
-                    ClassGlobal.HC06IO.Custom.Status = hwState.Off;
+                    ClassGlobal.HC06IO.Custom.Status = hwState.Inactive;
                 }
             }
             else
             {
-                ClassGlobal.HC06IO.Custom.Status = hwState.Off;
+                ClassGlobal.HC06IO.Custom.Status = hwState.Inactive;
             }
         }
         /// <summary>
@@ -454,7 +454,7 @@ namespace Hydro_Control_VI.Forms.IO_Setup
                 }
                 else
                 {
-                    ClassGlobal.HC06IO.CoarseValve.Status = hwState.On;
+                    ClassGlobal.HC06IO.CoarseValve.Status = hwState.Active;
                 }
             }
             else
@@ -463,7 +463,7 @@ namespace Hydro_Control_VI.Forms.IO_Setup
                 ClassControlSystemSim.IOCoarseValve = false;
                 // Switching off always writes both, so the sim flag and the hardware output end up
                 // off whichever mode is active.
-                ClassGlobal.HC06IO.CoarseValve.Status = hwState.Off;
+                ClassGlobal.HC06IO.CoarseValve.Status = hwState.Inactive;
             }
         }
         /// <summary>
@@ -479,13 +479,13 @@ namespace Hydro_Control_VI.Forms.IO_Setup
             {
                 IOFineValve.OnOff = true;
                 ClassControlSystemSim.IOFineValve = true;
-                ClassGlobal.HC06IO.FineValve.Status = hwState.On;
+                ClassGlobal.HC06IO.FineValve.Status = hwState.Active;
             }
             else
             {
                 IOFineValve.OnOff = false;
                 ClassControlSystemSim.IOFineValve = false;
-                ClassGlobal.HC06IO.FineValve.Status = hwState.Off;
+                ClassGlobal.HC06IO.FineValve.Status = hwState.Inactive;
             }
         }
         /// <summary>
@@ -499,13 +499,13 @@ namespace Hydro_Control_VI.Forms.IO_Setup
             {
                 IOPrewetDone.OnOff = true;
                 ClassControlSystemSim.IOPreWetDone = true;
-                ClassGlobal.HC06IO.PreWetDone.Status = hwState.On;
+                ClassGlobal.HC06IO.PreWetDone.Status = hwState.Active;
             }
             else
             {
                 IOPrewetDone.OnOff = false;
                 ClassControlSystemSim.IOPreWetDone = false;
-                ClassGlobal.HC06IO.PreWetDone.Status = hwState.Off;
+                ClassGlobal.HC06IO.PreWetDone.Status = hwState.Inactive;
             }
         }
         /// <summary>
@@ -519,13 +519,13 @@ namespace Hydro_Control_VI.Forms.IO_Setup
             {
                 IOMixComplete.OnOff = true;
                 ClassControlSystemSim.IOMixComplete = true;
-                ClassGlobal.HC06IO.MixComplete.Status = hwState.On;
+                ClassGlobal.HC06IO.MixComplete.Status = hwState.Active;
             }
             else
             {
                 IOMixComplete.OnOff = false;
                 ClassControlSystemSim.IOMixComplete = false;
-                ClassGlobal.HC06IO.MixComplete.Status = hwState.Off;
+                ClassGlobal.HC06IO.MixComplete.Status = hwState.Inactive;
             }
         }
         /// <summary>
@@ -539,13 +539,13 @@ namespace Hydro_Control_VI.Forms.IO_Setup
             {
                 IOALarm.OnOff = true;
                 ClassControlSystemSim.IOAlarm = true;
-                ClassGlobal.HC06IO.Alarm.Status = hwState.On;
+                ClassGlobal.HC06IO.Alarm.Status = hwState.Active;
             }
             else
             {
                 IOALarm.OnOff = false;
                 ClassControlSystemSim.IOAlarm = false;
-                ClassGlobal.HC06IO.Alarm.Status = hwState.Off;
+                ClassGlobal.HC06IO.Alarm.Status = hwState.Inactive;
             }
         }
         /// <summary>
@@ -559,13 +559,13 @@ namespace Hydro_Control_VI.Forms.IO_Setup
             {
                 IORequestAdmix.OnOff = true;
                 ClassControlSystemSim.IORequestAdmix = true;
-                ClassGlobal.HC06IO.Admix.Status = hwState.On;
+                ClassGlobal.HC06IO.Admix.Status = hwState.Active;
             }
             else
             {
                 IORequestAdmix.OnOff = false;
                 ClassControlSystemSim.IORequestAdmix = false;
-                ClassGlobal.HC06IO.Admix.Status = hwState.Off;
+                ClassGlobal.HC06IO.Admix.Status = hwState.Inactive;
             }
         }
         /// <summary>
@@ -580,13 +580,13 @@ namespace Hydro_Control_VI.Forms.IO_Setup
             {
                 IOWaterTankFill.OnOff = true;
                 ClassControlSystemSim.IOWaterTankFill = true;
-                ClassGlobal.HC06IO.Custom.Status = hwState.On;
+                ClassGlobal.HC06IO.Custom.Status = hwState.Active;
             }
             else
             {
                 IOWaterTankFill.OnOff = false;
                 ClassControlSystemSim.IOWaterTankFill = false;
-                ClassGlobal.HC06IO.Custom.Status = hwState.Off;
+                ClassGlobal.HC06IO.Custom.Status = hwState.Inactive;
             }
         }
         /// <summary>
@@ -1087,7 +1087,7 @@ namespace Hydro_Control_VI.Forms.IO_Setup
                     break;
                 case 2://Discrete
                     ClassGlobal.CurrentSystemParameters.RemoteRecipeMethod = 2;
-                    ClassGlobal.HC06IO.RemoteRecipe.Style = hwRemoteRecipeStyle.Discrete;
+                    ClassGlobal.HC06IO.RemoteRecipe.Style = hwRemoteRecipeStyle.Selector;
                     break;
                 // Index -1, or any position beyond the three items, falls back to binary.
                 default://Default to binary
@@ -1151,7 +1151,7 @@ namespace Hydro_Control_VI.Forms.IO_Setup
                     break;
                 case 2:
                     ClassGlobal.CurrentSystemParameters.RemoteRecipeMethod = 2;
-                    ClassGlobal.HC06IO.RemoteRecipe.Style = hwRemoteRecipeStyle.Discrete;
+                    ClassGlobal.HC06IO.RemoteRecipe.Style = hwRemoteRecipeStyle.Selector;
                     break;
                 default:
                     ClassGlobal.CurrentSystemParameters.RemoteRecipeMethod = 0;

@@ -323,22 +323,22 @@ namespace Hydro_Control_VI.Forms.IO_Setup
                 // Weigh-scale combo index 0 sets the 0–20 mA loop type and index 1 sets 4–20 mA.
                 if (CBAIn1Type.SelectedIndex == 0)
                 {
-                    ClassGlobal.HC06IO.WeighScale.LoopType = GenericHydroControl.hwLoopType.LOW_CURRENT_0_20mA;
+                    ClassGlobal.HC06IO.WeighScale.LoopType = GenericHydroControl.hwLoopType.ZeroToTwenty;
                 }
                 else
                 {
-                    ClassGlobal.HC06IO.WeighScale.LoopType = GenericHydroControl.hwLoopType.CURRENT_4_20mA;
+                    ClassGlobal.HC06IO.WeighScale.LoopType = GenericHydroControl.hwLoopType.FourToTwenty;
                 }
 
-                // For the second input, index 0 sets 4–20 mA. Index 1 sets the 0–20 mA loop type
-                // and also fixes the scale at 0 to 100.
+                // For the second input, index 0 sets 0–20 mA. Index 1 sets the 4–20 mA loop type,
+                // as the saved parameters do, and also fixes the scale at 0 to 100.
                 if (CBAIn2Type.SelectedIndex == 0)
                 {
-                    ClassGlobal.HC06IO.AnalogueIn2.LoopType = GenericHydroControl.hwLoopType.CURRENT_4_20mA;
+                    ClassGlobal.HC06IO.AnalogueIn2.LoopType = GenericHydroControl.hwLoopType.ZeroToTwenty;
                 }
                 else
                 {
-                    ClassGlobal.HC06IO.AnalogueIn2.LoopType = GenericHydroControl.hwLoopType.LOW_CURRENT_0_20mA;
+                    ClassGlobal.HC06IO.AnalogueIn2.LoopType = GenericHydroControl.hwLoopType.FourToTwenty;
                     ClassGlobal.HC06IO.AnalogueIn2.ScaleLo = 0;
                     ClassGlobal.HC06IO.AnalogueIn2.ScaleHi = 100;
                 }

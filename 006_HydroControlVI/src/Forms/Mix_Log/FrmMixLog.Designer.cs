@@ -43,6 +43,7 @@ namespace Hydro_Control_VI.Forms.Mix_Log
 			this.LblFilterDesc = new System.Windows.Forms.Label();
 			this.LoadMixLogCopy = new System.ComponentModel.BackgroundWorker();
 			this.LoadTimer = new System.Windows.Forms.Timer(this.components);
+			this.CheckCycleTimer = new System.Windows.Forms.Timer(this.components);
 			this.BtnUnitDisplay = new CustomControls.DalvevioButton();
 			this.BtnScrollRight = new CustomControls.DalvevioButton();
 			this.BtnScrollLeft = new CustomControls.DalvevioButton();
@@ -212,6 +213,12 @@ namespace Hydro_Control_VI.Forms.Mix_Log
 			this.LoadTimer.Enabled = true;
 			this.LoadTimer.Interval = 1000;
 			this.LoadTimer.Tick += new System.EventHandler(this.LoadTimer_Tick);
+			// 
+			// CheckCycleTimer
+			// 
+			this.CheckCycleTimer.Enabled = true;
+			this.CheckCycleTimer.Interval = 500;
+			this.CheckCycleTimer.Tick += new System.EventHandler(this.CheckCycleTimer_Tick);
 			// 
 			// BtnUnitDisplay
 			// 
@@ -443,6 +450,7 @@ namespace Hydro_Control_VI.Forms.Mix_Log
 		private CustomControls.DalvevioButton BtnUnitDisplay;
 		private System.ComponentModel.BackgroundWorker LoadMixLogCopy;
 		private System.Windows.Forms.Timer LoadTimer;
+		private System.Windows.Forms.Timer CheckCycleTimer;
 		private System.Windows.Forms.Label LblStatus;
 		private System.Windows.Forms.Button button1;
 		private System.Windows.Forms.Label LblMode;

@@ -142,6 +142,7 @@ namespace Hydro_Control_VI.Forms.Mix_Log
 
 			//Delegate method to refresh the DGVMixLog from a seperate thread.
 			RefreshList = new RefreshData(RefreshDGV);
+			Classes.ClassWaterControl.MixCycleCompleted += ClassWaterControl_MixCycleCompleted;
 
 			//Set Button Text
 			BtnMenu.Text = "Menu";
@@ -224,6 +225,7 @@ namespace Hydro_Control_VI.Forms.Mix_Log
             // building and loading a fresh one.
             Common_Controls.FrmMainMenu MainMenu = new Hydro_Control_VI.Forms.Common_Controls.FrmMainMenu();
             MainMenu.Show();
+            Classes.ClassWaterControl.MixCycleCompleted -= ClassWaterControl_MixCycleCompleted;
             this.Dispose();
         }
 

@@ -1342,10 +1342,11 @@ namespace Hydro_Control_VI.Forms.Mix_Log
                 }
                 else
                 {
-                    // The old point is unflagged and written into slot 0, then slot 0 is read
-                    // back, flagged and redrawn.
+                    // The old point, if any, is unflagged and written back into its own slot, then
+                    // slot 0 is read, flagged and redrawn.
                     ThisPoint.IsSelected = false;
-                    GraphMixTrace.GraphData[3].LineData[0] = ThisPoint;
+                    if (PtToMove >= 0)
+                        GraphMixTrace.GraphData[3].LineData[PtToMove] = ThisPoint;
                     Line.DataPoint NewSelection = GraphMixTrace.GraphData[3].LineData[0];
                     NewSelection.IsSelected = true;
                     GraphMixTrace.GraphData[3].LineData[0] = NewSelection;

@@ -471,6 +471,7 @@ namespace Hydro_Control_VI.Forms.Remote_Comms
             // 
             // RemoteConnectionDetectTimer
             // 
+            this.RemoteConnectionDetectTimer.Enabled = true;
             this.RemoteConnectionDetectTimer.Interval = 500;
             this.RemoteConnectionDetectTimer.Tick += new System.EventHandler(this.RemoteConnectionDetectTimer_Tick);
             // 

@@ -619,11 +619,11 @@ namespace Hydro_Control_VI.Forms.Remote_Comms
         private void RemoteConnectionDetectTimer_Tick(object sender, EventArgs e)
         {
             /* Detect exiting of the remote connection */
-            if (!ClassRemoteSupport.RemoteSupportConnectionOpen && this.BtnRemoteSupport.Text != this.rm.GetString("BtnRemoteSupportTextB", ClassGlobal.Culture))
+            if (ClassRemoteSupport.RemoteSupportConnectionOpen && this.BtnRemoteSupport.Text != this.rm.GetString("BtnRemoteSupportTextB", ClassGlobal.Culture))
             {
                 this.BtnRemoteSupport.Text = this.rm.GetString("BtnRemoteSupportTextB", ClassGlobal.Culture);
             }
-            else if (this.BtnRemoteSupport.Text != this.rm.GetString("BtnRemoteSupportTextA", ClassGlobal.Culture))
+            else if (!ClassRemoteSupport.RemoteSupportConnectionOpen && !this.BWRunRemoteSupport.IsBusy && this.BtnRemoteSupport.Text != this.rm.GetString("BtnRemoteSupportTextA", ClassGlobal.Culture))
             {
                 this.BtnRemoteSupport.Text = this.rm.GetString("BtnRemoteSupportTextA", ClassGlobal.Culture);
             }

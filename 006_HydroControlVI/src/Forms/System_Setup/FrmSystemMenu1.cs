@@ -673,7 +673,7 @@ namespace Hydro_Control_VI.Forms.System_Setup
                        
                             // Restore proceeds only when water control is stopped and no mix phase
                             // is active; otherwise the mix-running message is shown.
-                            if ((ClassWaterControl.Running == false) && (ClassWaterControl.MixPhase == MixStatus.None))
+                            if ((ClassWaterControl.Running == false) && (ClassWaterControl.MixPhase == ClassWaterControl.MixStatus.Standby))
                             {
                                 // Looks only for the plain database file on the root of the last
                                 // removable drive, a name the backup pattern also copies. With no

@@ -31,8 +31,8 @@ namespace Hydro_Control_VI.Forms.System_Setup
             this.components = new System.ComponentModel.Container();
             this.GBSystemParamsTitle = new System.Windows.Forms.GroupBox();
             this.LblSystemParamsTitle = new System.Windows.Forms.Label();
-            this.BtnNext = new Hydro_Control_VI.CustomControls.DalvevioButton();
-            this.BtnMenu = new Hydro_Control_VI.CustomControls.DalvevioButton();
+            this.BtnNext = new CustomControls.DalvevioButton();
+            this.BtnMenu = new CustomControls.DalvevioButton();
             this.GBTemperatureInfo = new System.Windows.Forms.GroupBox();
             this.LblMinTempDAT = new System.Windows.Forms.Label();
             this.LblMinTempDESC = new System.Windows.Forms.Label();
@@ -105,7 +105,7 @@ namespace Hydro_Control_VI.Forms.System_Setup
             this.BtnNext.Location = new System.Drawing.Point(440, 505);
             this.BtnNext.Name = "BtnNext";
             this.BtnNext.RepeatActionSpeed = 0;
-            this.BtnNext.ScrollDirection = Hydro_Control_VI.CustomControls.DalvevioButton.ScrollType.None;
+            this.BtnNext.ScrollDirection = CustomControls.DalvevioButton.ScrollType.None;
             this.BtnNext.SecondShade = System.Drawing.Color.SkyBlue;
             this.BtnNext.Size = new System.Drawing.Size(137, 83);
             this.BtnNext.TabIndex = 223;
@@ -123,7 +123,7 @@ namespace Hydro_Control_VI.Forms.System_Setup
             this.BtnMenu.Location = new System.Drawing.Point(653, 505);
             this.BtnMenu.Name = "BtnMenu";
             this.BtnMenu.RepeatActionSpeed = 0;
-            this.BtnMenu.ScrollDirection = Hydro_Control_VI.CustomControls.DalvevioButton.ScrollType.None;
+            this.BtnMenu.ScrollDirection = CustomControls.DalvevioButton.ScrollType.None;
             this.BtnMenu.SecondShade = System.Drawing.Color.SkyBlue;
             this.BtnMenu.Size = new System.Drawing.Size(137, 83);
             this.BtnMenu.TabIndex = 221;
