@@ -13,7 +13,6 @@ using System;
 using System.Linq;
 using System.Text;
 using System.Threading;
-using DORDANORLib;
 using System.Reflection;
 using System.Resources;
 using System.ServiceModel;
