@@ -21,6 +21,7 @@ using System.Threading;
 using System.Management;
 using DataBaseOperations;
 using Converters;
+using RemovableMedia;
 
 
 namespace HC06Support
@@ -2360,7 +2361,7 @@ namespace HC06Support
         /// </summary>
         public static long GetTotalFreediskSpace(string driveName)
         {
-            foreach (DriveInfo drive in DriveInfo.GetDrives())
+            foreach (RemovableDrive drive in RemovableDrive.GetDrives())
             {
                 if (drive.IsReady && drive.Name == driveName)
                 {                    
@@ -2381,7 +2382,7 @@ namespace HC06Support
         {
             try
             {
-                foreach (DriveInfo drive in DriveInfo.GetDrives())
+                foreach (RemovableDrive drive in RemovableDrive.GetDrives())
                 {
                     if (drive.DriveType == DriveType.Removable)
                     {

@@ -14,6 +14,7 @@ using System.Resources;
 using System.Reflection;
 using Converters;
 using TouchScreenControls;
+using RemovableMedia;
 
 namespace Hydro_Control_VI.Forms.Sensor_Setup
 {
@@ -686,7 +687,7 @@ namespace Hydro_Control_VI.Forms.Sensor_Setup
                 if (ClassWaterControl.Running == false)
                 {
                     //Go through all the drives to find the USB memory card
-                    foreach (DriveInfo drvInfo in DriveInfo.GetDrives())
+                    foreach (RemovableDrive drvInfo in RemovableDrive.GetDrives())
                     {
                         //Check if its a removeable disk and check if its ready
                         if (drvInfo.DriveType == DriveType.Removable && drvInfo.IsReady == true)

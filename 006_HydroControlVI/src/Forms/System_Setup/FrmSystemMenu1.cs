@@ -17,6 +17,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Resources;
 using System.Reflection;
+using RemovableMedia;
 
 namespace Hydro_Control_VI.Forms.System_Setup
 {
@@ -552,9 +553,9 @@ namespace Hydro_Control_VI.Forms.System_Setup
         private void BtnBackupRestore_Click(object sender, EventArgs e)
         {
             List<string> removableDrives = new List<string>();
-            DriveInfo[] allDrives = System.IO.DriveInfo.GetDrives();
+            RemovableDrive[] allDrives = RemovableDrive.GetDrives();
 
-            foreach (DriveInfo driveInfo in allDrives)
+            foreach (RemovableDrive driveInfo in allDrives)
             {
                 // Only drives of type Removable are collected; a drive reporting any other type is
                 // never offered.
