@@ -26,6 +26,7 @@ namespace HC06Support
         static readonly string[] WaterColumns = { "PrewetWater", "MainWater", "CalculatedWater", "AutomaticTrim", "ManualTrim", "AdditionError", "TotalWater" };
 
         readonly DataTable mixLog;
+        DataTable shown;
         DataView view;
         string filter;
 
@@ -37,11 +38,23 @@ namespace HC06Support
         public MixLogDisplayState DisplayState { get; set; }
 
         /// <summary>
-        /// A new view of the mix log converted for DisplayState, with the current filter.
+        /// The view of the mix log converted for DisplayState, with the current filter. It is one
+        /// view over one table, refilled in place each time, so a grid bound to it again keeps its
+        /// columns (headers, formats, order) rather than making new ones.
         /// </summary>
         public DataView GetMixLog()
         {
-            DataTable shown = mixLog.Copy();
+            if (view == null || shown.Rows.Count != mixLog.Rows.Count)
+            {
+                shown = mixLog.Copy();
+                view = new DataView(shown);
+            }
+            else
+            {
+                for (int i = 0; i < mixLog.Rows.Count; i++)
+                    if (mixLog.Rows[i].RowState != DataRowState.Deleted)
+                        shown.Rows[i].ItemArray = mixLog.Rows[i].ItemArray;
+            }
             string state = DisplayState.ToString();
             bool US = state.StartsWith("UnitedStates");
             bool moisture = state.EndsWith("Moisture");
@@ -79,7 +92,6 @@ namespace HC06Support
                     Convert(row, "WetMixDeviation", gain2, 0, null);
                 }
             }
-            view = new DataView(shown);
             view.RowFilter = filter;
             return view;
         }

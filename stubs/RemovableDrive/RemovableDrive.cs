@@ -3,8 +3,11 @@
  * DriveInfo.GetDrives, which on this machine lists no removable drive; this class lists one
  * removable drive when the environment variable HC06_REMOVABLE_DRIVE names a folder, whose
  * contents stand for the stick's root, and none otherwise (no stick inserted).
+ * GetLogicalDrives stands in for Environment.GetLogicalDrives on the unit, where the three fixed
+ * drives are listed before any stick; on this machine Mono lists only "/".
  */
 using System;
+using System.Collections.Generic;
 using System.IO;
 
 namespace RemovableMedia
@@ -24,6 +27,15 @@ namespace RemovableMedia
         {
             string folder = Environment.GetEnvironmentVariable("HC06_REMOVABLE_DRIVE");
             return string.IsNullOrEmpty(folder) ? new RemovableDrive[0] : new[] { new RemovableDrive(folder) };
+        }
+
+        /// <summary>The unit's drive list: its three fixed drives, then each inserted stick.</summary>
+        public static string[] GetLogicalDrives()
+        {
+            List<string> drives = new List<string> { "C:\\", "D:\\", "E:\\" };
+            foreach (RemovableDrive drive in GetDrives())
+                drives.Add(drive.Name);
+            return drives.ToArray();
         }
 
         public string Name { get; }

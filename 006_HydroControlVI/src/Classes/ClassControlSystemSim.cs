@@ -110,26 +110,32 @@ namespace Hydro_Control_VI.Classes
         #endregion
 
         #region IO Properties
+        /// <summary>
+        /// The virtual I/O board's inputs. Each setter hands the value on to the controller's
+        /// inputs in ClassGlobal.HC06IO (written only in demo mode): the four switches as input
+        /// states, a rising water-meter input as one meter pulse, and the recipe number decoded
+        /// from the daughter inputs as the remote recipe number.
+        /// </summary>
         private static int recipenumber = 0;
-        public static int RecipeNumber { get { return recipenumber; } set { recipenumber = value; } }
+        public static int RecipeNumber { get { return recipenumber; } set { recipenumber = value; ClassGlobal.HC06IO.RemoteRecipe.RecipeNumber = value; } }
 
         private static int recipemethod = 0;
         public static int RecipeMethod { get { return recipemethod; } set { recipemethod = value; } }
 
         private static bool iocementin = false;
-        public static bool IOCementIn { get { return iocementin; } set { iocementin = value; } }
+        public static bool IOCementIn { get { return iocementin; } set { iocementin = value; ClassGlobal.HC06IO.CementIn.Status = value ? HardwareClass.GenericHydroControl.hwState.Active : HardwareClass.GenericHydroControl.hwState.Inactive; } }
 
         private static bool iostartresume = false;
-        public static bool IOStartResume { get { return iostartresume; } set { iostartresume = value; } }
+        public static bool IOStartResume { get { return iostartresume; } set { iostartresume = value; ClassGlobal.HC06IO.StartResume.Status = value ? HardwareClass.GenericHydroControl.hwState.Active : HardwareClass.GenericHydroControl.hwState.Inactive; } }
 
         private static bool iopausereset = false;
-        public static bool IOPauseReset { get { return iopausereset; } set { iopausereset = value; } }
+        public static bool IOPauseReset { get { return iopausereset; } set { iopausereset = value; ClassGlobal.HC06IO.PauseReset.Status = value ? HardwareClass.GenericHydroControl.hwState.Active : HardwareClass.GenericHydroControl.hwState.Inactive; } }
 
         private static bool iowatermeter = false;
-        public static bool IOWaterMeter { get { return iowatermeter; } set { iowatermeter = value; } }
+        public static bool IOWaterMeter { get { return iowatermeter; } set { if (value && !iowatermeter) ClassGlobal.HC06IO.WaterMeter.Count++; iowatermeter = value; } }
 
         private static bool iowatertankfull = false;
-        public static bool IOWaterTankFull { get { return iowatertankfull; } set { iowatertankfull = value; } }
+        public static bool IOWaterTankFull { get { return iowatertankfull; } set { iowatertankfull = value; ClassGlobal.HC06IO.WaterTankFull.Status = value ? HardwareClass.GenericHydroControl.hwState.Active : HardwareClass.GenericHydroControl.hwState.Inactive; } }
 
         private static bool iocoarsevalve = false;
         public static bool IOCoarseValve { get { return iocoarsevalve; } set { iocoarsevalve = value; } }
@@ -227,7 +233,8 @@ namespace Hydro_Control_VI.Classes
                 }
                 else
                 {
-                    ClassGlobal.HC06IO.CementIn.Status = HardwareClass.GenericHydroControl.hwState.Inactive;
+                    // Until pre-wet is done the cement-in input follows the virtual board.
+                    ClassGlobal.HC06IO.CementIn.Status = iocementin ? HardwareClass.GenericHydroControl.hwState.Active : HardwareClass.GenericHydroControl.hwState.Inactive;
                 }
 
                 // Each pass emits one meter pulse after sleeping one pulse period. Example:

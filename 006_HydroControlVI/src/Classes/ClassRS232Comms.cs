@@ -97,14 +97,20 @@ namespace Hydro_Control_VI.Classes
                     // SerialPort.
                     databits = 8;
                     handshake = HandshakeConfiguration.None;
-                    channelopen = true;
                     channeladdress = "COM1";
                     rs232port.PortName = channeladdress;
                     rs232port.Open();
+                    channelopen = true;
                     // Clearing both buffers right after opening keeps bytes left over from before
                     // the open from being processed as a message.
                     rs232port.DiscardInBuffer();
                     rs232port.DiscardOutBuffer();
+                    // Mono opens the port but never raises DataReceived, so there a reader
+                    // thread hands arriving text to the same handler.
+                    if (Type.GetType("Mono.Runtime") != null)
+                    {
+                        new System.Threading.Thread(PollReceived) { IsBackground = true }.Start();
+                    }
                 }
             }
             catch (Exception ex)
@@ -124,6 +130,25 @@ namespace Hydro_Control_VI.Classes
             System.Threading.Thread.Sleep(10);
             ReceiveSerialData();
         }
+        private void PollReceived()
+        {
+            try
+            {
+                while (rs232port.IsOpen)
+                {
+                    if (rs232port.BytesToRead > 0)
+                        SerialPortDataReceived(rs232port, null);
+                    else
+                        System.Threading.Thread.Sleep(20);
+                }
+            }
+            catch (Exception ex)
+            {
+                // The port was closed or lost while being read.
+                ClassShutdown.WriteStackTraceErrorToTextFile(ex);
+            }
+        }
+
         private void ReceiveSerialData()
         {
             // ReadExisting returns only what is already buffered, which may be part of a message

@@ -1867,7 +1867,7 @@ namespace Hydro_Control_VI.Classes
             {
                 admixamount = NumericConverter.ConvertPoundsToKilos(admixamount);
                 dryweight = NumericConverter.ConvertPoundsToKilos(dryweight);
-                this.DryWeightCal = NumericConverter.ConvertKilosToPounds(this.DryWeightCal);
+                this.DryWeightCal = NumericConverter.ConvertPoundsToKilos(this.DryWeightCal);
                 cementweight = NumericConverter.ConvertPoundsToKilos(cementweight);
                 temperaturesetpoint = NumericConverter.ConvertFahrenheitToCelcius(temperaturesetpoint);
                 this.unitstoredas = 0;

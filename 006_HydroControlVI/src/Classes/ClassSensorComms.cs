@@ -239,13 +239,25 @@ namespace Hydro_Control_VI.Classes
         }
 
         /// <summary>
+        /// True while the internal virtual sensor is connected: SensorUpdate then reads the plant
+        /// simulator's material instead of a sensor.
+        /// </summary>
+        private static bool internalvirtualsensor;
+
+        /// <summary>
         /// Builds a network link to the local machine on port 23 and attaches a new Sensor with a
-        /// 500 timeout. When External is false, nothing is changed.
+        /// 500 timeout. When External is false, the internal virtual sensor is connected instead.
         /// </summary>
         public static void ConnectVirtualSensor(bool External)
         {
 
-            
+            internalvirtualsensor = !External;
+            if (External == false)
+            {
+                mixersensor = new Sensor();
+                SensorConnected = true;
+                ClassAlarm.ResetAlarms();
+            }
             if (External == true)
             {
                 mixerhydrolink = new HydroLink();
@@ -276,6 +288,7 @@ namespace Hydro_Control_VI.Classes
         public static void ConnectSensor()
         {
             HydroLink.SensorInfo Info = new HydroLink.SensorInfo();
+            internalvirtualsensor = false;
             
             // Closing the old channel first keeps the serial port from being held by the link that
             // is about to be replaced.
@@ -336,12 +349,10 @@ namespace Hydro_Control_VI.Classes
 
             else
             {
-                // The channel closed here is this class's MixerHydroLink, which is not the
-                // ClassGlobal link that was just opened.
                 configread = false;
                 if (ClassGlobal.MixerHydroLink.ChannelOpen)
                 {
-                    MixerHydroLink.CloseChannel();
+                    ClassGlobal.MixerHydroLink.CloseChannel();
                 }
                 // Raising the alarm here lets ClassAlarm report the missing sensor while
                 // SensorConnected stays false.
@@ -377,6 +388,14 @@ namespace Hydro_Control_VI.Classes
 
             try
             {
+                // The internal virtual sensor reads the simulated material's dry value plus its
+                // rise for each litre of water added this batch.
+                if (internalvirtualsensor)
+                {
+                    ClassGlobal.LastSuccessfulUnscaled = ClassControlSystemSim.MaterialUS + ClassControlSystemSim.USPerLitre * ClassWaterControl.TotalWater;
+                    ClassGlobal.SensorReadAttempts = 0;
+                    return;
+                }
                 // A null firmware version means no usable sensor is installed, so the pass raises
                 // the fault and does nothing else.
                 if (ClassGlobal.MixerSensor.FirmwareVersion != null)
@@ -478,13 +497,11 @@ namespace Hydro_Control_VI.Classes
                         // each mode. Other sensors provide a single FilteredUnscaled value.
                         if (ClassGlobal.MixerSensor.IsMultiMode || ClassGlobal.MixerSensor.IsModeRestricted)
                         {
-                            // Reads every mode in one call. A FilteredUnscaled value of -99 marks
-                            // a failed read, and only then does the per-mode retry loop below run.
-                            ClassGlobal.MixerSensor.ReadAllUnscaledData();
-
+                            // Reads every mode in one call. A null result marks a failed read,
+                            // and only then does the per-mode retry loop below run.
                             // On success all five mode values are stored, and the recipe's
                             // unscaled mode selects which of them becomes LastSuccessfulUnscaled.
-                            if (ClassGlobal.MixerSensor.FilteredUnscaled != -99)
+                            if (ClassGlobal.MixerSensor.ReadAllUnscaledData() != null)
                             {
                                 ClassGlobal.LastSuccessfulUnscaledModeF = ClassGlobal.MixerSensor.FilteredUnscaledModeF;
                                 ClassGlobal.LastSuccessfulUnscaledModeA = ClassGlobal.MixerSensor.FilteredUnscaledModeA;

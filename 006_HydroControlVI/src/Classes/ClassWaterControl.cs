@@ -176,7 +176,10 @@ namespace Hydro_Control_VI.Classes
             // A new log object for every batch. The previous one has already been turned into a
             // MixLog row by RecordTraceData, so replacing it here does not lose data.
             currentmixlog = new ClassMixLogEntry();
-            currentmixlog.RecipeMode = ((Mode)ClassGlobal.CurrentRecipe.RecipeUnscaledMode).ToString();
+            // Stored as the name the mix trace compares with ("F", "A", "V", "E", "I" or "Legacy");
+            // the mode's aliased enum names make ToString unpredictable.
+            Mode recipemode = (Mode)ClassGlobal.CurrentRecipe.RecipeUnscaledMode;
+            currentmixlog.RecipeMode = (recipemode >= Mode.F && recipemode <= Mode.I) ? "FAVEI".Substring((int)recipemode, 1) : "Legacy";
 
             prepausestatus = MixStatus.Standby;
             MixPhase = MixStatus.Standby;

@@ -3,7 +3,7 @@
  * diagonal gradient, then records which button was pressed in Result. A constructor fills the
  * labels, chooses the two shades and hides or moves buttons for the requested ButtonType. The
  * paint handler draws the gradient from those shades, and each click handler stores an MBResult
- * and hides the form. Callers show the form, wait until it is hidden, then read Result.
+ * and closes the form. Callers show the form, wait until it is closed, then read Result.
  */
 using System;
 using System.Drawing;
@@ -180,20 +180,20 @@ namespace Hydro_Control_VI.Forms.Common_Controls
         private void BtnYes_Click(object sender, EventArgs e)
         {
             result = MBResult.Yes;
-            // Hiding instead of closing keeps the form alive, so Result can still be read
-            // afterwards.
-            Hide();
+            // Close ends a ShowDialog and re-enables the forms it disabled (under Mono, Hide
+            // leaves them disabled); a modal form is not disposed, and Result stays readable.
+            Close();
         }
 
         private void BtnNo_Click(object sender, EventArgs e)
         {
             result = MBResult.No;
-            Hide();
+            Close();
         }
 
         private void BtnOK_Click(object sender, EventArgs e)
         {
-            Hide();
+            Close();
             result = MBResult.OK;
         }
     }

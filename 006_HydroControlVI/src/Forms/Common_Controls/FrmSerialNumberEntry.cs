@@ -89,7 +89,7 @@ namespace Hydro_Control_VI.Forms.Common_Controls
 
             Settings.Default.SerialNumber = Convert.ToInt32(TBSerialNumber.Text).ToString();
             Settings.Default.Save();
-            this.Dispose();
+            this.Close();
         }
     }
 }

@@ -247,7 +247,7 @@ namespace Hydro_Control_VI.Forms.IO_Setup
 
                 if (MB.Result == FrmCustomMessageBox.MBResult.No)
                 {
-                    FrmIOSetup1 IOSetup1 = new FrmIOSetup1();
+                    Form IOSetup1 = ClassGlobal.VirtualSetup ? (Form)new FrmIOSetupVirtual() : new FrmIOSetup1();
                     IOSetup1.Show();
                     Dispose();
                 }
@@ -257,7 +257,7 @@ namespace Hydro_Control_VI.Forms.IO_Setup
 
                     if (SysParams.DetailsChanged == false)
                     {
-                        FrmIOSetup1 IOSetup1 = new FrmIOSetup1();
+                        Form IOSetup1 = ClassGlobal.VirtualSetup ? (Form)new FrmIOSetupVirtual() : new FrmIOSetup1();
                         IOSetup1.Show();
                         Dispose();
                     }
@@ -266,7 +266,7 @@ namespace Hydro_Control_VI.Forms.IO_Setup
             }
             else
             {
-                FrmIOSetup1 IOSetup1 = new FrmIOSetup1();
+                Form IOSetup1 = ClassGlobal.VirtualSetup ? (Form)new FrmIOSetupVirtual() : new FrmIOSetup1();
                 IOSetup1.Show();
                 Dispose();
             }

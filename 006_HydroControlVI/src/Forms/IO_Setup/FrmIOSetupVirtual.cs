@@ -1,6 +1,7 @@
 /*
  * Simulates the controller's board wiring on screen. Clicking an input light flips the light and
- * the matching flag in the shared ClassControlSystemSim state. A timer polls that state and copies
+ * the matching flag in the shared ClassControlSystemSim state, which hands it on to the
+ * controller's inputs. A timer polls that state and copies
  * the output flags onto the output lights. The eight daughter inputs are also turned into a recipe
  * number, read as binary or as two BCD digits depending on the combo box. The constructor restores
  * the lights, the decoding method and the enable button from the shared state, so a new instance
@@ -461,35 +462,14 @@ namespace Hydro_Control_VI.Forms.IO_Setup
                         recipe += 128;
                     }
                     break;
-                // Inputs 1 to 4 form the tens digit and inputs 5 to 8 the units digit, each
-                // weighted 1, 2, 4, 8. Example: inputs 2 and 3 give 6, times 10 is 60; inputs 5
-                // and 8 add 9, so the result is 69.
+                // Inputs 5 to 8 form the tens digit and inputs 1 to 4 the units digit, each
+                // weighted 1, 2, 4, 8, as the board's BCD decoding reads them. Example: inputs 6
+                // and 7 give 6, times 10 is 60; inputs 1 and 4 add 9, so the result is 69.
                 case 1:
                     // BCD
-                    if (ClassControlSystemSim.IODaughter1)
-                    {
-                        recipe++;
-                    }
-                    if (ClassControlSystemSim.IODaughter2)
-                    {
-                        recipe += 2;
-                    }
-                    if (ClassControlSystemSim.IODaughter3)
-                    {
-                        recipe += 4;
-                    }
-                    if (ClassControlSystemSim.IODaughter4)
-                    {
-                        recipe += 8;
-                    }
-
-                    // Moves the first digit into the tens place before the second digit is added.
-                    // Digit values above 9 pass through unchanged, so all eight inputs on give 15
-                    // * 10 + 15 = 165.
-                    recipe *= 10;
                     if (ClassControlSystemSim.IODaughter5)
                     {
-                        recipe ++;
+                        recipe++;
                     }
                     if (ClassControlSystemSim.IODaughter6)
                     {
@@ -503,9 +483,34 @@ namespace Hydro_Control_VI.Forms.IO_Setup
                     {
                         recipe += 8;
                     }
+
+                    // Moves the first digit into the tens place before the second digit is added.
+                    // Digit values above 9 pass through unchanged, so all eight inputs on give 15
+                    // * 10 + 15 = 165.
+                    recipe *= 10;
+                    if (ClassControlSystemSim.IODaughter1)
+                    {
+                        recipe ++;
+                    }
+                    if (ClassControlSystemSim.IODaughter2)
+                    {
+                        recipe += 2;
+                    }
+                    if (ClassControlSystemSim.IODaughter3)
+                    {
+                        recipe += 4;
+                    }
+                    if (ClassControlSystemSim.IODaughter4)
+                    {
+                        recipe += 8;
+                    }
                     break;
             }
 
+            // Hands the number and the method on to the simulator, which passes the number to
+            // the controller's remote recipe input.
+            ClassControlSystemSim.RecipeMethod = CBInputMethod.SelectedIndex;
+            ClassControlSystemSim.RecipeNumber = recipe;
             return recipe;
         }
 

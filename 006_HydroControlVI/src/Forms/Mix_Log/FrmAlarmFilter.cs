@@ -1,7 +1,7 @@
 /*
  * Modal alarm chooser for the mix log's alarm filter. CBFilter lists "all mixes" followed by the
  * seventeen logged alarms, in the order of the index switch in FrmMixLog, and starts on the first
- * entry. OK only hides the form: FrmMixLog reads CBFilter.SelectedIndex after ShowDialog returns
+ * entry. OK only closes the form: FrmMixLog reads CBFilter.SelectedIndex after ShowDialog returns
  * and disposes the form itself.
  */
 using System;
@@ -74,7 +74,9 @@ namespace Hydro_Control_VI.Forms.Mix_Log
 
         private void BtnOK_Click(object sender, EventArgs e)
         {
-            this.Hide();
+            // Close ends the ShowDialog and re-enables the mix log (under Mono, Hide leaves it
+            // disabled); a modal form is not disposed, so CBFilter can still be read.
+            this.Close();
         }
     }
 }

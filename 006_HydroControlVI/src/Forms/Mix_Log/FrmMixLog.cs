@@ -12,6 +12,7 @@ using System;
 using System.ComponentModel;
 using System.Data;
 using System.Drawing;
+using System.Linq;
 using System.Runtime.InteropServices;
 using System.Text;
 using System.Windows.Forms;
@@ -465,9 +466,18 @@ namespace Hydro_Control_VI.Forms.Mix_Log
 			// Sorts descending by the first visible column in display order, which gives newest
 			// first when that column is EntryTime. The empty catch leaves the grid unsorted if no
 			// column qualifies or the sort fails.
-			try { DGVMixLog.Sort(DGVMixLog.Columns.GetFirstColumn(DataGridViewElementStates.Visible, DataGridViewElementStates.None), ListSortDirection.Descending); }
+			try { DGVMixLog.Sort(FirstVisibleColumn(), ListSortDirection.Descending); }
 			catch { }
         }
+
+		/// <summary>
+		/// The first visible column in display order, as Columns.GetFirstColumn(Visible) gives it
+		/// (that method finds none under Mono).
+		/// </summary>
+		DataGridViewColumn FirstVisibleColumn()
+		{
+			return DGVMixLog.Columns.Cast<DataGridViewColumn>().Where(column => column.Visible).OrderBy(column => column.DisplayIndex).First();
+		}
 
 		/// <summary>
 		/// Displays only the visible sensor values for a particular control method.
@@ -1333,7 +1343,7 @@ namespace Hydro_Control_VI.Forms.Mix_Log
 
 				// Sorts descending by the first visible column. Then the first displayed cell is
 				// selected, which with full-row selection selects its row for View Trace.
-				DGVMixLog.Sort(DGVMixLog.Columns.GetFirstColumn(DataGridViewElementStates.Visible, DataGridViewElementStates.None), ListSortDirection.Descending);
+				DGVMixLog.Sort(FirstVisibleColumn(), ListSortDirection.Descending);
 
 				if (DGVMixLog.Rows.Count > 0)
 				{

@@ -201,7 +201,7 @@ namespace Hydro_Control_VI.Forms.Recipes
 
         private void BtnMenu_Click(object sender, EventArgs e)
         {
-            this.Dispose();
+            this.Close();
         }
 
         private void BtnNext_Click(object sender, EventArgs e)
@@ -283,7 +283,7 @@ namespace Hydro_Control_VI.Forms.Recipes
                 GBRecipeNumber.Visible = true;
                 return;
             }
-            this.Dispose();
+            this.Close();
         }
 
         private void ShowMessage(string Title, string Description)

@@ -81,6 +81,7 @@ namespace Hydro_Control_VI.Forms.Sensor_Setup
             BtnNext.Text = rm.GetString("BtnNextText", ClassGlobal.Culture);
             BtnMenu.Text = rm.GetString("BtnMenuText", ClassGlobal.Culture);
             BtnUpgrade.Text = "Upgrade";
+            BtnUpgrade.Visible = true;
             BtnResetCommCount.Text = rm.GetString("BtnResetCommsText", ClassGlobal.Culture);
             LblSensorConfigTitle.Text = rm.GetString("LblSensorConfigTitleText", ClassGlobal.Culture);
             GBTemperature.Text = rm.GetString("GBTemperatureText", ClassGlobal.Culture);
@@ -680,7 +681,7 @@ namespace Hydro_Control_VI.Forms.Sensor_Setup
         private void BtnUpgrade_Click(object sender, EventArgs e)
         {
             bool FileFound = false;
-            string[] logical_drives = System.Environment.GetLogicalDrives();
+            string[] logical_drives = RemovableDrive.GetLogicalDrives();
             //Check if a USB memory stick has been inserted
             if (logical_drives.Length >= 4)
             {
@@ -697,7 +698,8 @@ namespace Hydro_Control_VI.Forms.Sensor_Setup
                             if (SensorFileInfo.Length >= 1)
                             {
                                 FileFound = true;
-                                string staging_path = "C:\\Sensor_UpgradeFiles";
+                                // "/" separates on Windows and under Mono alike, where a "\\" would be part of a folder name
+                                string staging_path = "C:/Sensor_UpgradeFiles";
 
                                 // Create the staging dir if it doesn't exist
                                 if (!Directory.Exists(staging_path))
@@ -706,17 +708,17 @@ namespace Hydro_Control_VI.Forms.Sensor_Setup
                                 }
                                 DirectoryInfo info = new DirectoryInfo(staging_path);
 
-                                if (!Directory.Exists(staging_path + "\\Sensor_Firmware"))
+                                if (!Directory.Exists(staging_path + "/Sensor_Firmware"))
                                 {
-                                    Directory.CreateDirectory(staging_path + "\\Sensor_Firmware");
+                                    Directory.CreateDirectory(staging_path + "/Sensor_Firmware");
                                 }
 
                                 //Clear the folder contents in case its got files in there already
-                                HC06Support.FileHandling.ClearFolder(new DirectoryInfo(staging_path + "\\Sensor_Firmware"));
+                                HC06Support.FileHandling.ClearFolder(new DirectoryInfo(staging_path + "/Sensor_Firmware"));
 
                                 using (ZipFile zip = ZipFile.Read(SensorFileInfo[0].FullName))
                                 {
-                                    string extractRoot = Path.GetFullPath(staging_path + "\\Sensor_Firmware");
+                                    string extractRoot = Path.GetFullPath(staging_path + "/Sensor_Firmware");
                                     foreach (ZipEntry e1 in zip)
                                     {
                                         // only extract entries that stay inside the firmware folder
@@ -725,7 +727,7 @@ namespace Hydro_Control_VI.Forms.Sensor_Setup
                                             continue;
                                         }
                                         // extract the file to the disk
-                                        e1.Extract(staging_path.ToString() + "\\Sensor_Firmware",
+                                        e1.Extract(staging_path.ToString() + "/Sensor_Firmware",
                                         ExtractExistingFileAction.OverwriteSilently);
                                     }
                                 }
@@ -734,7 +736,7 @@ namespace Hydro_Control_VI.Forms.Sensor_Setup
 
                                 string ZipPath = SensorFileInfo[0].FullName;
 
-                                string extractPath = staging_path + "\\Sensor_Firmware";
+                                string extractPath = staging_path + "/Sensor_Firmware";
 
                                 string dir = Directory.GetDirectories(extractPath)[0];
                                 ClassSensorComms.UpgradeFileName = Directory.GetFiles(dir, compare + "*")[0];

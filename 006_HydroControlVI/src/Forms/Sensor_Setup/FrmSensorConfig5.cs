@@ -111,6 +111,7 @@ namespace Hydro_Control_VI.Forms.Sensor_Setup
             // reference line is turned off.
             BtnEnableRefLine.FirstShade = Color.Green;
             BtnEnableRefLine.SecondShade = Color.GreenYellow;
+            BtnEnableRefLine.Visible = true;
 
             // GraphData[0] is the live response curve; the line added below becomes GraphData[1],
             // the reference curve, and UpdateForm relies on that order.
@@ -194,6 +195,8 @@ namespace Hydro_Control_VI.Forms.Sensor_Setup
                 BtnEnableRefLine.Text = rm.GetString("BtnEnableRefLineText", ClassGlobal.Culture);
                 BtnEnableRefLine.FirstShade = Color.Firebrick;
                 BtnEnableRefLine.SecondShade = Color.Red;
+                // The curve shown now is kept as the reference that later curves are drawn against.
+                ClassGlobal.SensorTemporaryVariables.RefGraph = ClassGlobal.SensorTemporaryVariables.ResonatorGraph ?? "";
                 displayrefline = true;
             }
         }
@@ -203,7 +206,8 @@ namespace Hydro_Control_VI.Forms.Sensor_Setup
             // Clearing the flag before Dispose keeps it from staying true after this page is gone;
             // BtnMenu_Click does the same.
             ClassSensorComms.UpdateResonatorParams = false;
-            FrmSensorConfig1 f1 = new FrmSensorConfig1();
+            // With the plant simulator running, the virtual sensor page comes before page 1.
+            Form f1 = ClassGlobal.VirtualSetup ? (Form)new FrmSensorConfig6() : new FrmSensorConfig1();
             f1.Show();
             // Dispose also disposes the components container, which holds UpdateTimer, so no
             // further ticks reach this form.

@@ -33,6 +33,7 @@ namespace Hydro_Control_VI.Forms.System_Setup
             this.LblSystemParamsTitle = new System.Windows.Forms.Label();
             this.BtnNext = new CustomControls.DalvevioButton();
             this.BtnMenu = new CustomControls.DalvevioButton();
+            this.BtnTimeAndDate = new CustomControls.DalvevioButton();
             this.GBTemperatureInfo = new System.Windows.Forms.GroupBox();
             this.LblMinTempDAT = new System.Windows.Forms.Label();
             this.LblMinTempDESC = new System.Windows.Forms.Label();
@@ -128,6 +129,24 @@ namespace Hydro_Control_VI.Forms.System_Setup
             this.BtnMenu.Size = new System.Drawing.Size(137, 83);
             this.BtnMenu.TabIndex = 221;
             this.BtnMenu.Click += new System.EventHandler(this.BtnMenu_Click);
+            // 
+            // BtnTimeAndDate
+            // 
+            this.BtnTimeAndDate.BackColor = System.Drawing.Color.Transparent;
+            this.BtnTimeAndDate.BaseColor = System.Drawing.SystemColors.Control;
+            this.BtnTimeAndDate.BorderColor = System.Drawing.Color.DarkGray;
+            this.BtnTimeAndDate.CornerSize = new System.Drawing.Size(50, 50);
+            this.BtnTimeAndDate.FirstShade = System.Drawing.Color.SteelBlue;
+            this.BtnTimeAndDate.Font = new System.Drawing.Font("Microsoft Sans Serif", 20.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.BtnTimeAndDate.HoldDownRepeatAction = false;
+            this.BtnTimeAndDate.Location = new System.Drawing.Point(12, 505);
+            this.BtnTimeAndDate.Name = "BtnTimeAndDate";
+            this.BtnTimeAndDate.RepeatActionSpeed = 0;
+            this.BtnTimeAndDate.ScrollDirection = CustomControls.DalvevioButton.ScrollType.None;
+            this.BtnTimeAndDate.SecondShade = System.Drawing.Color.SkyBlue;
+            this.BtnTimeAndDate.Size = new System.Drawing.Size(320, 83);
+            this.BtnTimeAndDate.TabIndex = 224;
+            this.BtnTimeAndDate.Click += new System.EventHandler(this.BtnTimeAndDate_Click);
             // 
             // GBTemperatureInfo
             // 
@@ -494,6 +513,7 @@ namespace Hydro_Control_VI.Forms.System_Setup
             this.Controls.Add(this.GBTemperatureInfo);
             this.Controls.Add(this.BtnNext);
             this.Controls.Add(this.BtnMenu);
+            this.Controls.Add(this.BtnTimeAndDate);
             this.Controls.Add(this.GBSystemParamsTitle);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
             this.Name = "FrmSystemMenu3";
@@ -520,6 +540,7 @@ namespace Hydro_Control_VI.Forms.System_Setup
         private System.Windows.Forms.Label LblSystemParamsTitle;
         private CustomControls.DalvevioButton BtnNext;
         private CustomControls.DalvevioButton BtnMenu;
+        private CustomControls.DalvevioButton BtnTimeAndDate;
         private System.Windows.Forms.GroupBox GBTemperatureInfo;
         private System.Windows.Forms.Label LblMaxTempDESC;
         private System.Windows.Forms.Label LblCurrentTempDESC;

@@ -5,6 +5,8 @@
  * the BackgroundWorker whenever it is idle. DoWork formats readings into the string fields, and
  * RunWorkerCompleted copies them to the labels on the UI thread. Both navigation buttons check
  * SystemParams.DetailsChanged first and may ask whether to save before this form is disposed.
+ * Next leads to the simulator settings page when the plant simulator runs, else to page 1; the
+ * time-and-date button opens the clock dialog.
  */
 using System;
 using System.ComponentModel;
@@ -100,6 +102,7 @@ namespace Hydro_Control_VI.Forms.System_Setup
 
             BtnMenu.Text = rm.GetString("BtnMenuText", ClassGlobal.Culture);
             BtnNext.Text = rm.GetString("BtnNextText", ClassGlobal.Culture);
+            BtnTimeAndDate.Text = rm2.GetString("ChangeTimeDateTitleText", ClassGlobal.Culture);
             LblSystemParamsTitle.Text = rm.GetString("LblSysParamsTitleText", ClassGlobal.Culture);
             GBTemperatureInfo.Text = rm.GetString("GBTemperatureInfoText", ClassGlobal.Culture);
             LblCurrentTempDESC.Text = rm.GetString("CurrentTempText", ClassGlobal.Culture);
@@ -153,7 +156,7 @@ namespace Hydro_Control_VI.Forms.System_Setup
                 // Only an explicit No discards. Any other result takes the save path.
                 if (CustomMessageBox.Result == FrmCustomMessageBox.MBResult.No)
                 {
-                    FrmSystemMenu1 SysParamsForm = new FrmSystemMenu1();
+                    Form SysParamsForm = ClassGlobal.VirtualSetup ? (Form)new FrmVirtualSystemMenu() : new FrmSystemMenu1();
                     SysParamsForm.Show();
                     // The new page is shown modelessly before this form is disposed, so the
                     // handler returns immediately.
@@ -169,7 +172,7 @@ namespace Hydro_Control_VI.Forms.System_Setup
                     if (paramerror == null)
                     {
                         SystemParams.SaveParams();
-                        FrmSystemMenu1 SystemPage1Form = new FrmSystemMenu1();
+                        Form SystemPage1Form = ClassGlobal.VirtualSetup ? (Form)new FrmVirtualSystemMenu() : new FrmSystemMenu1();
                         SystemPage1Form.Show();
                         Dispose();
                     }
@@ -182,9 +185,20 @@ namespace Hydro_Control_VI.Forms.System_Setup
             }
             else
             {
-                FrmSystemMenu1 SystemPage1Form = new FrmSystemMenu1();
+                Form SystemPage1Form = ClassGlobal.VirtualSetup ? (Form)new FrmVirtualSystemMenu() : new FrmSystemMenu1();
                 SystemPage1Form.Show();
                 Dispose();
+            }
+        }
+
+        /// <summary>
+        /// Opens the clock and time-zone dialog over this page.
+        /// </summary>
+        private void BtnTimeAndDate_Click(object sender, EventArgs e)
+        {
+            using (FrmTimeAndDate TimeAndDate = new FrmTimeAndDate())
+            {
+                TimeAndDate.ShowDialog();
             }
         }
 

@@ -4,7 +4,8 @@
  * zones and selects the current one. Tapping a box opens a modal numeric keypad for it, and the
  * entry is then reformatted. Save asks for confirmation, applies the chosen zone, builds a
  * DateTime from the boxes in the language's date order, converts it to UTC for that zone and
- * passes it to the Win32 SetSystemTime call. Every exit path disposes the form.
+ * passes it to the Win32 SetSystemTime call. Every exit path closes the form (a dialog; its
+ * opener disposes it).
  */
 using System;
 using System.Drawing;
@@ -171,7 +172,7 @@ namespace Hydro_Control_VI.Forms.System_Setup
 
         private void BtnCancel_Click(object sender, EventArgs e)
         {
-            this.Dispose();
+            this.Close();
         }
 
         private void BtnSave_Click(object sender, EventArgs e)
@@ -194,7 +195,7 @@ namespace Hydro_Control_VI.Forms.System_Setup
                 if (MsgBox.Result == FrmCustomMessageBox.MBResult.No)
                 {
                     // close form
-                    this.Dispose();
+                    this.Close();
                     return;
                 }
 
@@ -246,8 +247,8 @@ namespace Hydro_Control_VI.Forms.System_Setup
 
             // Save changes
             bool ret = SetSystemTime(ref st);
-            // The form is disposed whether or not SetSystemTime succeeded.
-            this.Dispose();
+            // The form is closed whether or not SetSystemTime succeeded.
+            this.Close();
         }
 
         #region NumPad code

@@ -46,6 +46,8 @@ namespace Hydro_Control_VI.Forms.System_Setup
 
             TBFineValveFlowRate.Text = ClassControlSystemSim.FinePipeFlowRate.ToString();
             TBCoarseValveFlowRate.Text = ClassControlSystemSim.CoarsePipeFlowRate.ToString();
+            TBFineValveInflight.Text = ClassControlSystemSim.FineInflight.ToString();
+            TBCoarseValveInflight.Text = ClassControlSystemSim.CoarseInflight.ToString();
         }
 
         private void FrmVirtualSystemMenu_Paint(object sender, PaintEventArgs e)

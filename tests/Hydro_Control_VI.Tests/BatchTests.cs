@@ -1,0 +1,322 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using HC06Support;
+using Hydro_Control_VI.Classes;
+using Hydro_Control_VI.Forms.Common_Controls;
+using Xunit;
+using hwState = HardwareClass.GenericHydroControl.hwState;
+using MixStatus = Hydro_Control_VI.Classes.ClassWaterControl.MixStatus;
+
+namespace Hydro_Control_VI.Tests
+{
+    /// <summary>
+    /// Main-screen batches on the plant simulator, as the program runs them after "Yes" to the
+    /// no-I/O question: ClassWaterControl.Cycle on its own thread, the simulator on another, the
+    /// I/O and sensor polls that the main screen's timers run, on a new database for each test.
+    /// Mix times are set to a second or two so each batch takes seconds.
+    /// </summary>
+    [Collection("Hydro_Control_VI app state")]
+    public class BatchTests : IDisposable
+    {
+        private readonly string folder;
+        private readonly double unscaled = ClassGlobal.LastSuccessfulUnscaled;
+        private readonly Action monitorIO = (Action)Delegate.CreateDelegate(typeof(Action),
+            typeof(ClassWaterControl).Assembly.GetType("Hydro_Control_VI.Classes.ClassIOControl").GetMethod("MonitorIO"));
+        private Thread simulator;
+
+        static BatchTests()
+        {
+            string dir = AppDomain.CurrentDomain.BaseDirectory;
+            while (!Directory.Exists(Path.Combine(dir, "stubs", "Host", "Registry")))
+                dir = Path.GetDirectoryName(dir.TrimEnd(Path.DirectorySeparatorChar));
+            Environment.SetEnvironmentVariable("MONO_REGISTRY_PATH", Path.Combine(dir, "stubs", "Host", "Registry"));
+        }
+
+        public BatchTests()
+        {
+            folder = Path.Combine(Path.GetTempPath(), "hc06batch" + Guid.NewGuid().ToString("N"));
+            DataFolder.Root = folder;
+            ClassGlobal.HC06IO.DemoMode = true;
+            ClassGlobal.FileName = DataFolder.Root + "HC06Database.sdf";
+            ClassGlobal.HC06DataSet = new DataSet("HC06DataSet");
+            DatabaseActions.OpenDataBase(ClassGlobal.HC06DataSet, ClassGlobal.FileName);
+            DatabaseActions.SystemColumnCheck(ClassGlobal.HC06DataSet, ClassGlobal.FileName);
+            ClassGlobal.CurrentSystemParameters.LoadSystemParamsMetric();
+            DatabaseActions.RecipeColumnCheck(ClassGlobal.CurrentSystemParameters.LanguageUsed,
+                ClassGlobal.CurrentSystemParameters.WaterMode, ClassGlobal.HC06DataSet, ClassGlobal.FileName);
+            DatabaseActions.MixTraceColumnCheck(ClassGlobal.HC06DataSet, ClassGlobal.FileName);
+            DatabaseActions.MixLogColumnCheck(ClassGlobal.HC06DataSet, ClassGlobal.FileName);
+            if (!DatabaseActions.MixLogIDCheck(ClassGlobal.HC06DataSet, ClassGlobal.FileName))
+                DatabaseActions.AddMixLogIDToMixLogAndMixTrace(ClassGlobal.HC06DataSet, ClassGlobal.FileName);
+            DatabaseActions.FillDatasets(ref ClassGlobal.HC06DataSet, true, ClassGlobal.FileName, "Dalvevio");
+            ClassGlobal.CurrentRecipe.LoadRecipeMetric(1);
+            ClassGlobal.MixerSensor = new SensorClass.Sensor();
+            if (ClassGlobal.MixerHydroLink == null)
+                ClassGlobal.MixerHydroLink = new HydroLinkProtocol.HydroLink();
+            ClassGlobal.LastSuccessfulUnscaled = 0;
+            // The cooling-fan input is off in demo mode; its alarm is raised once and then latched.
+            monitorIO();
+            ClassAlarm.ResetAlarms();
+        }
+
+        public void Dispose()
+        {
+            if (ClassWaterControl.Running)
+                ClassWaterControl.ResetCycle(true);
+            ClassControlSystemSim.Activated = false;
+            simulator?.Join(15000);
+            // Leaves the internal virtual sensor, as a new serial connection does.
+            ClassSensorComms.ConnectSensor();
+            ClassGlobal.LastSuccessfulUnscaled = unscaled;
+            ClassAlarm.ResetAlarms();
+            try { Directory.Delete(folder, true); } catch (IOException) { }
+        }
+
+        private static ClassRecipe ShortRecipe()
+        {
+            ClassRecipe recipe = ClassGlobal.CurrentRecipe;
+            recipe.InitialMixTime = 1;
+            recipe.PreWetMixTime = 1;
+            recipe.MaxDryMixingTime = 1;
+            recipe.MaxWetMixingTime = 2;
+            return recipe;
+        }
+
+        private void StartSimulator()
+        {
+            ClassControlSystemSim.Activated = true;
+            simulator = new Thread(ClassControlSystemSim.RunWater);
+            simulator.Start();
+        }
+
+        /// <summary>
+        /// Polls as the main screen's timers do until the batch has ended or the step returns
+        /// true; records each phase seen. The step runs on every poll.
+        /// </summary>
+        private List<MixStatus> RunUntil(Func<bool> step, bool sensor = false, int seconds = 50)
+        {
+            List<MixStatus> phases = new List<MixStatus>();
+            Stopwatch clock = Stopwatch.StartNew();
+            while (clock.Elapsed.TotalSeconds < seconds)
+            {
+                monitorIO();
+                if (sensor)
+                    ClassSensorComms.SensorUpdate();
+                MixStatus phase = ClassWaterControl.MixPhase;
+                if (phases.Count == 0 || phases[phases.Count - 1] != phase)
+                    phases.Add(phase);
+                if (step())
+                    return phases;
+                Thread.Sleep(20);
+            }
+            throw new TimeoutException("phases seen: " + string.Join(",", phases));
+        }
+
+        private static bool Ended() => !ClassWaterControl.Running;
+
+        private static DataRow LoggedMix()
+        {
+            DataSet data = new DataSet();
+            DatabaseActions.OpenDataBase(data, ClassGlobal.FileName);
+            return Assert.Single(data.Tables["MixLog"].Rows.Cast<DataRow>());
+        }
+
+        private static T Field<T>(object form, string name) =>
+            (T)form.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+
+        [Fact]
+        public void PresetBatchWaitsForCementPausesTakesTrimWaterAndResumesToMixComplete()
+        {
+            ClassRecipe recipe = ShortRecipe();
+            recipe.PreWetWater = 2;
+            recipe.PresetWater = 3;
+            recipe.CementTimeout = 30;
+            recipe.SaveRecipeFromMetric();
+            StartSimulator();
+
+            ClassWaterControl.RunCycle();
+            List<MixStatus> phases = RunUntil(() => ClassWaterControl.MixPhase == MixStatus.WetMix);
+
+            // Pause (BtnMain2 during a cycle): the mix time stops and the valves stay shut.
+            ClassWaterControl.PauseCycle();
+            Assert.True(ClassWaterControl.Paused);
+            Assert.Equal(MixStatus.Paused, ClassWaterControl.MixPhase);
+            Assert.Equal(hwState.Inactive, ClassGlobal.HC06IO.FineValve.Status);
+            int mixed = ClassWaterControl.WetMixer.CurrentMixTime;
+
+            // Trim while paused (BtnMain2 again): 2 L through the trim dialog's worker.
+            using (FrmWaterTrim trim = new FrmWaterTrim())
+            {
+                trim.Show();
+                Assert.True(ClassWaterControl.TrimActive);
+                Field<TextBox>(trim, "TBTrimWater").Text = "2";
+                Field<Button>(trim, "BtnAutoTrim").PerformClick();
+                Stopwatch clock = Stopwatch.StartNew();
+                while ((Field<Thread>(trim, "AdditionThread").IsAlive || !Field<Button>(trim, "BtnFinish").Enabled) && clock.Elapsed.TotalSeconds < 30)
+                {
+                    Application.DoEvents();
+                    Thread.Sleep(20);
+                }
+                Assert.Equal(2.0, ClassWaterControl.TotalManualTrim, 1);
+                Assert.Equal(MixStatus.Paused, ClassWaterControl.MixPhase);
+                Field<Button>(trim, "BtnFinish").PerformClick();
+            }
+            Assert.False(ClassWaterControl.TrimActive);
+            Assert.Equal(mixed, ClassWaterControl.WetMixer.CurrentMixTime);
+
+            // Resume (BtnMain1): the wet mix carries on, then mix complete, which the simulator
+            // answers with its reset pulse.
+            ClassWaterControl.ResumeCycle();
+            phases.AddRange(RunUntil(Ended));
+
+            MixStatus[] expected = { MixStatus.InitialMix, MixStatus.Prewet, MixStatus.PrewetMix, MixStatus.WaitingForCement,
+                MixStatus.DryMix, MixStatus.MainWaterAddition, MixStatus.WetMix, MixStatus.MixComplete, MixStatus.Standby };
+            int next = 0;
+            foreach (MixStatus phase in phases)
+                if (next < expected.Length && phase == expected[next])
+                    next++;
+            Assert.True(next == expected.Length, "phases seen: " + string.Join(",", phases));
+            Assert.Equal(hwState.Inactive, ClassGlobal.HC06IO.PreWetDone.Status);
+
+            DataRow row = LoggedMix();
+            Assert.Equal("Preset", (string)row["ControlMethod"]);
+            Assert.InRange(Convert.ToDouble(row["PrewetWater"]), 2.0, 3.0);
+            Assert.InRange(Convert.ToDouble(row["MainWater"]), 3.0, 4.0);
+            Assert.InRange(Convert.ToDouble(row["ManualTrim"]), 2.0, 3.0);
+            Assert.InRange(Convert.ToDouble(row["TotalWater"]), 7.0, 9.0);
+            Assert.False(Convert.ToBoolean(row["CementInError"]));
+            Assert.False(Convert.ToBoolean(row["MixAborted"]));
+        }
+
+        [Fact]
+        public void AutoBatchDosesUntilTheInternalVirtualSensorReachesTarget()
+        {
+            // FrmSensorConfig6: dry material at 20 and 2 units more for each litre; "Yes" to the
+            // internal virtual sensor.
+            ClassControlSystemSim.MaterialUS = 20;
+            ClassControlSystemSim.USPerLitre = 2;
+            ClassSensorComms.ConnectVirtualSensor(false);
+            ClassGlobal.MixerSensor = ClassSensorComms.MixerSensor;
+            ClassSensorComms.SensorUpdate();
+            Assert.Equal(20, ClassGlobal.LastSuccessfulUnscaled, 3);
+
+            ClassRecipe recipe = ShortRecipe();
+            recipe.PreWetMode = ControlMode.Preset;
+            recipe.PreWetWater = 1;
+            recipe.MainControlMethod = ControlMode.Auto;
+            recipe.MoistureTarget = 30;
+            recipe.MinusTolerance = 0.5f;
+            recipe.PlusTolerance = 4;
+            recipe.SaveRecipeFromMetric();
+            ClassGlobal.CurrentSystemParameters.FineValveOnTime = 0.2f;
+            ClassGlobal.CurrentSystemParameters.FineValveOffTime = 0.2f;
+            ClassGlobal.CurrentSystemParameters.SaveSystemParamsFromMetric();
+            StartSimulator();
+
+            ClassWaterControl.RunCycle();
+            double atMainWater = 0;
+            List<MixStatus> phases = RunUntil(() =>
+            {
+                if (ClassWaterControl.MixPhase == MixStatus.DryMix)
+                    atMainWater = ClassGlobal.LastSuccessfulUnscaled;
+                return Ended();
+            }, sensor: true);
+
+            Assert.Contains(MixStatus.MainWaterAddition, phases);
+            Assert.False(ClassAlarm.MixTooDry || ClassAlarm.MixTooWet);
+            // The prewet litre shows on the sensor before the closed loop starts.
+            Assert.Equal(22, atMainWater, 0);
+            DataRow row = LoggedMix();
+            Assert.Equal("Auto", (string)row["ControlMethod"]);
+            // About 4 L more take the reading from 22 to the target 30 (less the tolerance).
+            Assert.InRange(Convert.ToDouble(row["MainWater"]), 3.75, 6.0);
+            Assert.InRange(Convert.ToDouble(row["WetMixValue"]), 29.5, 34.0);
+            // Auto learns the main water as the recipe's preset amount.
+            Assert.Equal(Convert.ToDouble(row["MainWater"]), ClassGlobal.CurrentRecipe.PresetWater, 1);
+        }
+
+        [Fact]
+        public void CementTimeoutPausesWithItsAlarmAndAbortEndsTheBatchAsAborted()
+        {
+            // No simulator: nothing answers PreWetDone with CementIn.
+            ClassRecipe recipe = ShortRecipe();
+            recipe.PreWetWater = 0;
+            recipe.CementTimeout = 1;
+            recipe.SaveRecipeFromMetric();
+
+            ClassWaterControl.RunCycle();
+            RunUntil(() => ClassAlarm.CementInTimeout);
+            Assert.True(ClassWaterControl.Paused);
+            Assert.Equal(MixStatus.WaitingForCement, ClassWaterControl.PrePauseStatus);
+            Assert.True(ClassAlarm.AlarmActive());
+            Assert.Equal(hwState.Active, ClassGlobal.HC06IO.Alarm.Status);
+
+            // BtnMain3 → Yes → No: full reset.
+            ClassWaterControl.ResetCycle(true);
+            RunUntil(Ended);
+            Assert.False(ClassAlarm.AlarmActive());
+            Assert.Equal(MixStatus.Standby, ClassWaterControl.MixPhase);
+            DataRow row = LoggedMix();
+            Assert.True(Convert.ToBoolean(row["MixAborted"]));
+            Assert.True(Convert.ToBoolean(row["CementInError"]));
+        }
+
+        [Fact]
+        public void SkipToMixCompleteWaitsForTheResetAndLogsTheMix()
+        {
+            ClassRecipe recipe = ShortRecipe();
+            recipe.PreWetWater = 0;
+            recipe.InitialMixTime = 30;
+            recipe.SaveRecipeFromMetric();
+
+            ClassWaterControl.RunCycle();
+            RunUntil(() => ClassWaterControl.MixPhase == MixStatus.InitialMix);
+            // BtnMain3 → Yes → Yes: skip to mix complete, where the batch waits.
+            ClassWaterControl.PauseCycle();
+            ClassWaterControl.SkipToMixComplete();
+            RunUntil(() => ClassWaterControl.MixPhase == MixStatus.MixComplete);
+            Thread.Sleep(300);
+            Assert.Equal(MixStatus.MixComplete, ClassWaterControl.MixPhase);
+            Assert.Equal(hwState.Active, ClassGlobal.HC06IO.MixComplete.Status);
+
+            // BtnMain3 at mix complete: reset.
+            ClassWaterControl.ResetCycle(false);
+            RunUntil(Ended);
+            Assert.Equal(hwState.Inactive, ClassGlobal.HC06IO.MixComplete.Status);
+            DataRow row = LoggedMix();
+            Assert.False(Convert.ToBoolean(row["MixAborted"]));
+            Assert.True(Convert.ToInt32(row["TotalTime"]) < 30);
+        }
+
+        [Fact]
+        public void StoppedSimulatedSensorRaisesTheSensorFault()
+        {
+            ClassSensorComms.ConnectSensor();
+            Assert.True(ClassSensorComms.SensorConnected);
+            ClassSensorComms.SensorUpdate();
+            ClassSensorComms.SensorUpdate();
+            Assert.NotEqual(-99, ClassGlobal.LastSuccessfulUnscaled);
+            Assert.False(ClassAlarm.SensorFault);
+
+            // The link to the sensor goes dead: two failed passes raise the fault.
+            ClassGlobal.MixerHydroLink.CloseChannel();
+            ClassSensorComms.SensorUpdate();
+            ClassSensorComms.SensorUpdate();
+            Assert.True(ClassAlarm.SensorFault);
+            Assert.False(ClassSensorComms.SensorConnected);
+            Assert.Equal(-99, ClassGlobal.LastSuccessfulUnscaled);
+            Assert.True(ClassAlarm.AlarmActive());
+
+            // Reset Alarms (BtnMain4) clears it.
+            ClassAlarm.ResetAlarms();
+            Assert.False(ClassAlarm.SensorFault);
+        }
+    }
+}

@@ -1,0 +1,266 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using HardwareClass;
+using HC06Support;
+using Hydro_Control_VI.Classes;
+using Xunit;
+using hwState = HardwareClass.GenericHydroControl.hwState;
+using MixStatus = Hydro_Control_VI.Classes.ClassWaterControl.MixStatus;
+
+namespace Hydro_Control_VI.Tests
+{
+    /// <summary>
+    /// The app classes' jobs that need no form, on a new database in a new data folder for each
+    /// test, with the I/O board in demo mode as the program sets it when no board is found.
+    /// </summary>
+    [Collection("Hydro_Control_VI app state")]
+    public class ClassesTests : IDisposable
+    {
+        private readonly string folder;
+
+        static ClassesTests()
+        {
+            // ClassGlobal reads the CPU name from the registry; the program's host registry is
+            // kept in stubs/Host (run.sh points Mono at it the same way).
+            string dir = AppDomain.CurrentDomain.BaseDirectory;
+            while (!Directory.Exists(Path.Combine(dir, "stubs", "Host", "Registry")))
+                dir = Path.GetDirectoryName(dir.TrimEnd(Path.DirectorySeparatorChar));
+            Environment.SetEnvironmentVariable("MONO_REGISTRY_PATH", Path.Combine(dir, "stubs", "Host", "Registry"));
+        }
+
+        public ClassesTests()
+        {
+            folder = Path.Combine(Path.GetTempPath(), "hc06app" + Guid.NewGuid().ToString("N"));
+            DataFolder.Root = folder;
+            ClassGlobal.HC06IO.DemoMode = true;
+            OpenDatabase();
+        }
+
+        public void Dispose()
+        {
+            try { Directory.Delete(folder, true); } catch (IOException) { }
+        }
+
+        /// <summary>The database steps of the splash screen's start-up worker, in its order.</summary>
+        private static void OpenDatabase()
+        {
+            ClassGlobal.FileName = DataFolder.Root + "HC06Database.sdf";
+            ClassGlobal.HC06DataSet = new DataSet("HC06DataSet");
+            DatabaseActions.OpenDataBase(ClassGlobal.HC06DataSet, ClassGlobal.FileName);
+            DatabaseActions.SystemColumnCheck(ClassGlobal.HC06DataSet, ClassGlobal.FileName);
+            ClassGlobal.CurrentSystemParameters.LoadSystemParamsMetric();
+            ClassGlobal.CurrentSystemParameters.SetCulture(ClassGlobal.CurrentSystemParameters.LanguageUsed);
+            DatabaseActions.RecipeColumnCheck(ClassGlobal.CurrentSystemParameters.LanguageUsed,
+                ClassGlobal.CurrentSystemParameters.WaterMode, ClassGlobal.HC06DataSet, ClassGlobal.FileName);
+            DatabaseActions.MixTraceColumnCheck(ClassGlobal.HC06DataSet, ClassGlobal.FileName);
+            DatabaseActions.MixLogColumnCheck(ClassGlobal.HC06DataSet, ClassGlobal.FileName);
+            if (!DatabaseActions.MixLogIDCheck(ClassGlobal.HC06DataSet, ClassGlobal.FileName))
+                DatabaseActions.AddMixLogIDToMixLogAndMixTrace(ClassGlobal.HC06DataSet, ClassGlobal.FileName);
+            DatabaseActions.UserAccountsColumnCheck(ClassGlobal.HC06DataSet, ClassGlobal.FileName);
+            DatabaseActions.FillDatasets(ref ClassGlobal.HC06DataSet, true, ClassGlobal.FileName, "Dalvevio");
+            ClassGlobal.CurrentRecipe.LoadRecipeMetric(1);
+        }
+
+        /// <summary>A table as it stands in the database file, read into a new data set.</summary>
+        private static DataTable FromFile(string table)
+        {
+            DataSet data = new DataSet();
+            DatabaseActions.OpenDataBase(data, ClassGlobal.FileName);
+            return data.Tables[table];
+        }
+
+        [Fact]
+        public void SimulatedBatchRunsEveryPhaseDosesByMeterPulsesAndWritesTheMixLog()
+        {
+            ClassGlobal.MixerSensor = new SensorClass.Sensor();
+            ClassRecipe recipe = ClassGlobal.CurrentRecipe;
+            recipe.PreWetMode = ControlMode.Preset;
+            recipe.MainControlMethod = ControlMode.Preset;
+            recipe.PreWetWater = 2;
+            recipe.PresetWater = 3;
+            recipe.InitialMixTime = 1;
+            recipe.PreWetMixTime = 1;
+            recipe.MaxDryMixingTime = 1;
+            recipe.MaxWetMixingTime = 1;
+            recipe.CementTimeout = 30;
+            recipe.SaveRecipeFromMetric();
+            // No moisture readings come in this test, so the final tolerance check is left out
+            // (it would hold the batch for the operator).
+            ClassGlobal.CurrentSystemParameters.SensorFaultAlarmEnable = false;
+            ClassGlobal.CurrentSystemParameters.SaveSystemParamsFromMetric();
+
+            List<MixStatus> phases = new List<MixStatus>();
+            ManualResetEvent completed = new ManualResetEvent(false);
+            ClassWaterControl.MixCycleCompleteDelegate handler = () => completed.Set();
+            ClassWaterControl.MixCycleCompleted += handler;
+
+            // The program's no-board "Yes": the plant simulator on its own thread, the I/O poll
+            // on a timer, and the batch started as by the start button.
+            ClassControlSystemSim.Activated = true;
+            Thread simulator = new Thread(ClassControlSystemSim.RunWater);
+            simulator.Start();
+            // ClassIOControl is internal to the program.
+            Action monitorIO = (Action)Delegate.CreateDelegate(typeof(Action),
+                typeof(ClassWaterControl).Assembly.GetType("Hydro_Control_VI.Classes.ClassIOControl").GetMethod("MonitorIO"));
+            uint pulses = 0;
+            try
+            {
+                ClassWaterControl.RunCycle();
+                Stopwatch clock = Stopwatch.StartNew();
+                while (!completed.WaitOne(20) && clock.Elapsed.TotalSeconds < 90)
+                {
+                    monitorIO();
+                    MixStatus phase = ClassWaterControl.MixPhase;
+                    if (phases.Count == 0 || phases[phases.Count - 1] != phase)
+                        phases.Add(phase);
+                    pulses = Math.Max(pulses, ClassGlobal.HC06IO.WaterMeter.Count);
+                }
+            }
+            finally
+            {
+                ClassWaterControl.MixCycleCompleted -= handler;
+                ClassControlSystemSim.Activated = false;
+                simulator.Join(15000);
+            }
+
+            Assert.True(completed.WaitOne(0), "the batch did not complete: " + string.Join(",", phases));
+            MixStatus[] expected = { MixStatus.InitialMix, MixStatus.Prewet, MixStatus.PrewetMix, MixStatus.WaitingForCement,
+                MixStatus.DryMix, MixStatus.MainWaterAddition, MixStatus.WetMix, MixStatus.MixComplete };
+            int next = 0;
+            foreach (MixStatus phase in phases)
+                if (next < expected.Length && phase == expected[next])
+                    next++;
+            Assert.True(next == expected.Length, "phases seen: " + string.Join(",", phases));
+            // One pulse a litre (the default meter): 2 L prewet and 3 L main water.
+            Assert.InRange(pulses, 5u, 7u);
+            Assert.Equal(MixStatus.Standby, ClassWaterControl.MixPhase);
+            Assert.Equal(hwState.Inactive, ClassGlobal.HC06IO.CoarseValve.Status);
+            Assert.Equal(hwState.Inactive, ClassGlobal.HC06IO.FineValve.Status);
+
+            DataTable log = FromFile("MixLog");
+            DataRow row = Assert.Single(log.Rows.Cast<DataRow>());
+            Assert.Equal(1, Convert.ToInt32(row["RecipeNumber"]));
+            Assert.Equal(1, Convert.ToInt32(row["BatchNumber"]));
+            Assert.InRange(Convert.ToDouble(row["PrewetWater"]), 2.0, 3.0);
+            Assert.InRange(Convert.ToDouble(row["MainWater"]), 3.0, 4.0);
+            Assert.InRange(Convert.ToDouble(row["TotalWater"]), 5.0, 7.0);
+            Assert.False(Convert.ToBoolean(row["MixAborted"]));
+            Assert.NotEmpty(FromFile("MixTrace").Rows);
+        }
+
+        [Fact]
+        public void AlarmsDriveTheAlarmOutputUntilReset()
+        {
+            ClassAlarm.ResetAlarms();
+            Assert.False(ClassAlarm.AlarmActive());
+            Assert.Equal(hwState.Inactive, ClassGlobal.HC06IO.Alarm.Status);
+
+            ClassAlarm.CementInTimeout = true;
+            Assert.True(ClassAlarm.AlarmActive());
+            Assert.Equal(hwState.Active, ClassGlobal.HC06IO.Alarm.Status);
+            // Clearing one flag leaves the output as it is; only ResetAlarms turns it off.
+            ClassAlarm.CementInTimeout = false;
+            Assert.Equal(hwState.Active, ClassGlobal.HC06IO.Alarm.Status);
+
+            ClassAlarm.WaitingForWaterTankToFill = true;
+            Assert.Equal(hwState.Active, ClassGlobal.HC06IO.Custom.Status);
+            ClassAlarm.ResetAlarms();
+            Assert.False(ClassAlarm.AlarmActive());
+            Assert.False(ClassAlarm.WaitingForWaterTankToFill);
+            Assert.Equal(hwState.Inactive, ClassGlobal.HC06IO.Alarm.Status);
+
+            // A sensor fault sounds only while its alarm is enabled.
+            ClassGlobal.CurrentSystemParameters.SensorFaultAlarmEnable = false;
+            ClassAlarm.SensorFault = true;
+            Assert.False(ClassAlarm.AlarmActive());
+            Assert.Equal(hwState.Inactive, ClassGlobal.HC06IO.Alarm.Status);
+            ClassGlobal.CurrentSystemParameters.SensorFaultAlarmEnable = true;
+            ClassAlarm.SensorFault = true;
+            Assert.True(ClassAlarm.AlarmActive());
+            Assert.Equal(hwState.Active, ClassGlobal.HC06IO.Alarm.Status);
+            ClassAlarm.ResetAlarms();
+        }
+
+        [Fact]
+        public void RecipeIsSavedInUSGallonsAndLoadsBackInLitres()
+        {
+            ClassGlobal.CurrentSystemParameters.LanguageUsed = HC06Support.Enums.Language.English_US;
+            ClassGlobal.CurrentSystemParameters.SaveSystemParamsFromMetric();
+            ClassRecipe recipe = ClassGlobal.CurrentRecipe;
+            recipe.RecipeName = "Paving";
+            recipe.PresetWater = 37.8541f;
+            recipe.PreWetWater = 3.78541f;
+            recipe.DryWeight = 453.592f;
+            recipe.SaveRecipeFromMetric();
+
+            DataRow stored = FromFile("Recipes").Rows[0];
+            Assert.Equal("Paving", (string)stored["RecipeName"]);
+            Assert.Equal(1, Convert.ToInt32(stored["UnitStoredAs"]));
+            Assert.Equal(10.0, Convert.ToDouble(stored["PresetWater"]), 2);
+            Assert.Equal(1.0, Convert.ToDouble(stored["PrewetWater"]), 2);
+            Assert.Equal(1000.0, Convert.ToDouble(stored["DryWeight"]), 1);
+
+            OpenDatabase();
+            Assert.Equal("Paving", ClassGlobal.CurrentRecipe.RecipeName);
+            Assert.InRange(ClassGlobal.CurrentRecipe.PresetWater, 37.8f, 37.9f);
+            Assert.InRange(ClassGlobal.CurrentRecipe.PreWetWater, 3.78f, 3.79f);
+            Assert.InRange(ClassGlobal.CurrentRecipe.DryWeight, 453.5f, 453.7f);
+            Assert.Equal(0, ClassGlobal.CurrentRecipe.UnitStoredAs);
+        }
+
+        [Fact]
+        public void RecipeNameOutOfRangeIsRefusedWithItsLabel()
+        {
+            Exception refused = Assert.ThrowsAny<Exception>(() => ClassGlobal.CurrentRecipe.RecipeName = new string('x', 26));
+            Assert.DoesNotContain("LblRecipeNameText", refused.Message);
+            Assert.Contains("Recipe Name", refused.Message);
+            Assert.Equal("", ClassGlobal.CurrentRecipe.RecipeName);
+        }
+
+        [Fact]
+        public void SystemParametersSurviveAReloadAndSetTheIOBoard()
+        {
+            ClassSystemParameters parameters = ClassGlobal.CurrentSystemParameters;
+            parameters.MeterPulses = 12.5f;
+            parameters.RemoteRecipeMethod = 2;
+            parameters.AnalogueIn1Config = false;
+            parameters.AnalogueIn2Config = true;
+            parameters.SaveSystemParamsFromMetric();
+
+            ClassGlobal.HC06IO.WaterMeter.PulsesPer = 1;
+            OpenDatabase();
+            Assert.Equal(12.5f, ClassGlobal.CurrentSystemParameters.MeterPulses);
+            Assert.Equal(12.5f, ClassGlobal.HC06IO.WaterMeter.PulsesPer);
+            Assert.Equal(GenericHydroControl.hwRemoteRecipeStyle.Selector, ((GenericHydroControl)ClassGlobal.HC06IO).RemoteRecipe.Style);
+            Assert.Equal(GenericHydroControl.hwLoopType.ZeroToTwenty, ClassGlobal.HC06IO.WeighScale.LoopType);
+            // The temperature probe on input 2 is a 4-20 mA loop, the type the batch reads it by.
+            Assert.Equal(GenericHydroControl.hwLoopType.FourToTwenty, ClassGlobal.HC06IO.AnalogueIn2.LoopType);
+
+            // A stored method the unit does not know falls back to binary.
+            ClassGlobal.HC06DataSet.Tables["SystemParameters"].Rows[0]["RemoteRecipeMethod"] = 7;
+            ClassGlobal.CurrentSystemParameters.LoadSystemParamsMetric();
+            Assert.Equal(GenericHydroControl.hwRemoteRecipeStyle.Binary, ((GenericHydroControl)ClassGlobal.HC06IO).RemoteRecipe.Style);
+        }
+
+        [Fact]
+        public void BatchingSystemCementInMessageSetsTheCementSignalAndIsAnswered()
+        {
+            // The protocol handler of the RS232 port, handed what the port read: one message, then
+            // a read holding two, the second of which it does not know.
+            ClassBatchingSystemProtocol protocol = ClassGlobal.RS232ControlPort.BatchingCommsProcessor;
+            ClassWaterControl.RS232CementIn = false;
+
+            Assert.Equal("CI1\r", protocol.ProcessMessage("CI1\r"));
+            Assert.True(ClassWaterControl.RS232CementIn);
+            Assert.Equal("CI0\r?10\r", protocol.ProcessMessage("CI0\rXX\r"));
+            Assert.False(ClassWaterControl.RS232CementIn);
+            Assert.Equal(new[] { "Rx: CI1", "Tx: CI1", "Rx: CI0", "Tx: CI0", "Rx: XX", "Tx: ?10" },
+                protocol.Comms.Skip(protocol.Comms.Count - 6));
+        }
+    }
+}
