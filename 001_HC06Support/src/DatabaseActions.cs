@@ -1753,7 +1753,7 @@ namespace HC06Support
                     if (string.IsNullOrEmpty(archivename))
                     {
                         //Create Database and populate it with systemparams, users, recipe logs, and default mixlog.
-                        archivename = CreateDatabase(DataFolder.Root + "HC06Archives\\HC06Database_Archive_0_" + DateTime.Now.ToString("dd-MM-yyyy") + ".sdf", "Dalvevio");
+                        archivename = CreateDatabase(DataFolder.Root + "HC06Archives" + Path.DirectorySeparatorChar + "HC06Database_Archive_0_" + DateTime.Now.ToString("dd-MM-yyyy") + ".sdf", "Dalvevio");
                         NewArchive = true;
                     }
                     else
@@ -1789,18 +1789,18 @@ namespace HC06Support
                                     }
                                 }
                                 duplicateCounter++;
-                                countername = DataFolder.Root + "HC06Archives\\HC06Database_Archive_" + duplicateCounter.ToString() + "_" + DateTime.Now.ToString("dd-MM-yyyy") + ".sdf";
+                                countername = DataFolder.Root + "HC06Archives" + Path.DirectorySeparatorChar + "HC06Database_Archive_" + duplicateCounter.ToString() + "_" + DateTime.Now.ToString("dd-MM-yyyy") + ".sdf";
                             }
                             else
                             {
                                 // Otherwise the name starts at counter 0, and the counter rises
                                 // until no file with that name exists.
-                                countername = DataFolder.Root + "HC06Archives\\HC06Database_Archive_0_" + DateTime.Now.ToString("dd-MM-yyyy") + ".sdf";
+                                countername = DataFolder.Root + "HC06Archives" + Path.DirectorySeparatorChar + "HC06Database_Archive_0_" + DateTime.Now.ToString("dd-MM-yyyy") + ".sdf";
                                 int tempcounter = 0;
                                 while (File.Exists(countername))
                                 {
                                     tempcounter++;
-                                    countername = DataFolder.Root + "HC06Archives\\HC06Database_Archive_" + tempcounter + "_" + DateTime.Now.ToString("dd-MM-yyyy") + ".sdf";
+                                    countername = DataFolder.Root + "HC06Archives" + Path.DirectorySeparatorChar + "HC06Database_Archive_" + tempcounter + "_" + DateTime.Now.ToString("dd-MM-yyyy") + ".sdf";
                                 }
                             }
                             // CreateDatabase returns the path it was given, so archivename now

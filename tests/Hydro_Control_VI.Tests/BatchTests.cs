@@ -76,7 +76,7 @@ namespace Hydro_Control_VI.Tests
             ClassSensorComms.ConnectSensor();
             ClassGlobal.LastSuccessfulUnscaled = unscaled;
             ClassAlarm.ResetAlarms();
-            try { Directory.Delete(folder, true); } catch (IOException) { }
+            //try { Directory.Delete(folder, true); } catch (IOException) { }
         }
 
         private static ClassRecipe ShortRecipe()
@@ -116,7 +116,7 @@ namespace Hydro_Control_VI.Tests
                     return phases;
                 Thread.Sleep(20);
             }
-            throw new TimeoutException("phases seen: " + string.Join(",", phases));
+            throw new TimeoutException("phases seen: " + string.Join(",", phases) + " leak " + ClassAlarm.LeakingWaterValve + " dry " + ClassAlarm.MixTooDry + " wet " + ClassAlarm.MixTooWet + " meter " + ClassAlarm.WaterMeterTimeout);
         }
 
         private static bool Ended() => !ClassWaterControl.Running;
@@ -138,10 +138,12 @@ namespace Hydro_Control_VI.Tests
             recipe.PreWetWater = 2;
             recipe.PresetWater = 3;
             recipe.CementTimeout = 30;
+            recipe.MoistureTarget = 10;
             recipe.SaveRecipeFromMetric();
             StartSimulator();
 
             ClassWaterControl.RunCycle();
+            RunUntil(() => ClassWaterControl.Running);
             List<MixStatus> phases = RunUntil(() => ClassWaterControl.MixPhase == MixStatus.WetMix);
 
             // Pause (BtnMain2 during a cycle): the mix time stops and the valves stay shut.
@@ -171,10 +173,24 @@ namespace Hydro_Control_VI.Tests
             Assert.False(ClassWaterControl.TrimActive);
             Assert.Equal(mixed, ClassWaterControl.WetMixer.CurrentMixTime);
 
-            // Resume (BtnMain1): the wet mix carries on, then mix complete, which the simulator
-            // answers with its reset pulse.
+            // Resume (BtnMain1): the wet mix carries on. The sensor still reads 0, below the
+            // target less its tolerance: the batch pauses as too dry, and the operator accepts it
+            // as the main screen's Yes does. Mix complete follows, which the simulator answers
+            // with its reset pulse.
             ClassWaterControl.ResumeCycle();
-            phases.AddRange(RunUntil(Ended));
+            bool tooDry = false;
+            phases.AddRange(RunUntil(() =>
+            {
+                if (ClassAlarm.MixTooDry)
+                {
+                    tooDry = ClassWaterControl.Paused;
+                    ClassAlarm.ResetAlarms();
+                    ClassWaterControl.CurrentMixLog.MixTooDryAccepted = true;
+                    ClassWaterControl.ResumeCycle();
+                }
+                return Ended();
+            }));
+            Assert.True(tooDry);
 
             MixStatus[] expected = { MixStatus.InitialMix, MixStatus.Prewet, MixStatus.PrewetMix, MixStatus.WaitingForCement,
                 MixStatus.DryMix, MixStatus.MainWaterAddition, MixStatus.WetMix, MixStatus.MixComplete, MixStatus.Standby };
@@ -193,6 +209,7 @@ namespace Hydro_Control_VI.Tests
             Assert.InRange(Convert.ToDouble(row["TotalWater"]), 7.0, 9.0);
             Assert.False(Convert.ToBoolean(row["CementInError"]));
             Assert.False(Convert.ToBoolean(row["MixAborted"]));
+            Assert.True(Convert.ToBoolean(row["MixTooDryAccepted"]));
         }
 
         [Fact]
@@ -221,6 +238,7 @@ namespace Hydro_Control_VI.Tests
             StartSimulator();
 
             ClassWaterControl.RunCycle();
+            RunUntil(() => ClassWaterControl.Running);
             double atMainWater = 0;
             List<MixStatus> phases = RunUntil(() =>
             {
@@ -252,6 +270,7 @@ namespace Hydro_Control_VI.Tests
             recipe.SaveRecipeFromMetric();
 
             ClassWaterControl.RunCycle();
+            RunUntil(() => ClassWaterControl.Running);
             RunUntil(() => ClassAlarm.CementInTimeout);
             Assert.True(ClassWaterControl.Paused);
             Assert.Equal(MixStatus.WaitingForCement, ClassWaterControl.PrePauseStatus);
@@ -277,6 +296,7 @@ namespace Hydro_Control_VI.Tests
             recipe.SaveRecipeFromMetric();
 
             ClassWaterControl.RunCycle();
+            RunUntil(() => ClassWaterControl.Running);
             RunUntil(() => ClassWaterControl.MixPhase == MixStatus.InitialMix);
             // BtnMain3 → Yes → Yes: skip to mix complete, where the batch waits.
             ClassWaterControl.PauseCycle();

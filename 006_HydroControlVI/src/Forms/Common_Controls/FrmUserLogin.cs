@@ -67,7 +67,7 @@ namespace Hydro_Control_VI.Forms.Common_Controls
 
         private void BtnCancel_Click(object sender, EventArgs e)
         {
-            this.Dispose();
+            this.Close();
         }
 
         private void BtnOK_Click(object sender, EventArgs e)
@@ -94,7 +94,7 @@ namespace Hydro_Control_VI.Forms.Common_Controls
                 }
                 LoggedInUser.LoggedIn = true;
                 ClassGlobal.CurrentUser = LoggedInUser;
-                this.Dispose();
+                this.Close();
             }
             else
             {

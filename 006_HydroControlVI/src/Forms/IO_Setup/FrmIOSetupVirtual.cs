@@ -5,8 +5,7 @@
  * the output flags onto the output lights. The eight daughter inputs are also turned into a recipe
  * number, read as binary or as two BCD digits depending on the combo box. The constructor restores
  * the lights, the decoding method and the enable button from the shared state, so a new instance
- * shows what earlier ones left. The navigation buttons dispose this form before opening the next
- * one modally.
+ * shows what earlier ones left. The navigation buttons show the next form and dispose this one.
  */
 using System;
 using System.Drawing;
@@ -142,9 +141,8 @@ namespace Hydro_Control_VI.Forms.IO_Setup
         }
 
         /// <summary>
-        /// Disposes this form first, which disposes its components container and with it the
-        /// OutputTimer. The main menu is then shown modally, and ShowDialog blocks until the menu
-        /// closes.
+        /// Shows the main menu, then disposes this form, which disposes its components container
+        /// and with it the OutputTimer.
         /// </summary>
         private void BtnMenu_Click(object sender,
             EventArgs e)
@@ -152,8 +150,8 @@ namespace Hydro_Control_VI.Forms.IO_Setup
             FrmMainMenu menu = new FrmMainMenu();
 
 
+            menu.Show();
             Dispose();
-            menu.ShowDialog();
         }
 
         /// <summary>
@@ -165,8 +163,8 @@ namespace Hydro_Control_VI.Forms.IO_Setup
             FrmIOSetup1 io1 = new FrmIOSetup1();
 
 
+            io1.Show();
             Dispose();
-            io1.ShowDialog();
         }
 
 

@@ -1175,7 +1175,10 @@ namespace Hydro_Control_VI.Forms.Mix_Log
 			{
 				// Binds the grid to the converted view of the table copy, which DataTable.Copy
 				// took when the form was constructed. The grid generates its columns from this
-				// view, so the header code below needs them to exist.
+				// view, so the header code below needs them to exist. The grid's handle is made
+				// first: under Mono a grid bound while it has none makes its columns again when it
+				// is shown, losing the headers and formats set here.
+				IntPtr GridHandle = DGVMixLog.Handle;
 				DGVMixLog.DataSource = MixLogs.GetMixLog();
 				#region DGV Header titles and column stuff
 				// Font size 14 and 50-pixel rows set the grid's cell size for the touch screen.

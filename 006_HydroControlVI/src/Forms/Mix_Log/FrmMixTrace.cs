@@ -63,6 +63,12 @@ namespace Hydro_Control_VI.Forms.Mix_Log
         private DataTable ThisMixTraceUS = new DataTable();
         private DataTable ThisMixTraceMoisture = new DataTable();
         /// <summary>
+        /// The table the grid is bound to: a copy of ThisMixTraceMoisture, refilled in place from
+        /// whichever table the unit toggle shows, so the grid keeps its columns (under Mono a new
+        /// data source makes new ones, with their headers and hidden columns lost).
+        /// </summary>
+        private DataTable ShownMixTrace;
+        /// <summary>
         /// Loaded in the background worker from the recipe number in the first trace row. It
         /// supplies the starting sensor mode for a calibration.
         /// </summary>
@@ -357,10 +363,12 @@ namespace Hydro_Control_VI.Forms.Mix_Log
                 BtnMoistureUnscaled.Text = rm.GetString("BtnMoistureUnscaledTextB", ClassGlobal.Culture);
             }
             GraphMixTrace.Visible = false;
-            // Only the grid source changes here: ThisMixTraceUS when unscaled,
+            // Only the grid's rows change here, refilled from ThisMixTraceUS when unscaled and
             // ThisMixTraceMoisture otherwise. RefreshForm always builds the graph points from
             // ThisMixTraceUS and changes only headers, titles and which lines are visible.
-            DGVMixTrace.DataSource = DisplayUnscaled ? ThisMixTraceUS : ThisMixTraceMoisture;
+            DataTable ToShow = DisplayUnscaled ? ThisMixTraceUS : ThisMixTraceMoisture;
+            for (int i = 0; i < ToShow.Rows.Count; i++)
+                ShownMixTrace.Rows[i].ItemArray = ToShow.Rows[i].ItemArray;
             // The graph is hidden during the rebuild and shown again afterwards, so partial line
             // data is never drawn.
             RefreshForm();
@@ -1114,7 +1122,11 @@ namespace Hydro_Control_VI.Forms.Mix_Log
         /// </summary>
         private void LoadThread_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            DGVMixTrace.DataSource = ThisMixTraceMoisture;
+            // The grid's handle is made before binding: under Mono a grid bound while it has none
+            // makes its columns again when it is shown, losing the setup below.
+            IntPtr GridHandle = DGVMixTrace.Handle;
+            ShownMixTrace = ThisMixTraceMoisture.Copy();
+            DGVMixTrace.DataSource = ShownMixTrace;
             // The grid font is set here, overriding the cell styles from design time.
             DGVMixTrace.Font = new Font("Microsoft Sans Serif", 14);
 

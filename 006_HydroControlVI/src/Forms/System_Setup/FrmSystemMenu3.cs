@@ -217,10 +217,8 @@ namespace Hydro_Control_VI.Forms.System_Setup
                 if (CustomMessageBox.Result == FrmCustomMessageBox.MBResult.No)
                 {
                     FrmMainMenu frmMainMenu = new FrmMainMenu();
-                    // This form is disposed before the main menu opens modally. ShowDialog then
-                    // blocks this handler until the main menu closes.
+                    frmMainMenu.Show();
                     Dispose();
-                    frmMainMenu.ShowDialog();
                 }
                 else
                 {
@@ -230,8 +228,8 @@ namespace Hydro_Control_VI.Forms.System_Setup
                     {
                         SystemParams.SaveParams();
                         FrmMainMenu frmMainMenu = new FrmMainMenu();
+                        frmMainMenu.Show();
                         Dispose();
-                        frmMainMenu.ShowDialog();
                     }
                     else
                     {
@@ -243,8 +241,8 @@ namespace Hydro_Control_VI.Forms.System_Setup
             else
             {
                 FrmMainMenu frmMainMenu = new FrmMainMenu();
+                frmMainMenu.Show();
                 Dispose();
-                frmMainMenu.ShowDialog();
             }
         }
 

@@ -3,7 +3,7 @@
  * fills the flow-rate boxes from the static ClassControlSystemSim values. The read-only text boxes
  * are edited through a modal numeric keypad, and each box's Leave handler parses its text into the
  * simulator. The Paint handler draws a diagonal two-colour gradient behind the controls. The Menu
- * and Next buttons replace this form with another modal form.
+ * and Next buttons replace this form with another form.
  */
 using System;
 using System.Drawing;
@@ -67,17 +67,15 @@ namespace Hydro_Control_VI.Forms.System_Setup
         private void BtnMenu_Click(object sender, EventArgs e)
         {
             FrmMainMenu NewMenu = new FrmMainMenu();
-            // The next form is built before this one is disposed. Because ShowDialog blocks, the
-            // click handler does not return until the new form closes.
+            NewMenu.Show();
             this.Dispose();
-            NewMenu.ShowDialog();
         }
 
         private void BtnNext_Click(object sender, EventArgs e)
         {
             FrmSystemMenu1 NewForm = new FrmSystemMenu1();
+            NewForm.Show();
             this.Dispose();
-            NewForm.ShowDialog();
         }
 
         #endregion

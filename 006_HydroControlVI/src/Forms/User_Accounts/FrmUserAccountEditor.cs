@@ -146,7 +146,9 @@ namespace Hydro_Control_VI.Forms.User_Accounts
 
         private void BtnCancel_Click(object sender, EventArgs e)
         {
-            this.Dispose();
+            // Close ends the ShowDialog and re-enables the account list (under Mono, Dispose
+            // leaves it disabled).
+            this.Close();
         }
 
         private void BtnOK_Click(object sender, EventArgs e)
@@ -204,7 +206,7 @@ namespace Hydro_Control_VI.Forms.User_Accounts
                     ThisUser.ModifyUser(TBUserName.Text, TBPassword.Text, AccessLevel.Administrator);
                 }
             }
-            this.Dispose();
+            this.Close();
         }
 
         #endregion
