@@ -334,9 +334,8 @@ namespace Hydro_Control_VI.Forms.Remote_Comms
       // Empties the collection shared through ClassGlobal, so the log is cleared for everything
       // that reads it, not only this list box.
       ClassGlobal.RS232ControlPort.BatchingCommsProcessor.Comms.Clear();
-      // Rebinds as the tick handler does, so the emptied log shows at once.
+      // Unbinding empties the list box at once (it does not see changes to the log by itself).
       LBCommsDisplay.DataSource = null;
-      LBCommsDisplay.DataSource = ClassGlobal.RS232ControlPort.BatchingCommsProcessor.Comms;
       }
 
     private void refreshTimer_Tick(object sender, EventArgs e)

@@ -385,6 +385,12 @@ namespace Hydro_Control_VI.Forms.User_Accounts
 
             //sort the rows naturally
             DGVUserAccounts.Sort(DGVUserAccounts.Columns["UserName"], ListSortDirection.Ascending);
+            // Under Mono the grid selects nothing once its rows are rebuilt; Delete and Modify
+            // read the selected cell, so the first row is selected as .NET does.
+            if (DGVUserAccounts.Rows.Count > 0 && DGVUserAccounts.SelectedCells.Count == 0)
+            {
+                DGVUserAccounts.CurrentCell = DGVUserAccounts.Rows[0].Cells[0];
+            }
         }
         #endregion
         #endregion
