@@ -76,7 +76,7 @@ namespace Hydro_Control_VI.Tests
             ClassSensorComms.ConnectSensor();
             ClassGlobal.LastSuccessfulUnscaled = unscaled;
             ClassAlarm.ResetAlarms();
-            //try { Directory.Delete(folder, true); } catch (IOException) { }
+            try { Directory.Delete(folder, true); } catch (IOException) { }
         }
 
         private static ClassRecipe ShortRecipe()
@@ -116,7 +116,7 @@ namespace Hydro_Control_VI.Tests
                     return phases;
                 Thread.Sleep(20);
             }
-            throw new TimeoutException("phases seen: " + string.Join(",", phases) + " leak " + ClassAlarm.LeakingWaterValve + " dry " + ClassAlarm.MixTooDry + " wet " + ClassAlarm.MixTooWet + " meter " + ClassAlarm.WaterMeterTimeout);
+            throw new TimeoutException("phases seen: " + string.Join(",", phases));
         }
 
         private static bool Ended() => !ClassWaterControl.Running;

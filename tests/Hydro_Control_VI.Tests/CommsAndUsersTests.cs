@@ -156,12 +156,6 @@ namespace Hydro_Control_VI.Tests
             }
         }
 
-        private static void Run(string file, string arguments)
-        {
-            using (Process p = Process.Start(new ProcessStartInfo(file, arguments) { UseShellExecute = false }))
-                p.WaitForExit();
-        }
-
         [Fact]
         public void SerialPairMessagesAreAnsweredLoggedAndTheCementInMessageReleasesTheCementWait()
         {
@@ -171,13 +165,13 @@ namespace Hydro_Control_VI.Tests
             Directory.CreateDirectory(folder);
             Process socat = Process.Start(new ProcessStartInfo("socat",
                 "pty,raw,echo=0,link=" + program + " pty,raw,echo=0,link=" + batcher) { UseShellExecute = false });
-            string com1 = Path.Combine(Environment.CurrentDirectory, "COM1");
+            // The program opens COM1 in its working folder (run.sh links it there).
+            Environment.CurrentDirectory = folder;
             ClassBatchingSystemProtocol protocol = ClassGlobal.RS232ControlPort.BatchingCommsProcessor;
             try
             {
                 for (int i = 0; i < 100 && !File.Exists(batcher); i++)
                     Thread.Sleep(50);
-                Run("ln", "-sfn " + program + " " + com1);
 
                 // As ClassGlobal.InitialiseObjects joins them.
                 ClassGlobal.RS232ControlPort.RS232Port = new SerialPort();
@@ -234,7 +228,7 @@ namespace Hydro_Control_VI.Tests
                 ClassGlobal.RS232ControlPort.RS232Port.Close();
                 socat.Kill();
                 socat.WaitForExit();
-                File.Delete(com1);
+                Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;
             }
         }
 
@@ -279,6 +273,7 @@ namespace Hydro_Control_VI.Tests
                 Field<TextBox>(page, "TBRemoteSupportServer").Text = "support.local:5500";
                 Field<TextBox>(page, "TBContactTelNo").Text = "0123 456";
                 ClassGlobal.CurrentSystemParameters.DetailsChanged = true;
+                ClassGlobal.isShuttingDown = 0;
                 // Save → Yes; the restart question that DoExitWin asks → No.
                 Answering(() => Raise(page, "BtnSave_Click"), Press("BtnYes"), Press("BtnNo"));
             }

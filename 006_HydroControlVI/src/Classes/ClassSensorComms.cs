@@ -501,7 +501,7 @@ namespace Hydro_Control_VI.Classes
                             // and only then does the per-mode retry loop below run.
                             // On success all five mode values are stored, and the recipe's
                             // unscaled mode selects which of them becomes LastSuccessfulUnscaled.
-                            ClassGlobal.MixerSensor.ReadAllUnscaledData(); if (ClassGlobal.MixerSensor.FilteredUnscaled != -99)
+                            if (ClassGlobal.MixerSensor.ReadAllUnscaledData() != null)
                             {
                                 ClassGlobal.LastSuccessfulUnscaledModeF = ClassGlobal.MixerSensor.FilteredUnscaledModeF;
                                 ClassGlobal.LastSuccessfulUnscaledModeA = ClassGlobal.MixerSensor.FilteredUnscaledModeA;

@@ -100,7 +100,7 @@ namespace Hydro_Control_VI.Forms
 
         private void BtnCancel_Click(object sender, EventArgs e)
         {
-            this.Dispose();
+            this.Close();
         }
 
         private void BtnOK_Click(object sender, EventArgs e)
@@ -125,7 +125,7 @@ namespace Hydro_Control_VI.Forms
             // main screen does after changing it.
             TunedRecipe.SaveRecipeFromMetric();
             ClassGlobal.CurrentRecipe.LoadRecipeMetric(ClassGlobal.CurrentRecipe.RecipeNumber);
-            this.Dispose();
+            this.Close();
         }
     }
 }

@@ -263,6 +263,7 @@ namespace Hydro_Control_VI.Forms.Common_Controls
 				//open fine valve so manual trim can be added
 				FrmWaterTrim frmTrim = new FrmWaterTrim();
 				frmTrim.ShowDialog();
+				frmTrim.Dispose();
 			}
 
 		}

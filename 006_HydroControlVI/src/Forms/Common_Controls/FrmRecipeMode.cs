@@ -393,9 +393,9 @@ namespace Hydro_Control_VI.Forms.Common_Controls
         /// <param name="e">The <see cref="System.EventArgs"/> instance containing the event data.</param>
         private void BtnCancel_Click(object sender, EventArgs e)
         {
-            // Nothing from the controls is written to ThisRecipe or saved. Disposing closes the
-            // form, so this instance cannot be shown again.
-            Dispose();
+            // Nothing from the controls is written to ThisRecipe or saved. Close ends the dialog
+            // (under Mono, Dispose during ShowDialog leaves the main screen disabled).
+            Close();
         }
         #endregion
 
@@ -472,7 +472,7 @@ namespace Hydro_Control_VI.Forms.Common_Controls
                 NewBox.ShowDialog();
             }
             // Runs after both success and failure, so OK always closes the form.
-            Dispose();
+            Close();
         }
         #endregion
 

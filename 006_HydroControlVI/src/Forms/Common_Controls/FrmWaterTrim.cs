@@ -3,7 +3,7 @@
  * it at 10 units, and delivers it on a worker thread through ClassWaterControl. Load sets
  * ClassWaterControl.TrimActive, and TerminateTrim is the only place that clears it. A UI timer
  * polls the mix phase, the running water total, the worker thread's state and the alarm state. It
- * uses these to refresh the label, toggle the buttons, and dispose the form. The text box is the
+ * uses these to refresh the label, toggle the buttons, and close the form. The text box is the
  * only channel between the click handlers and the worker thread: the keypad writes it,
  * TBTrimWater_Click clamps it, and AddWater parses it.
  */
@@ -363,17 +363,17 @@ namespace Hydro_Control_VI.Forms.Common_Controls
             {
                 case ClassWaterControl.MixStatus.Standby:
 
-                    Dispose();
+                    Close();
                     break;
 
                 case ClassWaterControl.MixStatus.Prewet:
 
-                    Dispose();
+                    Close();
                     break;
 
                 case ClassWaterControl.MixStatus.WaitingForCement:
 
-                    Dispose();
+                    Close();
                     break;
             }
 
@@ -461,13 +461,13 @@ namespace Hydro_Control_VI.Forms.Common_Controls
         #region "Terminate Trim"
 
         /// <summary>
-        /// Clears the flag set in Load before disposing; Finish and the alarm check both close
+        /// Clears the flag set in Load before closing; Finish and the alarm check both close
         /// through here.
         /// </summary>
         private void TerminateTrim()
         {
             ClassWaterControl.TrimActive = false;
-            Dispose();
+            Close();
         }
 
         #endregion
