@@ -12,6 +12,7 @@ host="$HC06_DATA_FOLDER/Host"
 mkdir -p "$host"
 cp -rn "$repo/stubs/Host/." "$host/"
 export MONO_REGISTRY_PATH="$host/Registry"
+export FONTCONFIG_FILE="$host/fonts.conf"
 if [ -n "${HC06_RS232_PORT:-}" ]; then ln -sfn "$HC06_RS232_PORT" "$host/COM1"; elif [ -L "$host/COM1" ]; then rm "$host/COM1"; fi
 # A pseudo-terminal (socat) has no DTR/RTS lines, and Mono's SerialPort.Open fails setting them
 # ("Inappropriate ioctl for device"): Mono's native set_signal is pointed at isatty instead.
