@@ -142,6 +142,9 @@ namespace Hydro_Control_VI.Tests
                 Assert.All(Shown(log), r => Assert.True((bool)r["MixTooDryRejected"]));
                 Assert.True(log.Enabled);
             }
+            // A disposed mix log is no longer called when a batch ends.
+            Delegate completed = (Delegate)typeof(ClassWaterControl).GetField("MixCycleCompleted", BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public).GetValue(null);
+            Assert.True(completed == null || completed.GetInvocationList().All(handler => !(handler.Target is FrmMixLog)));
         }
 
         [Fact]

@@ -144,6 +144,9 @@ namespace Hydro_Control_VI.Forms.Mix_Log
 			//Delegate method to refresh the DGVMixLog from a seperate thread.
 			RefreshList = new RefreshData(RefreshDGV);
 			Classes.ClassWaterControl.MixCycleCompleted += ClassWaterControl_MixCycleCompleted;
+			// The form is disposed from here or from the mix trace's Menu button; either way the
+			// batch must no longer call it.
+			this.Disposed += delegate { Classes.ClassWaterControl.MixCycleCompleted -= ClassWaterControl_MixCycleCompleted; };
 
 			//Set Button Text
 			BtnMenu.Text = "Menu";
@@ -226,7 +229,6 @@ namespace Hydro_Control_VI.Forms.Mix_Log
             // building and loading a fresh one.
             Common_Controls.FrmMainMenu MainMenu = new Hydro_Control_VI.Forms.Common_Controls.FrmMainMenu();
             MainMenu.Show();
-            Classes.ClassWaterControl.MixCycleCompleted -= ClassWaterControl_MixCycleCompleted;
             this.Dispose();
         }
 
