@@ -54,6 +54,8 @@ namespace Hydro_Control_VI.Tests
         public void Dispose()
         {
             try { Directory.Delete(folder, true); } catch (IOException) { }
+            // Back to the unset folder, which later tests name through HC06_DATA_FOLDER.
+            typeof(DataFolder).GetField("root", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, null);
         }
 
         /// <summary>Logs one mix the way the batch's end does, and returns its row.</summary>
