@@ -109,11 +109,12 @@ namespace TouchScreenControls
         private void BtnOK_Click(object sender, EventArgs e)
         {
             SelectedItemIndex = CBUserEntry.SelectedIndex;
-            this.Hide();
+            this.Close();
         }
 
         private void BtnCancel_Click(object sender, EventArgs e)
         {
+            Close();
             Dispose();
         }
 

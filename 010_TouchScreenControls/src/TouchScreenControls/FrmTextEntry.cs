@@ -127,9 +127,9 @@ namespace TouchScreenControls
         private void BtnOK_Click(object sender, EventArgs e)
         {
             this.enteredvalue = TBEntryValue.Text;
-            // Hiding instead of closing keeps the form alive so the caller can still read
+            // Closing a modal form keeps it alive (not disposed) so the caller can still read
             // EnteredValue.
-            this.Hide();
+            this.Close();
         }
 
         private void TBEntryValue_Click(object sender, EventArgs e)
@@ -174,9 +174,10 @@ namespace TouchScreenControls
 
         private void BtnCancel_Click(object sender, EventArgs e)
         {
-            // An empty EnteredValue is what marks Cancel. Disposing rather than hiding means the
+            // An empty EnteredValue is what marks Cancel. Disposing after closing means the
             // form cannot be shown again.
             this.enteredvalue = "";
+            this.Close();
             this.Dispose();
         }
     }

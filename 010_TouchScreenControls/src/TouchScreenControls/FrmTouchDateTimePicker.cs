@@ -260,10 +260,10 @@ namespace TouchScreenControls
             sysTime.Year = (short)newDateTime.Year;
 
             // Nothing changes on the system here; the caller must call SetTime after the form
-            // hides.
+            // closes.
             requestedSystemTime = sysTime;
 
-            Hide();
+            Close();
         }
 
         public void SetTime()
@@ -273,8 +273,9 @@ namespace TouchScreenControls
 
         private void BtnCancel_Click(object sender, EventArgs e)
         {
-            // Cancel disposes the form instead of hiding it, so the caller must not read its
+            // Cancel disposes the form after closing it, so the caller must not read its
             // properties afterwards.
+            Close();
             Dispose();
         }
 
@@ -340,7 +341,7 @@ namespace TouchScreenControls
             // Date-only mode copies only the calendar date; the time controls are hidden and
             // ignored.
             selecteddate = mpK_Calendar1.SelectedDate;
-            Hide();
+            Close();
         }
 
         private void LBTimeZone_SelectedIndexChanged(object sender, EventArgs e)
