@@ -2361,7 +2361,7 @@ namespace HC06Support
         /// </summary>
         public static long GetTotalFreediskSpace(string driveName)
         {
-            foreach (RemovableDrive drive in RemovableDrive.GetDrives())
+            foreach (DriveInfo drive in DriveInfo.GetDrives())
             {
                 if (drive.IsReady && drive.Name == driveName)
                 {                    
