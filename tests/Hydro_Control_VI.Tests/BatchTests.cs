@@ -25,42 +25,13 @@ namespace Hydro_Control_VI.Tests
     [Collection("Hydro_Control_VI app state")]
     public class BatchTests : IDisposable
     {
-        private readonly string folder;
-        private readonly double unscaled = ClassGlobal.LastSuccessfulUnscaled;
         private readonly Action monitorIO = (Action)Delegate.CreateDelegate(typeof(Action),
             typeof(ClassWaterControl).Assembly.GetType("Hydro_Control_VI.Classes.ClassIOControl").GetMethod("MonitorIO"));
         private Thread simulator;
 
-        static BatchTests()
-        {
-            string dir = AppDomain.CurrentDomain.BaseDirectory;
-            while (!Directory.Exists(Path.Combine(dir, "stubs", "Host", "Registry")))
-                dir = Path.GetDirectoryName(dir.TrimEnd(Path.DirectorySeparatorChar));
-            Environment.SetEnvironmentVariable("MONO_REGISTRY_PATH", Path.Combine(dir, "stubs", "Host", "Registry"));
-        }
-
         public BatchTests()
         {
-            folder = Path.Combine(Path.GetTempPath(), "hc06batch" + Guid.NewGuid().ToString("N"));
-            DataFolder.Root = folder;
-            ClassGlobal.HC06IO.DemoMode = true;
-            ClassGlobal.FileName = DataFolder.Root + "HC06Database.sdf";
-            ClassGlobal.HC06DataSet = new DataSet("HC06DataSet");
-            DatabaseActions.OpenDataBase(ClassGlobal.HC06DataSet, ClassGlobal.FileName);
-            DatabaseActions.SystemColumnCheck(ClassGlobal.HC06DataSet, ClassGlobal.FileName);
-            ClassGlobal.CurrentSystemParameters.LoadSystemParamsMetric();
-            DatabaseActions.RecipeColumnCheck(ClassGlobal.CurrentSystemParameters.LanguageUsed,
-                ClassGlobal.CurrentSystemParameters.WaterMode, ClassGlobal.HC06DataSet, ClassGlobal.FileName);
-            DatabaseActions.MixTraceColumnCheck(ClassGlobal.HC06DataSet, ClassGlobal.FileName);
-            DatabaseActions.MixLogColumnCheck(ClassGlobal.HC06DataSet, ClassGlobal.FileName);
-            if (!DatabaseActions.MixLogIDCheck(ClassGlobal.HC06DataSet, ClassGlobal.FileName))
-                DatabaseActions.AddMixLogIDToMixLogAndMixTrace(ClassGlobal.HC06DataSet, ClassGlobal.FileName);
-            DatabaseActions.FillDatasets(ref ClassGlobal.HC06DataSet, true, ClassGlobal.FileName, "Dalvevio");
-            ClassGlobal.CurrentRecipe.LoadRecipeMetric(1);
-            ClassGlobal.MixerSensor = new SensorClass.Sensor();
-            if (ClassGlobal.MixerHydroLink == null)
-                ClassGlobal.MixerHydroLink = new HydroLinkProtocol.HydroLink();
-            ClassGlobal.LastSuccessfulUnscaled = 0;
+            TestHost.NewDatabase();
             // The cooling-fan input is off in demo mode; its alarm is raised once and then latched.
             monitorIO();
             ClassAlarm.ResetAlarms();
@@ -74,9 +45,6 @@ namespace Hydro_Control_VI.Tests
             simulator?.Join(15000);
             // Leaves the internal virtual sensor, as a new serial connection does.
             ClassSensorComms.ConnectSensor();
-            ClassGlobal.LastSuccessfulUnscaled = unscaled;
-            ClassAlarm.ResetAlarms();
-            try { Directory.Delete(folder, true); } catch (IOException) { }
         }
 
         private static ClassRecipe ShortRecipe()

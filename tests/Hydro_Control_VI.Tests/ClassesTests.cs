@@ -19,51 +19,11 @@ namespace Hydro_Control_VI.Tests
     /// test, with the I/O board in demo mode as the program sets it when no board is found.
     /// </summary>
     [Collection("Hydro_Control_VI app state")]
-    public class ClassesTests : IDisposable
+    public class ClassesTests
     {
-        private readonly string folder;
-
-        static ClassesTests()
-        {
-            // ClassGlobal reads the CPU name from the registry; the program's host registry is
-            // kept in stubs/Host (run.sh points Mono at it the same way).
-            string dir = AppDomain.CurrentDomain.BaseDirectory;
-            while (!Directory.Exists(Path.Combine(dir, "stubs", "Host", "Registry")))
-                dir = Path.GetDirectoryName(dir.TrimEnd(Path.DirectorySeparatorChar));
-            Environment.SetEnvironmentVariable("MONO_REGISTRY_PATH", Path.Combine(dir, "stubs", "Host", "Registry"));
-        }
-
         public ClassesTests()
         {
-            folder = Path.Combine(Path.GetTempPath(), "hc06app" + Guid.NewGuid().ToString("N"));
-            DataFolder.Root = folder;
-            ClassGlobal.HC06IO.DemoMode = true;
-            OpenDatabase();
-        }
-
-        public void Dispose()
-        {
-            try { Directory.Delete(folder, true); } catch (IOException) { }
-        }
-
-        /// <summary>The database steps of the splash screen's start-up worker, in its order.</summary>
-        private static void OpenDatabase()
-        {
-            ClassGlobal.FileName = DataFolder.Root + "HC06Database.sdf";
-            ClassGlobal.HC06DataSet = new DataSet("HC06DataSet");
-            DatabaseActions.OpenDataBase(ClassGlobal.HC06DataSet, ClassGlobal.FileName);
-            DatabaseActions.SystemColumnCheck(ClassGlobal.HC06DataSet, ClassGlobal.FileName);
-            ClassGlobal.CurrentSystemParameters.LoadSystemParamsMetric();
-            ClassGlobal.CurrentSystemParameters.SetCulture(ClassGlobal.CurrentSystemParameters.LanguageUsed);
-            DatabaseActions.RecipeColumnCheck(ClassGlobal.CurrentSystemParameters.LanguageUsed,
-                ClassGlobal.CurrentSystemParameters.WaterMode, ClassGlobal.HC06DataSet, ClassGlobal.FileName);
-            DatabaseActions.MixTraceColumnCheck(ClassGlobal.HC06DataSet, ClassGlobal.FileName);
-            DatabaseActions.MixLogColumnCheck(ClassGlobal.HC06DataSet, ClassGlobal.FileName);
-            if (!DatabaseActions.MixLogIDCheck(ClassGlobal.HC06DataSet, ClassGlobal.FileName))
-                DatabaseActions.AddMixLogIDToMixLogAndMixTrace(ClassGlobal.HC06DataSet, ClassGlobal.FileName);
-            DatabaseActions.UserAccountsColumnCheck(ClassGlobal.HC06DataSet, ClassGlobal.FileName);
-            DatabaseActions.FillDatasets(ref ClassGlobal.HC06DataSet, true, ClassGlobal.FileName, "Dalvevio");
-            ClassGlobal.CurrentRecipe.LoadRecipeMetric(1);
+            TestHost.NewDatabase();
         }
 
         /// <summary>A table as it stands in the database file, read into a new data set.</summary>
@@ -205,7 +165,7 @@ namespace Hydro_Control_VI.Tests
             Assert.Equal(1.0, Convert.ToDouble(stored["PrewetWater"]), 2);
             Assert.Equal(1000.0, Convert.ToDouble(stored["DryWeight"]), 1);
 
-            OpenDatabase();
+            TestHost.OpenDatabase(DataFolder.Root);
             Assert.Equal("Paving", ClassGlobal.CurrentRecipe.RecipeName);
             Assert.InRange(ClassGlobal.CurrentRecipe.PresetWater, 37.8f, 37.9f);
             Assert.InRange(ClassGlobal.CurrentRecipe.PreWetWater, 3.78f, 3.79f);
@@ -233,7 +193,7 @@ namespace Hydro_Control_VI.Tests
             parameters.SaveSystemParamsFromMetric();
 
             ClassGlobal.HC06IO.WaterMeter.PulsesPer = 1;
-            OpenDatabase();
+            TestHost.OpenDatabase(DataFolder.Root);
             Assert.Equal(12.5f, ClassGlobal.CurrentSystemParameters.MeterPulses);
             Assert.Equal(12.5f, ClassGlobal.HC06IO.WaterMeter.PulsesPer);
             Assert.Equal(GenericHydroControl.hwRemoteRecipeStyle.Selector, ((GenericHydroControl)ClassGlobal.HC06IO).RemoteRecipe.Style);

@@ -36,10 +36,6 @@ namespace Hydro_Control_VI.Tests
 
         static CommsAndUsersTests()
         {
-            string dir = AppDomain.CurrentDomain.BaseDirectory;
-            while (!Directory.Exists(Path.Combine(dir, "stubs", "Host", "Registry")))
-                dir = Path.GetDirectoryName(dir.TrimEnd(Path.DirectorySeparatorChar));
-            Environment.SetEnvironmentVariable("MONO_REGISTRY_PATH", Path.Combine(dir, "stubs", "Host", "Registry"));
             // The setting run.sh makes for a pseudo-terminal (which has no DTR/RTS lines): Mono's
             // set_signal answered by isatty. Entries are put first, so the whole-library entry
             // goes in last.
@@ -49,34 +45,13 @@ namespace Hydro_Control_VI.Tests
 
         public CommsAndUsersTests()
         {
-            folder = Path.Combine(Path.GetTempPath(), "hc06comms" + Guid.NewGuid().ToString("N"));
-            DataFolder.Root = folder;
-            ClassGlobal.HC06IO.DemoMode = true;
-            ClassGlobal.FileName = DataFolder.Root + "HC06Database.sdf";
-            ClassGlobal.HC06DataSet = new DataSet("HC06DataSet");
-            DatabaseActions.OpenDataBase(ClassGlobal.HC06DataSet, ClassGlobal.FileName);
-            DatabaseActions.SystemColumnCheck(ClassGlobal.HC06DataSet, ClassGlobal.FileName);
-            ClassGlobal.CurrentSystemParameters.LoadSystemParamsMetric();
-            DatabaseActions.RecipeColumnCheck(ClassGlobal.CurrentSystemParameters.LanguageUsed,
-                ClassGlobal.CurrentSystemParameters.WaterMode, ClassGlobal.HC06DataSet, ClassGlobal.FileName);
-            DatabaseActions.MixTraceColumnCheck(ClassGlobal.HC06DataSet, ClassGlobal.FileName);
-            DatabaseActions.MixLogColumnCheck(ClassGlobal.HC06DataSet, ClassGlobal.FileName);
-            if (!DatabaseActions.MixLogIDCheck(ClassGlobal.HC06DataSet, ClassGlobal.FileName))
-                DatabaseActions.AddMixLogIDToMixLogAndMixTrace(ClassGlobal.HC06DataSet, ClassGlobal.FileName);
-            DatabaseActions.UserAccountsColumnCheck(ClassGlobal.HC06DataSet, ClassGlobal.FileName);
-            DatabaseActions.FillDatasets(ref ClassGlobal.HC06DataSet, true, ClassGlobal.FileName, "Dalvevio");
-            ClassGlobal.CurrentRecipe.LoadRecipeMetric(1);
-            ClassGlobal.MixerSensor = new SensorClass.Sensor();
-            ClassGlobal.CurrentUser = new ClassUserAccount();
+            folder = TestHost.NewDatabase();
         }
 
         public void Dispose()
         {
             if (ClassWaterControl.Running)
                 ClassWaterControl.ResetCycle(true);
-            ClassWaterControl.RS232CementIn = false;
-            ClassAlarm.ResetAlarms();
-            try { Directory.Delete(folder, true); } catch (IOException) { }
         }
 
         private static T Field<T>(object form, string name) => (T)form.GetType().GetField(name, Private).GetValue(form);
@@ -162,7 +137,6 @@ namespace Hydro_Control_VI.Tests
             // socat's pair stands for the cable: the program opens COM1, which links to one end;
             // the test is the batching system on the other.
             string program = Path.Combine(folder, "COM1"), batcher = Path.Combine(folder, "batcher");
-            Directory.CreateDirectory(folder);
             Process socat = Process.Start(new ProcessStartInfo("socat",
                 "pty,raw,echo=0,link=" + program + " pty,raw,echo=0,link=" + batcher) { UseShellExecute = false });
             // The program opens COM1 in its working folder (run.sh links it there).

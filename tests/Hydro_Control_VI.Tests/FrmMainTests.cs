@@ -10,44 +10,21 @@ using Xunit;
 namespace Hydro_Control_VI.Tests
 {
     [Collection("Hydro_Control_VI app state")]
-    public class FrmMainTests : IDisposable
+    public class FrmMainTests
     {
         private const BindingFlags Private = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
-        private readonly string folder = Path.Combine(Path.GetTempPath(), "hc06main" + Guid.NewGuid().ToString("N"));
-
-        public void Dispose()
-        {
-            try { Directory.Delete(folder, true); } catch (IOException) { }
-        }
 
         /// <summary>
-        /// Builds the main screen the way run.sh and the program's Main do: the unit's host
-        /// (registry with the write-filter upgrade markers, C:\_Build Description.resx) copied
-        /// from stubs/Host into a writable working folder, then the calls of Main before Run.
+        /// Builds the main screen the way run.sh and the program's Main do: in the unit's host
+        /// (registry with the write-filter upgrade markers, C:\_Build Description.resx) with a
+        /// new data folder, the calls of Main before Run.
         /// </summary>
         private FrmMain StartMainScreen()
         {
-            string repo = AppDomain.CurrentDomain.BaseDirectory;
-            while (!Directory.Exists(Path.Combine(repo, "stubs", "Host")))
-                repo = Path.GetDirectoryName(repo.TrimEnd(Path.DirectorySeparatorChar));
-            string host = Path.Combine(folder, "Host");
-            Copy(Path.Combine(repo, "stubs", "Host"), host);
-            Environment.SetEnvironmentVariable("HC06_DATA_FOLDER", folder);
-            Environment.SetEnvironmentVariable("MONO_REGISTRY_PATH", Path.Combine(host, "Registry"));
-            Environment.CurrentDirectory = host;
-
+            TestHost.NewDataFolder();
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
             return new FrmMain();
-        }
-
-        private static void Copy(string from, string to)
-        {
-            Directory.CreateDirectory(to);
-            foreach (string file in Directory.GetFiles(from))
-                File.Copy(file, Path.Combine(to, Path.GetFileName(file)));
-            foreach (string dir in Directory.GetDirectories(from))
-                Copy(dir, Path.Combine(to, Path.GetFileName(dir)));
         }
 
         private static T Field<T>(FrmMain form, string name) => (T)typeof(FrmMain).GetField(name, Private).GetValue(form);

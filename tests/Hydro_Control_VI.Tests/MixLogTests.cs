@@ -18,44 +18,12 @@ namespace Hydro_Control_VI.Tests
     /// through the program's own ClassMixLogEntry and ClassMixTrace.
     /// </summary>
     [Collection("Hydro_Control_VI app state")]
-    public class MixLogTests : IDisposable
+    public class MixLogTests
     {
         private const BindingFlags Private = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
-        private readonly string folder;
-
-        static MixLogTests()
-        {
-            string dir = AppDomain.CurrentDomain.BaseDirectory;
-            while (!Directory.Exists(Path.Combine(dir, "stubs", "Host", "Registry")))
-                dir = Path.GetDirectoryName(dir.TrimEnd(Path.DirectorySeparatorChar));
-            Environment.SetEnvironmentVariable("MONO_REGISTRY_PATH", Path.Combine(dir, "stubs", "Host", "Registry"));
-        }
-
         public MixLogTests()
         {
-            folder = Path.Combine(Path.GetTempPath(), "hc06log" + Guid.NewGuid().ToString("N"));
-            DataFolder.Root = folder;
-            ClassGlobal.HC06IO.DemoMode = true;
-            ClassGlobal.FileName = DataFolder.Root + "HC06Database.sdf";
-            ClassGlobal.HC06DataSet = new DataSet("HC06DataSet");
-            DatabaseActions.OpenDataBase(ClassGlobal.HC06DataSet, ClassGlobal.FileName);
-            DatabaseActions.SystemColumnCheck(ClassGlobal.HC06DataSet, ClassGlobal.FileName);
-            ClassGlobal.CurrentSystemParameters.LoadSystemParamsMetric();
-            DatabaseActions.RecipeColumnCheck(ClassGlobal.CurrentSystemParameters.LanguageUsed,
-                ClassGlobal.CurrentSystemParameters.WaterMode, ClassGlobal.HC06DataSet, ClassGlobal.FileName);
-            DatabaseActions.MixTraceColumnCheck(ClassGlobal.HC06DataSet, ClassGlobal.FileName);
-            DatabaseActions.MixLogColumnCheck(ClassGlobal.HC06DataSet, ClassGlobal.FileName);
-            DatabaseActions.UserAccountsColumnCheck(ClassGlobal.HC06DataSet, ClassGlobal.FileName);
-            DatabaseActions.FillDatasets(ref ClassGlobal.HC06DataSet, true, ClassGlobal.FileName, "Dalvevio");
-            ClassGlobal.CurrentRecipe.LoadRecipeMetric(1);
-            ClassGlobal.MixerSensor = new SensorClass.Sensor();
-        }
-
-        public void Dispose()
-        {
-            try { Directory.Delete(folder, true); } catch (IOException) { }
-            // Back to the unset folder, which later tests name through HC06_DATA_FOLDER.
-            typeof(DataFolder).GetField("root", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, null);
+            TestHost.NewDatabase();
         }
 
         /// <summary>Logs one mix the way the batch's end does, and returns its row.</summary>

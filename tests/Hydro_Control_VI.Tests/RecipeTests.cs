@@ -23,36 +23,13 @@ namespace Hydro_Control_VI.Tests
     public class RecipeTests : IDisposable
     {
         private const BindingFlags Private = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
-        private readonly string folder;
         private readonly List<string> messages = new List<string>();
         private bool answerYes = true;
         private readonly Timer answerer = new Timer { Interval = 20 };
 
-        static RecipeTests()
-        {
-            string dir = AppDomain.CurrentDomain.BaseDirectory;
-            while (!Directory.Exists(Path.Combine(dir, "stubs", "Host", "Registry")))
-                dir = Path.GetDirectoryName(dir.TrimEnd(Path.DirectorySeparatorChar));
-            Environment.SetEnvironmentVariable("MONO_REGISTRY_PATH", Path.Combine(dir, "stubs", "Host", "Registry"));
-        }
-
         public RecipeTests()
         {
-            folder = Path.Combine(Path.GetTempPath(), "hc06recipe" + Guid.NewGuid().ToString("N"));
-            DataFolder.Root = folder;
-            ClassGlobal.HC06IO.DemoMode = true;
-            ClassWaterControl.Running = false;
-            ClassGlobal.FileName = DataFolder.Root + "HC06Database.sdf";
-            ClassGlobal.HC06DataSet = new DataSet("HC06DataSet");
-            DatabaseActions.OpenDataBase(ClassGlobal.HC06DataSet, ClassGlobal.FileName);
-            DatabaseActions.SystemColumnCheck(ClassGlobal.HC06DataSet, ClassGlobal.FileName);
-            ClassGlobal.CurrentSystemParameters.LoadSystemParamsMetric();
-            ClassGlobal.CurrentSystemParameters.SetCulture(ClassGlobal.CurrentSystemParameters.LanguageUsed);
-            DatabaseActions.RecipeColumnCheck(ClassGlobal.CurrentSystemParameters.LanguageUsed,
-                ClassGlobal.CurrentSystemParameters.WaterMode, ClassGlobal.HC06DataSet, ClassGlobal.FileName);
-            DatabaseActions.FillDatasets(ref ClassGlobal.HC06DataSet, true, ClassGlobal.FileName, "Dalvevio");
-            ClassGlobal.CurrentRecipe.LoadRecipeMetric(1);
-
+            TestHost.NewDatabase();
             answerer.Tick += (s, e) =>
             {
                 foreach (FrmCustomMessageBox box in Application.OpenForms.OfType<FrmCustomMessageBox>().Where(f => f.Visible && f.Enabled && f.Tag == null).ToList())
@@ -72,9 +49,6 @@ namespace Hydro_Control_VI.Tests
             foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
                 if (form is FrmRecipeOverview || form is FrmCreateRecipeWizard || form is FrmViewRecipe1 || form is FrmViewRecipe2 || form is FrmViewRecipe3 || form is FrmMainMenu)
                     form.Dispose();
-            ClassGlobal.CurrentSystemParameters.LanguageUsed = Language.English_UK;
-            ClassGlobal.CurrentSystemParameters.SetCulture(Language.English_UK);
-            try { Directory.Delete(folder, true); } catch (IOException) { }
         }
 
         private static T Field<T>(object form, string name) => (T)form.GetType().GetField(name, Private).GetValue(form);

@@ -32,34 +32,10 @@ namespace Hydro_Control_VI.Tests
         private readonly List<string> messages = new List<string>();
         private readonly Timer answerer = new Timer { Interval = 20 };
 
-        static SensorPagesTests()
-        {
-            string dir = AppDomain.CurrentDomain.BaseDirectory;
-            while (!Directory.Exists(Path.Combine(dir, "stubs", "Host", "Registry")))
-                dir = Path.GetDirectoryName(dir.TrimEnd(Path.DirectorySeparatorChar));
-            Environment.SetEnvironmentVariable("MONO_REGISTRY_PATH", Path.Combine(dir, "stubs", "Host", "Registry"));
-        }
-
         public SensorPagesTests()
         {
-            folder = Path.Combine(Path.GetTempPath(), "hc06sensor" + Guid.NewGuid().ToString("N"));
-            DataFolder.Root = folder;
-            ClassGlobal.HC06IO.DemoMode = true;
-            ClassWaterControl.Running = false;
-            ClassGlobal.FileName = DataFolder.Root + "HC06Database.sdf";
-            ClassGlobal.HC06DataSet = new DataSet("HC06DataSet");
-            DatabaseActions.OpenDataBase(ClassGlobal.HC06DataSet, ClassGlobal.FileName);
-            DatabaseActions.SystemColumnCheck(ClassGlobal.HC06DataSet, ClassGlobal.FileName);
-            ClassGlobal.CurrentSystemParameters.LoadSystemParamsMetric();
-            ClassGlobal.CurrentSystemParameters.SetCulture(ClassGlobal.CurrentSystemParameters.LanguageUsed);
-            DatabaseActions.RecipeColumnCheck(ClassGlobal.CurrentSystemParameters.LanguageUsed,
-                ClassGlobal.CurrentSystemParameters.WaterMode, ClassGlobal.HC06DataSet, ClassGlobal.FileName);
-            DatabaseActions.FillDatasets(ref ClassGlobal.HC06DataSet, true, ClassGlobal.FileName, "Dalvevio");
-            ClassGlobal.CurrentRecipe.LoadRecipeMetric(1);
-
+            folder = TestHost.NewDatabase();
             // The comms worker's first two runs: connect, then read the whole configuration.
-            if (ClassGlobal.MixerHydroLink == null)
-                ClassGlobal.MixerHydroLink = new HydroLink();
             ClassSensorComms.ConnectSensor();
             ClassSensorComms.SensorUpdate();
             Assert.True(ClassSensorComms.ConfigRead);
@@ -83,8 +59,6 @@ namespace Hydro_Control_VI.Tests
             foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
                 if (form.GetType().Namespace == typeof(FrmSensorConfig1).Namespace || form is FrmMainMenu || form is FrmCustomMessageBox)
                     form.Dispose();
-            ClassGlobal.VirtualSetup = false;
-            try { Directory.Delete(folder, true); } catch (IOException) { }
         }
 
         private static T Field<T>(object form, string name) => (T)form.GetType().GetField(name, Private).GetValue(form);

@@ -20,52 +20,14 @@ namespace Hydro_Control_VI.Tests
     /// in a new data folder, with the I/O board in demo mode as the plant simulator runs it.
     /// </summary>
     [Collection("Hydro_Control_VI app state")]
-    public class SetupTests : IDisposable
+    public class SetupTests
     {
         private const BindingFlags Private = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
         private readonly string folder;
 
-        static SetupTests()
-        {
-            // A restore's own program inherits the setting.
-            if (Environment.GetEnvironmentVariable("MONO_REGISTRY_PATH") != null)
-                return;
-            string dir = AppDomain.CurrentDomain.BaseDirectory;
-            while (!Directory.Exists(Path.Combine(dir, "stubs", "Host", "Registry")))
-                dir = Path.GetDirectoryName(dir.TrimEnd(Path.DirectorySeparatorChar));
-            Environment.SetEnvironmentVariable("MONO_REGISTRY_PATH", Path.Combine(dir, "stubs", "Host", "Registry"));
-        }
-
         public SetupTests()
         {
-            folder = Path.Combine(Path.GetTempPath(), "hc06setup" + Guid.NewGuid().ToString("N")) + Path.DirectorySeparatorChar;
-            Directory.CreateDirectory(folder);
-            OpenDatabase(folder);
-        }
-
-        public void Dispose()
-        {
-            Environment.SetEnvironmentVariable("HC06_REMOVABLE_DRIVE", null);
-            try { Directory.Delete(folder, true); } catch (IOException) { }
-        }
-
-        /// <summary>The database steps of the splash screen's start-up worker.</summary>
-        internal static void OpenDatabase(string data)
-        {
-            DataFolder.Root = data;
-            ClassGlobal.HC06IO.DemoMode = true;
-            ClassGlobal.FileName = DataFolder.Root + "HC06Database.sdf";
-            ClassGlobal.HC06DataSet = new DataSet("HC06DataSet");
-            DatabaseActions.OpenDataBase(ClassGlobal.HC06DataSet, ClassGlobal.FileName);
-            DatabaseActions.SystemColumnCheck(ClassGlobal.HC06DataSet, ClassGlobal.FileName);
-            ClassGlobal.CurrentSystemParameters.LoadSystemParamsMetric();
-            DatabaseActions.RecipeColumnCheck(ClassGlobal.CurrentSystemParameters.LanguageUsed,
-                ClassGlobal.CurrentSystemParameters.WaterMode, ClassGlobal.HC06DataSet, ClassGlobal.FileName);
-            DatabaseActions.MixTraceColumnCheck(ClassGlobal.HC06DataSet, ClassGlobal.FileName);
-            DatabaseActions.MixLogColumnCheck(ClassGlobal.HC06DataSet, ClassGlobal.FileName);
-            DatabaseActions.UserAccountsColumnCheck(ClassGlobal.HC06DataSet, ClassGlobal.FileName);
-            DatabaseActions.FillDatasets(ref ClassGlobal.HC06DataSet, true, ClassGlobal.FileName, "Dalvevio");
-            ClassGlobal.CurrentRecipe.LoadRecipeMetric(1);
+            folder = TestHost.NewDatabase();
         }
 
         private static DataRow StoredSystemParameters()
@@ -176,7 +138,7 @@ namespace Hydro_Control_VI.Tests
                 Assert.True(restore.WaitForExit(60000), output);
                 Assert.True(restore.ExitCode == 0 && output.Trim() == "", output);
             }
-            OpenDatabase(folder);
+            TestHost.OpenDatabase(folder);
             Assert.Equal(2.5f, ClassGlobal.CurrentSystemParameters.MeterPulses);
         }
 
@@ -251,7 +213,7 @@ namespace Hydro_Control_VI.Tests
         public static void Run(string data)
         {
             Environment.SetEnvironmentVariable("HC06_REMOVABLE_DRIVE", data + "usb");
-            SetupTests.OpenDatabase(data);
+            TestHost.OpenDatabase(data);
             using (FrmSystemMenu1 page = new FrmSystemMenu1())
             {
                 page.Show();

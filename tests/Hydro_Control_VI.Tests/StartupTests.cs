@@ -18,21 +18,10 @@ namespace Hydro_Control_VI.Tests
     public class StartupTests : IDisposable
     {
         private const BindingFlags Private = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
-        private readonly string folder = Path.Combine(Path.GetTempPath(), "hc06start" + Guid.NewGuid().ToString("N"));
 
         public void Dispose()
         {
             ClassControlSystemSim.Activated = false;
-            try { Directory.Delete(folder, true); } catch (IOException) { }
-        }
-
-        private static void Copy(string from, string to)
-        {
-            Directory.CreateDirectory(to);
-            foreach (string file in Directory.GetFiles(from))
-                File.Copy(file, Path.Combine(to, Path.GetFileName(file)));
-            foreach (string dir in Directory.GetDirectories(from))
-                Copy(dir, Path.Combine(to, Path.GetFileName(dir)));
         }
 
         private static T Field<T>(object form, string name) => (T)form.GetType().GetField(name, Private).GetValue(form);
@@ -46,17 +35,11 @@ namespace Hydro_Control_VI.Tests
         [Fact]
         public void NewInstallStartsToTheMainScreenWithDatabaseRecipeAndSensor()
         {
-            string repo = AppDomain.CurrentDomain.BaseDirectory;
-            while (!Directory.Exists(Path.Combine(repo, "stubs", "Host")))
-                repo = Path.GetDirectoryName(repo.TrimEnd(Path.DirectorySeparatorChar));
-            string host = Path.Combine(folder, "Host");
-            Copy(Path.Combine(repo, "stubs", "Host"), host);
-            Environment.SetEnvironmentVariable("MONO_REGISTRY_PATH", Path.Combine(host, "Registry"));
-            Environment.CurrentDirectory = host;
-            DataFolder.Root = folder;
+            // A new install: nothing has named the database yet.
+            TestHost.NewDataFolder();
+            ClassGlobal.FileName = null;
             Settings.Default.SerialNumber = "";
             ClassSensorComms.SensorConnected = false;
-            ClassGlobal.LastSuccessfulUnscaled = 0;
 
             Application.EnableVisualStyles();
             FrmMain main = new FrmMain();
