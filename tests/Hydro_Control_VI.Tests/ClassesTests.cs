@@ -43,7 +43,9 @@ namespace Hydro_Control_VI.Tests
             recipe.MainControlMethod = ControlMode.Preset;
             recipe.PreWetWater = 2;
             recipe.PresetWater = 3;
-            recipe.InitialMixTime = 1;
+            // Longer than the second RunCycle waits after starting a later batch, so that the
+            // initial mix is still seen when it returns.
+            recipe.InitialMixTime = 2;
             recipe.PreWetMixTime = 1;
             recipe.MaxDryMixingTime = 1;
             recipe.MaxWetMixingTime = 1;

@@ -134,7 +134,10 @@ namespace Hydro_Control_VI.Tests
             { UseShellExecute = false, WorkingDirectory = bin, RedirectStandardOutput = true, RedirectStandardError = true };
             using (Process restore = Process.Start(start))
             {
-                string output = restore.StandardOutput.ReadToEnd() + restore.StandardError.ReadToEnd();
+                // Mono's X11 layer now and then fails to set the X locale modifiers for any form
+                // and says so on stderr; that line is not the program's.
+                string output = (restore.StandardOutput.ReadToEnd() + restore.StandardError.ReadToEnd())
+                    .Replace("Could not set X locale modifiers", "");
                 Assert.True(restore.WaitForExit(60000), output);
                 Assert.True(restore.ExitCode == 0 && output.Trim() == "", output);
             }

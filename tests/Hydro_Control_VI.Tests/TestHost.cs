@@ -80,6 +80,11 @@ namespace Hydro_Control_VI.Tests
             DataFolder.Root = folder;
             ClassGlobal.FileName = DataFolder.Root + "HC06Database.sdf";
 
+            // A batch that a failed test left running is ended as Reset does.
+            if (ClassWaterControl.Running)
+                ClassWaterControl.ResetCycle(true);
+            for (int i = 0; i < 750 && ClassWaterControl.Running; i++)
+                Thread.Sleep(20);
             ClassWaterControl.Running = false;
             ClassWaterControl.RS232CementIn = false;
             ClassControlSystemSim.Activated = false;
