@@ -25,15 +25,13 @@ namespace Hydro_Control_VI.Tests
     [Collection("Hydro_Control_VI app state")]
     public class BatchTests : IDisposable
     {
-        private readonly Action monitorIO = (Action)Delegate.CreateDelegate(typeof(Action),
-            typeof(ClassWaterControl).Assembly.GetType("Hydro_Control_VI.Classes.ClassIOControl").GetMethod("MonitorIO"));
         private Thread simulator;
 
         public BatchTests()
         {
             TestHost.NewDatabase();
             // The cooling-fan input is off in demo mode; its alarm is raised once and then latched.
-            monitorIO();
+            TestHost.MonitorIO();
             ClassAlarm.ResetAlarms();
         }
 
@@ -75,7 +73,7 @@ namespace Hydro_Control_VI.Tests
             Stopwatch clock = Stopwatch.StartNew();
             while (clock.Elapsed.TotalSeconds < seconds)
             {
-                monitorIO();
+                TestHost.MonitorIO();
                 if (sensor)
                     ClassSensorComms.SensorUpdate();
                 MixStatus phase = ClassWaterControl.MixPhase;

@@ -66,9 +66,6 @@ namespace Hydro_Control_VI.Tests
             ClassControlSystemSim.Activated = true;
             Thread simulator = new Thread(ClassControlSystemSim.RunWater);
             simulator.Start();
-            // ClassIOControl is internal to the program.
-            Action monitorIO = (Action)Delegate.CreateDelegate(typeof(Action),
-                typeof(ClassWaterControl).Assembly.GetType("Hydro_Control_VI.Classes.ClassIOControl").GetMethod("MonitorIO"));
             uint pulses = 0;
             try
             {
@@ -76,7 +73,7 @@ namespace Hydro_Control_VI.Tests
                 Stopwatch clock = Stopwatch.StartNew();
                 while (!completed.WaitOne(20) && clock.Elapsed.TotalSeconds < 90)
                 {
-                    monitorIO();
+                    TestHost.MonitorIO();
                     MixStatus phase = ClassWaterControl.MixPhase;
                     if (phases.Count == 0 || phases[phases.Count - 1] != phase)
                         phases.Add(phase);

@@ -17,7 +17,6 @@ using Hydro_Control_VI.Forms.Remote_Comms;
 using Hydro_Control_VI.Forms.User_Accounts;
 using Xunit;
 using MixStatus = Hydro_Control_VI.Classes.ClassWaterControl.MixStatus;
-using Timer = System.Windows.Forms.Timer;
 
 namespace Hydro_Control_VI.Tests
 {
@@ -59,27 +58,6 @@ namespace Hydro_Control_VI.Tests
         private static void Raise(object form, string handler) =>
             form.GetType().GetMethod(handler, Private).Invoke(form, new object[] { form, EventArgs.Empty });
 
-        /// <summary>Runs a handler while a timer does, in order, what the operator does on each dialog it opens.</summary>
-        private static void Answering(Action action, params Func<Form, bool>[] answers)
-        {
-            int next = 0;
-            using (Timer answer = new Timer { Interval = 50 })
-            {
-                answer.Tick += (s, e) =>
-                {
-                    foreach (Form open in Application.OpenForms.Cast<Form>().ToList())
-                        if (open.Visible && next < answers.Length && answers[next](open))
-                        {
-                            next++;
-                            return;
-                        }
-                };
-                answer.Start();
-                action();
-                answer.Stop();
-            }
-            Assert.Equal(answers.Length, next);
-        }
 
         private static Func<Form, bool> Press(string button) => form =>
         {
@@ -124,9 +102,9 @@ namespace Hydro_Control_VI.Tests
                 Field<TextBox>(login, "TBUserName").Text = name;
                 Field<TextBox>(login, "TBPassword").Text = password;
                 if (accepted)
-                    Answering(() => Raise(login, "BtnOK_Click"));
+                    TestHost.Answering(() => Raise(login, "BtnOK_Click"));
                 else
-                    Answering(() => Raise(login, "BtnOK_Click"), Press("BtnOK"));
+                    TestHost.Answering(() => Raise(login, "BtnOK_Click"), Press("BtnOK"));
                 Assert.Equal(accepted, login.IsDisposed);
             }
         }
@@ -223,7 +201,7 @@ namespace Hydro_Control_VI.Tests
                 Assert.Equal(0, list.Items.Count);
 
                 Field<ComboBox>(page, "CBRS232Mode").SelectedIndex = 3;
-                Answering(() => Raise(page, "BtnSaveSystemParams_Click"), Press("BtnOK"));
+                TestHost.Answering(() => Raise(page, "BtnSaveSystemParams_Click"), Press("BtnOK"));
             }
             DataSet data = new DataSet();
             DatabaseActions.OpenDataBase(data, ClassGlobal.FileName);
@@ -249,7 +227,7 @@ namespace Hydro_Control_VI.Tests
                 ClassGlobal.CurrentSystemParameters.DetailsChanged = true;
                 ClassGlobal.isShuttingDown = 0;
                 // Save → Yes; the restart question that DoExitWin asks → No.
-                Answering(() => Raise(page, "BtnSave_Click"), Press("BtnYes"), Press("BtnNo"));
+                TestHost.Answering(() => Raise(page, "BtnSave_Click"), Press("BtnYes"), Press("BtnNo"));
             }
             DataRow stored = StoredSystemParametersRow();
             Assert.Equal("support.local:5500", ClassGlobal.CurrentSystemParameters.RemoteSupportConnection);
@@ -287,15 +265,15 @@ namespace Hydro_Control_VI.Tests
             {
                 page.Show();
                 // The first account is always an administrator, whatever level is picked.
-                Answering(() => Raise(page, "BtnCreateUser_Click"), Edit("ann", "pw1", 0));
-                Answering(() => Raise(page, "BtnCreateUser_Click"), Edit("ben", "pw2", 0));
+                TestHost.Answering(() => Raise(page, "BtnCreateUser_Click"), Edit("ann", "pw1", 0));
+                TestHost.Answering(() => Raise(page, "BtnCreateUser_Click"), Edit("ben", "pw2", 0));
                 DataTable stored = StoredAccounts();
                 Assert.Equal(2, Convert.ToInt32(stored.Rows.Find("ann")["AccessLevel"]));
                 Assert.Equal(0, Convert.ToInt32(stored.Rows.Find("ben")["AccessLevel"]));
                 Assert.Equal(2, Field<DataGridView>(page, "DGVUserAccounts").Rows.Count);
 
                 Select(page, "ben");
-                Answering(() => Raise(page, "BtnModifyUser_Click"), Edit("ben", "pw3", 1));
+                TestHost.Answering(() => Raise(page, "BtnModifyUser_Click"), Edit("ben", "pw3", 1));
                 stored = StoredAccounts();
                 Assert.Equal("pw3", stored.Rows.Find("ben")["Password"]);
                 Assert.Equal(1, Convert.ToInt32(stored.Rows.Find("ben")["AccessLevel"]));

@@ -11,7 +11,6 @@ using Hydro_Control_VI.Classes;
 using Hydro_Control_VI.Forms.Common_Controls;
 using Xunit;
 using hwState = HardwareClass.GenericHydroControl.hwState;
-using Timer = System.Windows.Forms.Timer;
 
 namespace Hydro_Control_VI.Tests
 {
@@ -25,8 +24,6 @@ namespace Hydro_Control_VI.Tests
     public class MainScreenTests : IDisposable
     {
         private const BindingFlags Private = BindingFlags.Instance | BindingFlags.NonPublic;
-        private readonly Action monitorIO = (Action)Delegate.CreateDelegate(typeof(Action),
-            typeof(ClassWaterControl).Assembly.GetType("Hydro_Control_VI.Classes.ClassIOControl").GetMethod("MonitorIO"));
         private readonly FrmMain form;
         private Thread simulator;
 
@@ -35,7 +32,7 @@ namespace Hydro_Control_VI.Tests
             TestHost.NewDatabase();
             form = new FrmMain();
             // The cooling-fan input is off in demo mode; its alarm is raised once and then latched.
-            monitorIO();
+            TestHost.MonitorIO();
             ClassAlarm.ResetAlarms();
         }
 
@@ -68,27 +65,6 @@ namespace Hydro_Control_VI.Tests
 
         private string Text(string key) => Field<ResourceManager>(form, "rm").GetString(key, ClassGlobal.Culture);
 
-        /// <summary>Runs a handler while a timer answers, in order, each dialog it opens.</summary>
-        private static void Answering(Action action, params Func<Form, bool>[] answers)
-        {
-            int next = 0;
-            using (Timer answer = new Timer { Interval = 50 })
-            {
-                answer.Tick += (s, e) =>
-                {
-                    foreach (Form open in Application.OpenForms.Cast<Form>().ToList())
-                        if (open.Visible && next < answers.Length && answers[next](open))
-                        {
-                            next++;
-                            return;
-                        }
-                };
-                answer.Start();
-                action();
-                answer.Stop();
-            }
-            Assert.Equal(answers.Length, next);
-        }
 
         private static Func<Form, bool> Message(Action<string> read) => open =>
         {
@@ -106,7 +82,7 @@ namespace Hydro_Control_VI.Tests
             while (!step())
             {
                 Assert.True(clock.Elapsed.TotalSeconds < 40, "phase " + ClassWaterControl.MixPhase);
-                monitorIO();
+                TestHost.MonitorIO();
                 if (sensor)
                     ClassSensorComms.SensorUpdate();
                 Thread.Sleep(20);
@@ -152,7 +128,7 @@ namespace Hydro_Control_VI.Tests
             Assert.False(menu.Enabled);
             Assert.Equal(Text("BtnLoginLogoutTextA"), Field<Button>(form, "BtnLoginLogout").Text);
 
-            Answering(() => Click("BtnLoginLogout_Click"), open =>
+            TestHost.Answering(() => Click("BtnLoginLogout_Click"), open =>
             {
                 if (!(open is FrmUserLogin))
                     return false;
@@ -181,7 +157,7 @@ namespace Hydro_Control_VI.Tests
             ClassWaterControl.TotalWater = 0;
             ClassGlobal.LastSuccessfulUnscaled = 40;
             string shown = null;
-            Answering(() => Click("BtnUpdate_Click"), Message(t => shown = t));
+            TestHost.Answering(() => Click("BtnUpdate_Click"), Message(t => shown = t));
             Assert.Contains(Text("InvalidRecipeDescText"), shown);
             Assert.Equal(2, ClassGlobal.CurrentRecipe.WaterTrim);
 
@@ -189,7 +165,7 @@ namespace Hydro_Control_VI.Tests
             ClassWaterControl.TotalWater = 50;
             ClassWaterControl.PrewetWater = 10;
             ClassGlobal.LastSuccessfulUnscaled = 42.5;
-            Answering(() => Click("BtnUpdate_Click"), Message(t => shown = t));
+            TestHost.Answering(() => Click("BtnUpdate_Click"), Message(t => shown = t));
             Assert.Contains(Field<ResourceManager>(form, "rm2").GetString("RecipeUpdatedDescText", ClassGlobal.Culture), shown);
             DataSet stored = new DataSet();
             DatabaseActions.OpenDataBase(stored, ClassGlobal.FileName);
@@ -201,7 +177,7 @@ namespace Hydro_Control_VI.Tests
 
             // All the water went in as prewet: no main water is learnt.
             ClassWaterControl.PrewetWater = 50;
-            Answering(() => Click("BtnUpdate_Click"), Message(t => shown = t));
+            TestHost.Answering(() => Click("BtnUpdate_Click"), Message(t => shown = t));
             Assert.Equal(0, ClassGlobal.CurrentRecipe.PresetWater);
         }
 

@@ -1,8 +1,10 @@
 using System;
 using System.Data;
 using System.IO;
+using System.Linq;
 using System.Runtime.CompilerServices;
 using System.Threading;
+using System.Windows.Forms;
 using HC06Support;
 using HC06Support.Enums;
 using Hydro_Control_VI.Classes;
@@ -131,6 +133,32 @@ namespace Hydro_Control_VI.Tests
             DatabaseActions.UserAccountsColumnCheck(ClassGlobal.HC06DataSet, ClassGlobal.FileName);
             DatabaseActions.FillDatasets(ref ClassGlobal.HC06DataSet, true, ClassGlobal.FileName, "Dalvevio");
             ClassGlobal.CurrentRecipe.LoadRecipeMetric(1);
+        }
+
+        /// <summary>One pass of the I/O poll the main screen's IO timer runs (ClassIOControl is internal to the program).</summary>
+        public static readonly Action MonitorIO = (Action)Delegate.CreateDelegate(typeof(Action),
+            typeof(ClassWaterControl).Assembly.GetType("Hydro_Control_VI.Classes.ClassIOControl").GetMethod("MonitorIO"));
+
+        /// <summary>Runs a handler while a timer does, in order, what the operator does on each dialog it opens.</summary>
+        public static void Answering(Action action, params Func<Form, bool>[] answers)
+        {
+            int next = 0;
+            using (System.Windows.Forms.Timer answer = new System.Windows.Forms.Timer { Interval = 50 })
+            {
+                answer.Tick += (s, e) =>
+                {
+                    foreach (Form open in Application.OpenForms.Cast<Form>().ToList())
+                        if (open.Visible && next < answers.Length && answers[next](open))
+                        {
+                            next++;
+                            return;
+                        }
+                };
+                answer.Start();
+                action();
+                answer.Stop();
+            }
+            Assert.Equal(answers.Length, next);
         }
     }
 }
