@@ -58,7 +58,6 @@ namespace Hydro_Control_VI.Tests
         private static void Raise(object form, string handler) =>
             form.GetType().GetMethod(handler, Private).Invoke(form, new object[] { form, EventArgs.Empty });
 
-
         private static Func<Form, bool> Press(string button) => form =>
         {
             if (!(form is FrmCustomMessageBox))

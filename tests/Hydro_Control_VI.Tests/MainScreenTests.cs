@@ -65,7 +65,6 @@ namespace Hydro_Control_VI.Tests
 
         private string Text(string key) => Field<ResourceManager>(form, "rm").GetString(key, ClassGlobal.Culture);
 
-
         private static Func<Form, bool> Message(Action<string> read) => open =>
         {
             if (!(open is FrmCustomMessageBox))
