@@ -21,7 +21,7 @@ namespace HardwareClass
     /// <summary>
     ///   Generic Hydro Control Interface class
     /// </summary>
-    public class GenericHydroControl
+    public class GenericHydroControl : MarshalByRefObject
     {
       #region Enumerations
       /// <summary>
@@ -120,7 +120,7 @@ namespace HardwareClass
       /// <summary>
       ///   Digital In class
       /// </summary>
-      public class DigitalIn
+      public class DigitalIn : MarshalByRefObject
       {
          /// <summary>
          /// Several inputs share one port address and differ only in bitmask, which is expected to
@@ -187,7 +187,7 @@ namespace HardwareClass
       /// <summary>
       ///   Digital Out class
       /// </summary>
-      public class DigitalOut
+      public class DigitalOut : MarshalByRefObject
       {
          /// <summary>
          /// All seven relays share the base address, so every write must keep the bits of the other
@@ -264,7 +264,7 @@ namespace HardwareClass
       /// <summary>
       ///   Counter In class
       /// </summary>
-      public class CounterIn
+      public class CounterIn : MarshalByRefObject
       {
          private int ioaddress;
          private int bitmask;
@@ -447,7 +447,7 @@ namespace HardwareClass
       /// <summary>
       ///   Analogue In class
       /// </summary>
-      public class AnalogueIn
+      public class AnalogueIn : MarshalByRefObject
       {
          private int ioaddress;
          /// <summary>
@@ -685,7 +685,7 @@ namespace HardwareClass
       /// <summary>
       ///   Analogue Out class
       /// </summary>
-      public class AnalogueOut
+      public class AnalogueOut : MarshalByRefObject
       {
          /// <summary>
          /// Port for the low byte of this channel; bits 8–11 go to ioaddress+1, and a third write
@@ -834,7 +834,7 @@ namespace HardwareClass
       /// <summary>
       /// Class provides access to hardware performance
       /// </summary>
-      public class HardwareMonitor
+      public class HardwareMonitor : MarshalByRefObject
       {
          /// <summary>
          /// Index and class passed to the CPUID SDK to find this sensor; when available is true,
@@ -1009,7 +1009,7 @@ namespace HardwareClass
       /// <summary>
       ///   Remote Recipe Inputs class
       /// </summary>
-      public class ExpansionInputs
+      public class ExpansionInputs : MarshalByRefObject
       {
          private int ioaddress;
          /// <summary>
@@ -1150,7 +1150,7 @@ namespace HardwareClass
       /// <summary>
       ///   Backlight Control class
       /// </summary>
-      public class BacklightControl
+      public class BacklightControl : MarshalByRefObject
       {
          private int ioaddress;
          /// <summary>

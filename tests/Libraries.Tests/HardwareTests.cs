@@ -1,3 +1,5 @@
+using System;
+using System.Runtime.Remoting;
 using HardwareClass;
 using K8055Wrapper;
 using Xunit;
@@ -29,6 +31,29 @@ namespace Libraries.Tests
             Assert.Equal(2.5f, io.WaterMeter.Volume);
             io.WaterMeter.Reset();
             Assert.Equal(0u, io.WaterMeter.Count);
+        }
+
+        [Fact]
+        public void VirtualIOServerServesItsOneBoardToTheProgramsProxy()
+        {
+            VirtualIOServer server = new VirtualIOServer();
+            server.StartVirtualIOServer(true);
+            try
+            {
+                // The proxy the program takes when "No IO Found" is answered No.
+                HydroControl io = (HydroControl)Activator.GetObject(typeof(HydroControl), "http://localhost:9932/HC06IO");
+                Assert.True(RemotingServices.IsTransparentProxy(io));
+                Assert.True(io.DemoMode);
+
+                io.CoarseValve.Status = hwState.Active;
+                Assert.Equal(hwState.Active, server.HC06IO.CoarseValve.Status);
+                server.HC06IO.CementIn.Status = hwState.Active;
+                Assert.Equal(hwState.Active, io.CementIn.Status);
+            }
+            finally
+            {
+                server.StopvirtualIOServer();
+            }
         }
 
         [Fact]
