@@ -179,6 +179,14 @@ namespace Hydro_Control_VI.Tests
             Assert.False(Convert.ToBoolean(row["CementInError"]));
             Assert.False(Convert.ToBoolean(row["MixAborted"]));
             Assert.True(Convert.ToBoolean(row["MixTooDryAccepted"]));
+
+            // A trim box still open when the batch is back in Standby ends the trim as Finish does.
+            using (FrmWaterTrim trim = new FrmWaterTrim())
+            {
+                trim.Show();
+                trim.GetType().GetMethod("UpdateTimer_Tick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(trim, new object[] { null, EventArgs.Empty });
+                Assert.False(ClassWaterControl.TrimActive);
+            }
         }
 
         [Fact]

@@ -209,12 +209,14 @@ namespace Hydro_Control_VI.Tests
         [Fact]
         public void BatchingSystemCementInMessageSetsTheCementSignalAndIsAnswered()
         {
-            // The protocol handler of the RS232 port, handed what the port read: one message, then
-            // a read holding two, the second of which it does not know.
+            // The protocol handler of the RS232 port, handed what the port read: one message in two
+            // reads, then a read holding two, the second of which it does not know.
             ClassBatchingSystemProtocol protocol = ClassGlobal.RS232ControlPort.BatchingCommsProcessor;
             ClassWaterControl.RS232CementIn = false;
 
-            Assert.Equal("CI1\r", protocol.ProcessMessage("CI1\r"));
+            Assert.Equal("", protocol.ProcessMessage("CI"));
+            Assert.False(ClassWaterControl.RS232CementIn);
+            Assert.Equal("CI1\r", protocol.ProcessMessage("1\r"));
             Assert.True(ClassWaterControl.RS232CementIn);
             Assert.Equal("CI0\r?10\r", protocol.ProcessMessage("CI0\rXX\r"));
             Assert.False(ClassWaterControl.RS232CementIn);

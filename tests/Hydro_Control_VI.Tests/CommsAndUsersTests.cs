@@ -192,6 +192,7 @@ namespace Hydro_Control_VI.Tests
             {
                 page.Show();
                 ListBox list = Field<ListBox>(page, "LBCommsDisplay");
+                Assert.Equal("Communications", Field<GroupBox>(page, "GBCommunications").Text);
                 Assert.Equal(protocol.Comms, list.Items.Cast<string>());
                 Assert.Contains("Tx: CI0", list.Items.Cast<string>());
 

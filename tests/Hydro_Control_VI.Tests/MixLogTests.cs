@@ -111,6 +111,14 @@ namespace Hydro_Control_VI.Tests
                 Assert.Equal(2, Shown(log).Length);
                 Assert.All(Shown(log), r => Assert.True((bool)r["MixTooDryRejected"]));
                 Assert.True(log.Enabled);
+
+                // The arrows scroll the columns, and left comes straight back from the far right.
+                for (int click = 0; click < 100; click++)
+                    Call(log, "BtnScrollRight_Click", log, EventArgs.Empty);
+                Assert.Equal(0, grid.GetColumnDisplayRectangle(grid.Columns["EntryTime"].Index, false).Width);
+                int right = grid.HorizontalScrollingOffset;
+                Call(log, "BtnScrollLeft_Click", log, EventArgs.Empty);
+                Assert.Equal(right - 50, grid.HorizontalScrollingOffset);
             }
             // A disposed mix log is no longer called when a batch ends.
             Delegate completed = (Delegate)typeof(ClassWaterControl).GetField("MixCycleCompleted", BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public).GetValue(null);
@@ -217,6 +225,15 @@ namespace Hydro_Control_VI.Tests
             Assert.Equal(ControlMode.Calculation, recipe.MainControlMethod);
             Assert.Equal((int)row["ID"], recipe.CalibrationMixID);
             Assert.True((bool)row["CalibrationMix"]);
+
+            // The report's OK leaves the trace that showed it usable.
+            using (Form trace = new Form())
+            {
+                trace.Show();
+                Answer<FrmCalReport>(shown => Call(shown, "BtnOK_Click", shown, EventArgs.Empty));
+                new FrmCalReport(report).ShowDialog(trace);
+                Assert.True(trace.Enabled);
+            }
 
             // A mix whose reading barely moved can't calibrate.
             DataRow flat = LogMix(1, DateTime.Now, entry => { entry.DryMixValue = 40; entry.WetMixValue = 41; entry.MainWater = 50; entry.DryWeight = 1000; });

@@ -192,6 +192,27 @@ namespace Hydro_Control_VI.Tests
         }
 
         [Fact]
+        public void RecipeModeOpensOnTheCurrentRecipesDetailsAndOkSavesThem()
+        {
+            ClassRecipe recipe = ClassGlobal.CurrentRecipe;
+            recipe.PresetWater = 12;
+            recipe.DryWeight = 800;
+            recipe.SaveRecipeFromMetric();
+
+            FrmRecipeMode mode = new FrmRecipeMode();
+            mode.Show();
+            Assert.Equal("12", Field<TextBox>(mode, "TBMainWater").Text);
+            Assert.Equal("800", Field<TextBox>(mode, "TBDryWeight").Text);
+            Assert.NotEqual(-1, Field<ComboBox>(mode, "CBControlMethod").SelectedIndex);
+
+            Type(mode, "TBMainWater", "20");
+            Press(mode, "BtnOK");
+            Assert.Empty(messages);
+            recipe.LoadRecipeMetric(1);
+            Assert.Equal(20f, recipe.PresetWater);
+        }
+
+        [Fact]
         public void PageOneRenumbersOnlyToAFreeNumber()
         {
             new ClassRecipe().CreateRecipe(2);

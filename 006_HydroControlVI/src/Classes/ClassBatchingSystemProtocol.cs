@@ -1,6 +1,7 @@
 /*
  * The text protocol of the batching controller on the RS232 port. Each message ends with a
- * carriage return; the port may hand over several at once. The one message acted on is the
+ * carriage return; the port may hand over several at once, or part of one, so the text after the
+ * last carriage return is kept for the next read. The one message acted on is the
  * cement-in signal: "CI1" sets ClassWaterControl.RS232CementIn, which ends the wait for cement
  * as the CementIn input does, and "CI0" clears it; each is acknowledged by echoing it back.
  * Anything else is answered "?10", the error reply the port also sends when processing fails.
@@ -23,14 +24,21 @@ namespace Hydro_Control_VI.Classes
         /// </summary>
         public List<string> Comms = new List<string>();
 
+        private string Pending = "";
+
         /// <summary>
-        /// Acts on the received text and returns the reply to send, or "" when there is none.
+        /// Acts on the complete messages received so far and returns the reply to send, or "" when
+        /// there is none.
         /// </summary>
         public string ProcessMessage(string Received)
         {
             StringBuilder reply = new StringBuilder();
 
-            foreach (string part in (Received ?? "").Split('\r', '\n'))
+            string text = Pending + Received;
+            int end = text.LastIndexOf('\r');
+            Pending = text.Substring(end + 1);
+
+            foreach (string part in text.Substring(0, end + 1).Split('\r', '\n'))
             {
                 string message = part.Trim();
                 if (message.Length == 0)

@@ -258,12 +258,13 @@ namespace Hydro_Control_VI.Forms.Common_Controls
             //Set the cursor on the current recipe
             for (int TellerSQL = 0; TellerSQL < DGVRecipeOverview.Rows.Count; TellerSQL++)
             {
-                // Setting CurrentCell on the matching row raises RowEnter, which loads that recipe
-                // into the detail fields. If no row matches, the current cell stays wherever
-                // binding and sorting left it.
+                // Setting CurrentCell selects the matching row, which is then loaded into the
+                // detail fields (Mono raises no RowEnter when that row is already current). If no
+                // row matches, the current cell stays wherever binding and sorting left it.
                 if ((int)DGVRecipeOverview.Rows[TellerSQL].Cells["RecipeNo"].Value == Classes.ClassGlobal.CurrentRecipe.RecipeNumber)
                 {
                     DGVRecipeOverview.CurrentCell = DGVRecipeOverview.Rows[TellerSQL].Cells[0];
+                    DGVRecipeOverview_RowEnter(DGVRecipeOverview, null);
                     break;
                 }
             }
@@ -617,9 +618,10 @@ namespace Hydro_Control_VI.Forms.Common_Controls
                         //Select the found recipe in the dgv
                         if ((int)DGVRecipeOverview.Rows[Counter].Cells["RecipeNo"].Value == Convert.ToInt32(TBRecipeNumber.Text))
                         {
-                            // Making the found row current raises RowEnter, which loads that
-                            // recipe into all the detail fields.
+                            // Making the found row current selects it, then that recipe is
+                            // loaded into all the detail fields.
                             DGVRecipeOverview.CurrentCell = DGVRecipeOverview.Rows[Counter].Cells[0];
+                            DGVRecipeOverview_RowEnter(DGVRecipeOverview, null);
                             break;
                         }
                     }

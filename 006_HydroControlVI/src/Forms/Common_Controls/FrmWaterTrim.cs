@@ -363,17 +363,17 @@ namespace Hydro_Control_VI.Forms.Common_Controls
             {
                 case ClassWaterControl.MixStatus.Standby:
 
-                    Close();
+                    TerminateTrim();
                     break;
 
                 case ClassWaterControl.MixStatus.Prewet:
 
-                    Close();
+                    TerminateTrim();
                     break;
 
                 case ClassWaterControl.MixStatus.WaitingForCement:
 
-                    Close();
+                    TerminateTrim();
                     break;
             }
 

@@ -823,9 +823,9 @@ namespace Hydro_Control_VI.Forms.Mix_Log
 			// Saves the recipe object loaded in the constructor, now carrying both selected modes.
 			ThisRecipe.SaveRecipe();
 
-			// Disposing closes the form right after the save, so any change made in the combo
+			// Closes the form right after the save, so any change made in the combo
 			// boxes is kept only through OK.
-			this.Dispose();
+			this.Close();
 		}
 		#endregion
 

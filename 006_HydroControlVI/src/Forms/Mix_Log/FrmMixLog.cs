@@ -1087,6 +1087,7 @@ namespace Hydro_Control_VI.Forms.Mix_Log
                 DGVMixLog.HorizontalScrollingOffset = DGVMixLog.HorizontalScrollingOffset - 50;
             else
                 DGVMixLog.HorizontalScrollingOffset = 0;
+            ScrollColumnsOnMono();
 
             clickcount++;
         }
@@ -1100,7 +1101,23 @@ namespace Hydro_Control_VI.Forms.Mix_Log
         {
             // Moves 50 pixels right each click, with no bound checked here.
             DGVMixLog.HorizontalScrollingOffset = DGVMixLog.HorizontalScrollingOffset + 50;
+            ScrollColumnsOnMono();
         }
+
+		/// <summary>
+		/// Mono's grid stores HorizontalScrollingOffset without scrolling or bounding it; there the
+		/// offset stops where the last column comes into view, as on Windows, and the grid's own
+		/// scroll-bar handler moves the columns to it.
+		/// </summary>
+		private void ScrollColumnsOnMono()
+		{
+			if (Type.GetType("Mono.Runtime") != null)
+			{
+				DGVMixLog.HorizontalScrollingOffset = Math.Min(DGVMixLog.HorizontalScrollingOffset, Math.Max(0, DGVMixLog.Columns.Cast<DataGridViewColumn>().Where(column => column.Visible).Sum(column => column.Width) - DGVMixLog.DisplayRectangle.Width));
+				typeof(DataGridView).GetMethod("OnHScrollBarScroll", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+					.Invoke(DGVMixLog, new object[] { DGVMixLog, new ScrollEventArgs(ScrollEventType.ThumbPosition, DGVMixLog.HorizontalScrollingOffset) });
+			}
+		}
 
 		/// <summary>
 		/// Changes the Display Mode between US and Moisture Percent

@@ -108,7 +108,7 @@ namespace Hydro_Control_VI.Forms.Remote_Comms
       BtnMenu.Text = rm.GetString("BtnMenuText", ClassGlobal.Culture);
       BtnNext.Text = rm.GetString("BtnNextText", ClassGlobal.Culture);
       LblRS232CommsTitle.Text = rm.GetString("LblRS232CommsTitleText", ClassGlobal.Culture);
-      GBCommunications.Text = rm.GetString("GBPortSetupText", ClassGlobal.Culture);
+      GBCommunications.Text = rm.GetString("GBCommunicationsText", ClassGlobal.Culture);
       GBPortSetup.Text = rm.GetString("GBPortSetupText", ClassGlobal.Culture);
       LblPortStatusDAT.Text = rm.GetString("LblPortStatusDATText", ClassGlobal.Culture);
       LblPortStatusDESC.Text = rm.GetString("LblPortStatusDESCText", ClassGlobal.Culture);
