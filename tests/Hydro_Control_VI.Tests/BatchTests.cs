@@ -35,15 +35,7 @@ namespace Hydro_Control_VI.Tests
             ClassAlarm.ResetAlarms();
         }
 
-        public void Dispose()
-        {
-            if (ClassWaterControl.Running)
-                ClassWaterControl.ResetCycle(true);
-            ClassControlSystemSim.Activated = false;
-            simulator?.Join(15000);
-            // Leaves the internal virtual sensor, as a new serial connection does.
-            ClassSensorComms.ConnectSensor();
-        }
+        public void Dispose() => TestHost.EndBatch(simulator);
 
         private static ClassRecipe ShortRecipe()
         {
@@ -54,36 +46,6 @@ namespace Hydro_Control_VI.Tests
             recipe.MaxDryMixingTime = 1;
             recipe.MaxWetMixingTime = 2;
             return recipe;
-        }
-
-        private void StartSimulator()
-        {
-            ClassControlSystemSim.Activated = true;
-            simulator = new Thread(ClassControlSystemSim.RunWater);
-            simulator.Start();
-        }
-
-        /// <summary>
-        /// Polls as the main screen's timers do until the batch has ended or the step returns
-        /// true; records each phase seen. The step runs on every poll.
-        /// </summary>
-        private List<MixStatus> RunUntil(Func<bool> step, bool sensor = false, int seconds = 50)
-        {
-            List<MixStatus> phases = new List<MixStatus>();
-            Stopwatch clock = Stopwatch.StartNew();
-            while (clock.Elapsed.TotalSeconds < seconds)
-            {
-                TestHost.MonitorIO();
-                if (sensor)
-                    ClassSensorComms.SensorUpdate();
-                MixStatus phase = ClassWaterControl.MixPhase;
-                if (phases.Count == 0 || phases[phases.Count - 1] != phase)
-                    phases.Add(phase);
-                if (step())
-                    return phases;
-                Thread.Sleep(20);
-            }
-            throw new TimeoutException("phases seen: " + string.Join(",", phases));
         }
 
         private static bool Ended() => !ClassWaterControl.Running;
@@ -107,11 +69,11 @@ namespace Hydro_Control_VI.Tests
             recipe.CementTimeout = 30;
             recipe.MoistureTarget = 10;
             recipe.SaveRecipeFromMetric();
-            StartSimulator();
+            simulator = TestHost.StartSimulator();
 
             ClassWaterControl.RunCycle();
-            RunUntil(() => ClassWaterControl.Running);
-            List<MixStatus> phases = RunUntil(() => ClassWaterControl.MixPhase == MixStatus.WetMix);
+            TestHost.RunUntil(() => ClassWaterControl.Running);
+            List<MixStatus> phases = TestHost.RunUntil(() => ClassWaterControl.MixPhase == MixStatus.WetMix);
 
             // Pause (BtnMain2 during a cycle): the mix time stops and the valves stay shut.
             ClassWaterControl.PauseCycle();
@@ -148,7 +110,7 @@ namespace Hydro_Control_VI.Tests
             // with its reset pulse.
             ClassWaterControl.ResumeCycle();
             bool tooDry = false;
-            phases.AddRange(RunUntil(() =>
+            phases.AddRange(TestHost.RunUntil(() =>
             {
                 if (ClassAlarm.MixTooDry)
                 {
@@ -161,13 +123,8 @@ namespace Hydro_Control_VI.Tests
             }));
             Assert.True(tooDry);
 
-            MixStatus[] expected = { MixStatus.InitialMix, MixStatus.Prewet, MixStatus.PrewetMix, MixStatus.WaitingForCement,
-                MixStatus.DryMix, MixStatus.MainWaterAddition, MixStatus.WetMix, MixStatus.MixComplete, MixStatus.Standby };
-            int next = 0;
-            foreach (MixStatus phase in phases)
-                if (next < expected.Length && phase == expected[next])
-                    next++;
-            Assert.True(next == expected.Length, "phases seen: " + string.Join(",", phases));
+            TestHost.PhasesInOrder(phases, MixStatus.InitialMix, MixStatus.Prewet, MixStatus.PrewetMix, MixStatus.WaitingForCement,
+                MixStatus.DryMix, MixStatus.MainWaterAddition, MixStatus.WetMix, MixStatus.MixComplete, MixStatus.Standby);
             Assert.Equal(hwState.Inactive, ClassGlobal.HC06IO.PreWetDone.Status);
 
             DataRow row = LoggedMix();
@@ -212,12 +169,12 @@ namespace Hydro_Control_VI.Tests
             ClassGlobal.CurrentSystemParameters.FineValveOnTime = 0.2f;
             ClassGlobal.CurrentSystemParameters.FineValveOffTime = 0.2f;
             ClassGlobal.CurrentSystemParameters.SaveSystemParamsFromMetric();
-            StartSimulator();
+            simulator = TestHost.StartSimulator();
 
             ClassWaterControl.RunCycle();
-            RunUntil(() => ClassWaterControl.Running);
+            TestHost.RunUntil(() => ClassWaterControl.Running);
             double atMainWater = 0;
-            List<MixStatus> phases = RunUntil(() =>
+            List<MixStatus> phases = TestHost.RunUntil(() =>
             {
                 if (ClassWaterControl.MixPhase == MixStatus.DryMix)
                     atMainWater = ClassGlobal.LastSuccessfulUnscaled;
@@ -248,8 +205,8 @@ namespace Hydro_Control_VI.Tests
             recipe.SaveRecipeFromMetric();
 
             ClassWaterControl.RunCycle();
-            RunUntil(() => ClassWaterControl.Running);
-            RunUntil(() => ClassAlarm.CementInTimeout);
+            TestHost.RunUntil(() => ClassWaterControl.Running);
+            TestHost.RunUntil(() => ClassAlarm.CementInTimeout);
             Assert.True(ClassWaterControl.Paused);
             Assert.Equal(MixStatus.WaitingForCement, ClassWaterControl.PrePauseStatus);
             Assert.True(ClassAlarm.AlarmActive());
@@ -257,7 +214,7 @@ namespace Hydro_Control_VI.Tests
 
             // BtnMain3 → Yes → No: full reset.
             ClassWaterControl.ResetCycle(true);
-            RunUntil(Ended);
+            TestHost.RunUntil(Ended);
             Assert.False(ClassAlarm.AlarmActive());
             Assert.Equal(MixStatus.Standby, ClassWaterControl.MixPhase);
             DataRow row = LoggedMix();
@@ -274,19 +231,19 @@ namespace Hydro_Control_VI.Tests
             recipe.SaveRecipeFromMetric();
 
             ClassWaterControl.RunCycle();
-            RunUntil(() => ClassWaterControl.Running);
-            RunUntil(() => ClassWaterControl.MixPhase == MixStatus.InitialMix);
+            TestHost.RunUntil(() => ClassWaterControl.Running);
+            TestHost.RunUntil(() => ClassWaterControl.MixPhase == MixStatus.InitialMix);
             // BtnMain3 → Yes → Yes: skip to mix complete, where the batch waits.
             ClassWaterControl.PauseCycle();
             ClassWaterControl.SkipToMixComplete();
-            RunUntil(() => ClassWaterControl.MixPhase == MixStatus.MixComplete);
+            TestHost.RunUntil(() => ClassWaterControl.MixPhase == MixStatus.MixComplete);
             Thread.Sleep(300);
             Assert.Equal(MixStatus.MixComplete, ClassWaterControl.MixPhase);
             Assert.Equal(hwState.Active, ClassGlobal.HC06IO.MixComplete.Status);
 
             // BtnMain3 at mix complete: reset.
             ClassWaterControl.ResetCycle(false);
-            RunUntil(Ended);
+            TestHost.RunUntil(Ended);
             Assert.Equal(hwState.Inactive, ClassGlobal.HC06IO.MixComplete.Status);
             DataRow row = LoggedMix();
             Assert.False(Convert.ToBoolean(row["MixAborted"]));

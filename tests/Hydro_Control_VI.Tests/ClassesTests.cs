@@ -63,9 +63,7 @@ namespace Hydro_Control_VI.Tests
 
             // The program's no-board "Yes": the plant simulator on its own thread, the I/O poll
             // on a timer, and the batch started as by the start button.
-            ClassControlSystemSim.Activated = true;
-            Thread simulator = new Thread(ClassControlSystemSim.RunWater);
-            simulator.Start();
+            Thread simulator = TestHost.StartSimulator();
             uint pulses = 0;
             try
             {
@@ -88,13 +86,8 @@ namespace Hydro_Control_VI.Tests
             }
 
             Assert.True(completed.WaitOne(0), "the batch did not complete: " + string.Join(",", phases));
-            MixStatus[] expected = { MixStatus.InitialMix, MixStatus.Prewet, MixStatus.PrewetMix, MixStatus.WaitingForCement,
-                MixStatus.DryMix, MixStatus.MainWaterAddition, MixStatus.WetMix, MixStatus.MixComplete };
-            int next = 0;
-            foreach (MixStatus phase in phases)
-                if (next < expected.Length && phase == expected[next])
-                    next++;
-            Assert.True(next == expected.Length, "phases seen: " + string.Join(",", phases));
+            TestHost.PhasesInOrder(phases, MixStatus.InitialMix, MixStatus.Prewet, MixStatus.PrewetMix, MixStatus.WaitingForCement,
+                MixStatus.DryMix, MixStatus.MainWaterAddition, MixStatus.WetMix, MixStatus.MixComplete);
             // One pulse a litre (the default meter): 2 L prewet and 3 L main water.
             Assert.InRange(pulses, 5u, 7u);
             Assert.Equal(MixStatus.Standby, ClassWaterControl.MixPhase);

@@ -38,14 +38,7 @@ namespace Hydro_Control_VI.Tests
 
         public void Dispose()
         {
-            if (ClassWaterControl.Running)
-                ClassWaterControl.ResetCycle(true);
-            ClassControlSystemSim.Activated = false;
-            simulator?.Join(15000);
-            Stopwatch clock = Stopwatch.StartNew();
-            while (ClassWaterControl.Running && clock.Elapsed.TotalSeconds < 15)
-                Thread.Sleep(20);
-            ClassSensorComms.ConnectSensor();
+            TestHost.EndBatch(simulator);
             ClassAlarm.ResetAlarms();
             form.Dispose();
         }
@@ -75,18 +68,7 @@ namespace Hydro_Control_VI.Tests
         };
 
         /// <summary>Polls as the main screen's timers do until the step returns true.</summary>
-        private void RunUntil(Func<bool> step, bool sensor = false)
-        {
-            Stopwatch clock = Stopwatch.StartNew();
-            while (!step())
-            {
-                Assert.True(clock.Elapsed.TotalSeconds < 40, "phase " + ClassWaterControl.MixPhase);
-                TestHost.MonitorIO();
-                if (sensor)
-                    ClassSensorComms.SensorUpdate();
-                Thread.Sleep(20);
-            }
-        }
+        private static void RunUntil(Func<bool> step, bool sensor = false) => TestHost.RunUntil(step, sensor, 40);
 
         /// <summary>The control's own Visible setting (Mono's field), as the main screen is not shown.</summary>
         private static bool Shown(Control control) => Field<bool>(control, "is_visible");
@@ -211,9 +193,7 @@ namespace Hydro_Control_VI.Tests
             recipe.MoistureTarget = 30;
             recipe.WaterLimit = 2;
             recipe.SaveRecipeFromMetric();
-            ClassControlSystemSim.Activated = true;
-            simulator = new Thread(ClassControlSystemSim.RunWater);
-            simulator.Start();
+            simulator = TestHost.StartSimulator();
 
             ClassWaterControl.RunCycle();
             RunUntil(() => ClassAlarm.WaterLimitExceeded, sensor: true);

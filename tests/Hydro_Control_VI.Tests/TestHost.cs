@@ -1,5 +1,7 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Runtime.CompilerServices;
@@ -9,6 +11,7 @@ using HC06Support;
 using HC06Support.Enums;
 using Hydro_Control_VI.Classes;
 using Xunit;
+using MixStatus = Hydro_Control_VI.Classes.ClassWaterControl.MixStatus;
 
 namespace Hydro_Control_VI.Tests
 {
@@ -138,6 +141,64 @@ namespace Hydro_Control_VI.Tests
         /// <summary>One pass of the I/O poll the main screen's IO timer runs (ClassIOControl is internal to the program).</summary>
         public static readonly Action MonitorIO = (Action)Delegate.CreateDelegate(typeof(Action),
             typeof(ClassWaterControl).Assembly.GetType("Hydro_Control_VI.Classes.ClassIOControl").GetMethod("MonitorIO"));
+
+        /// <summary>The plant simulator on its own thread, as the program's no-board "Yes" starts it.</summary>
+        public static Thread StartSimulator()
+        {
+            ClassControlSystemSim.Activated = true;
+            Thread simulator = new Thread(ClassControlSystemSim.RunWater);
+            simulator.Start();
+            return simulator;
+        }
+
+        /// <summary>
+        /// Ends a test's batch as Reset does, stops the simulator (if one was started) and waits for
+        /// the cycle to end, then leaves the internal virtual sensor, as a new serial connection does.
+        /// </summary>
+        public static void EndBatch(Thread simulator)
+        {
+            if (ClassWaterControl.Running)
+                ClassWaterControl.ResetCycle(true);
+            ClassControlSystemSim.Activated = false;
+            simulator?.Join(15000);
+            Stopwatch clock = Stopwatch.StartNew();
+            while (ClassWaterControl.Running && clock.Elapsed.TotalSeconds < 15)
+                Thread.Sleep(20);
+            ClassSensorComms.ConnectSensor();
+        }
+
+        /// <summary>
+        /// Polls as the main screen's timers do until the step returns true; records each phase
+        /// seen. The step runs on every poll.
+        /// </summary>
+        public static List<MixStatus> RunUntil(Func<bool> step, bool sensor = false, int seconds = 50)
+        {
+            List<MixStatus> phases = new List<MixStatus>();
+            Stopwatch clock = Stopwatch.StartNew();
+            while (clock.Elapsed.TotalSeconds < seconds)
+            {
+                MonitorIO();
+                if (sensor)
+                    ClassSensorComms.SensorUpdate();
+                MixStatus phase = ClassWaterControl.MixPhase;
+                if (phases.Count == 0 || phases[phases.Count - 1] != phase)
+                    phases.Add(phase);
+                if (step())
+                    return phases;
+                Thread.Sleep(20);
+            }
+            throw new TimeoutException("phases seen: " + string.Join(",", phases));
+        }
+
+        /// <summary>Asserts that the phases seen hold the expected ones in their order.</summary>
+        public static void PhasesInOrder(List<MixStatus> phases, params MixStatus[] expected)
+        {
+            int next = 0;
+            foreach (MixStatus phase in phases)
+                if (next < expected.Length && phase == expected[next])
+                    next++;
+            Assert.True(next == expected.Length, "phases seen: " + string.Join(",", phases));
+        }
 
         /// <summary>Runs a handler while a timer does, in order, what the operator does on each dialog it opens.</summary>
         public static void Answering(Action action, params Func<Form, bool>[] answers)
