@@ -200,6 +200,7 @@ namespace GraphControl
                 {
                     case Axis.AxisType.X:
                         SetUpXAxis();
+                        if (!Controls.Contains(TitleBox)) Controls.Add(TitleBox);
                         break;
 
                     case Axis.AxisType.Y:
@@ -268,7 +269,7 @@ namespace GraphControl
             internal set { if (value >= 0) horizontalposition = value; }
         }        
 
-        [DefaultValue("Axis Title")]
+        [DefaultValue("Axis")]
         public string Title
         {
             get { return title; }
@@ -769,10 +770,11 @@ namespace GraphControl
         void LimitBox_KeyPressed(Object sender, KeyPressEventArgs e)
         {
             // Commits typed limits only on Enter. Both boxes are parsed; if the top is not greater
-            // than the bottom, or parsing throws, both boxes revert to the stored fields. With
-            // bounds on, out-of-range values snap to the bounds, for example 150 against an upper
-            // bound of 100 becomes 100, and in-range values are rounded when DPPrecisionEnabled is
-            // set. With bounds off, the parsed values are stored as they are.
+            // than the bottom, or with bounds on the bottom is not below the upper bound or the top
+            // not above the lower bound, or parsing throws, both boxes revert to the stored fields.
+            // With bounds on, out-of-range values snap to the bounds, for example 150 against an
+            // upper bound of 100 becomes 100, and in-range values are rounded when
+            // DPPrecisionEnabled is set. With bounds off, the parsed values are stored as they are.
             if (e.KeyChar == Convert.ToChar("\r")) //Enter
             {
                 //Set Update Required flag.
@@ -784,7 +786,7 @@ namespace GraphControl
                 {                    
                     try
                     {
-                        if (Convert.ToDouble(TopLimitBox.Text) > Convert.ToDouble(BottomLimitBox.Text))
+                        if (Convert.ToDouble(TopLimitBox.Text) > Convert.ToDouble(BottomLimitBox.Text) && (!boundsenabled || (Convert.ToDouble(BottomLimitBox.Text) < upperbound && Convert.ToDouble(TopLimitBox.Text) > lowerbound)))
                         {
                             if (boundsenabled)
                             {
@@ -867,6 +869,8 @@ namespace GraphControl
                     SizeF szbottom = new SizeF();
                     sztop = tgfx.MeasureString(TopLimitBox.Text, TopLimitBox.Font);
                     szbottom = bgfx.MeasureString(BottomLimitBox.Text, BottomLimitBox.Font);
+                    tgfx.Dispose();
+                    bgfx.Dispose();
                     // The boxes get the wider of the two measured texts plus 5 pixels, with a
                     // floor of 25, so a short value such as "0" still gets a 25-pixel box.
                     valueboxwidth = ((sztop.Width) > (szbottom.Width)) ? (int)(sztop.Width) + 5 : (int)(szbottom.Width) + 5; //Set the control to be 5 pixels longer
@@ -916,6 +920,8 @@ namespace GraphControl
             SizeF szbottom = new SizeF();
             sztop = tgfx.MeasureString(TopLimitBox.Text, TopLimitBox.Font);
             szbottom = bgfx.MeasureString(BottomLimitBox.Text, BottomLimitBox.Font);
+            tgfx.Dispose();
+            bgfx.Dispose();
             // Same sizing rule as the Enter handler: the wider text plus 5 pixels, never under 25.
             valueboxwidth = ((sztop.Width) > (szbottom.Width)) ? (int)(sztop.Width) + 5 : (int)(szbottom.Width) + 5; //Set the control to be 5 pixels longer
             if (valueboxwidth < 25) //Hardcode a minimum value box width
@@ -1028,9 +1034,10 @@ namespace GraphControl
                         
                         // Draw the text string directly in the image
                         SolidBrush myBrush = new SolidBrush(TitleBox.ForeColor);
+                        StringFormat myFormat = new StringFormat();
                         // The text goes into the off-screen bitmap first so the rotated drawing
                         // stays inside a rectangle as narrow as the text is high.
-                        graphics1.DrawString(TitleBox.Text, TitleBox.Font, myBrush, new PointF(0, 0), new StringFormat());
+                        graphics1.DrawString(TitleBox.Text, TitleBox.Font, myBrush, new PointF(0, 0), myFormat);
                         
                         // Now draw the bitmap.
                         e.Graphics.DrawImage(myBitmap, ClientRectangle.Left, ClientRectangle.Top + TopShiftDown.Bottom +
@@ -1040,6 +1047,8 @@ namespace GraphControl
                         // here once the image has been drawn.
                         graphics1.Dispose();
                         myBitmap.Dispose();
+                        myBrush.Dispose();
+                        myFormat.Dispose();
                     break;
             }
 
