@@ -282,6 +282,7 @@ namespace GraphControl
                     // leaves the form before it leaves the list, and the rest are then relaid out.
                     if(XAxes.Count > 1) {
                         this.Controls.Remove(XAxes[XAxes.Count - 1]);
+                        XAxes[XAxes.Count - 1].Dispose();
                         XAxes.Remove(XAxes[XAxes.Count - 1]);
                         this.RepositionAxis(Direction);
                     } else {
@@ -292,6 +293,7 @@ namespace GraphControl
                 case Axis.AxisType.Y:
                     if(YAxes.Count > 1) {
                         this.Controls.Remove(YAxes[YAxes.Count -1]);
+                        YAxes[YAxes.Count - 1].Dispose();
                         YAxes.Remove(YAxes[YAxes.Count - 1]);
                         RepositionAxis(Direction);
                     } else {
@@ -310,6 +312,7 @@ namespace GraphControl
                     // box is shown and nothing changes.
                     if((XAxes.Count > 1) && (index >= 0) && (index < XAxes.Count)) {
                         this.Controls.Remove(XAxes[index]);
+                        XAxes[index].Dispose();
                         XAxes.RemoveAt(index);
                         RepositionAxis(Direction);
                     } else {
@@ -320,6 +323,7 @@ namespace GraphControl
                 case Axis.AxisType.Y:
                     if ((YAxes.Count > 1) && (index >= 0) && (index < YAxes.Count)) {
                         this.Controls.Remove(YAxes[index]);
+                        YAxes[index].Dispose();
                         YAxes.Remove(YAxes[index]);
                         RepositionAxis(Direction);
                     } else {
@@ -338,6 +342,9 @@ namespace GraphControl
             if(LineToRemove > 0) {
                 GraphData[LineToRemove].LegendBox.Dispose();
                 GraphData.RemoveAt(LineToRemove);
+                if (clickaddpointline >= GraphData.Count) {
+                    clickaddpointline = GraphData.Count - 1;
+                }
                 this.Refresh();
             } else {
                 MessageBox.Show("Cannot remove Line.  Graph must contain at least 1 line object and first line object cannot be removed from collection");
@@ -572,13 +579,17 @@ namespace GraphControl
                             if(GraphData[LineCounter].DotsVisible == true) {
                                 // point is selected
                                 if(TempPoint1.IsSelected == true) {
-                                    GraphicsForBitmap.FillEllipse(new SolidBrush(TempPoint1.SelectedColor), new Rectangle(Convert.ToInt32(TempPoint1.X) - 2, Convert.ToInt32(TempPoint1.Y) - 2, 4, 4));
+                                    using (SolidBrush SelectedBrush = new SolidBrush(TempPoint1.SelectedColor)) {
+                                        GraphicsForBitmap.FillEllipse(SelectedBrush, new Rectangle(Convert.ToInt32(TempPoint1.X) - 2, Convert.ToInt32(TempPoint1.Y) - 2, 4, 4));
+                                    }
                                 } else {
                                     GraphicsForBitmap.FillEllipse(MyBrush, new Rectangle(Convert.ToInt32(TempPoint1.X) - 2, Convert.ToInt32(TempPoint1.Y) - 2, 4, 4));
                                 }
 								
                                 if(TempPoint2.IsSelected == true) {
-                                    GraphicsForBitmap.FillEllipse(new SolidBrush(TempPoint2.SelectedColor), new Rectangle(Convert.ToInt32(TempPoint2.X - 2), Convert.ToInt32(TempPoint2.Y - 2), 4, 4));
+                                    using (SolidBrush SelectedBrush = new SolidBrush(TempPoint2.SelectedColor)) {
+                                        GraphicsForBitmap.FillEllipse(SelectedBrush, new Rectangle(Convert.ToInt32(TempPoint2.X - 2), Convert.ToInt32(TempPoint2.Y - 2), 4, 4));
+                                    }
                                 } else {
                                     GraphicsForBitmap.FillEllipse(MyBrush, new Rectangle(Convert.ToInt32(TempPoint2.X - 2), Convert.ToInt32(TempPoint2.Y - 2), 4, 4));
                                 }
@@ -613,6 +624,10 @@ namespace GraphControl
 				
                 // draw the bitmap to the graph surface
                 e.Graphics.DrawImage(MyBitmap, 0, 0);
+                GraphicsForBitmap.Dispose();
+                MyBitmap.Dispose();
+                MyPen.Dispose();
+                MyBrush.Dispose();
             } catch {
             }
         }
@@ -631,11 +646,13 @@ namespace GraphControl
             if(Validation.XHigh == true) {
                 ThisPoint.X = XAxes[ThisLine.XAxis].TopLimit;
             }
-            // A slope of 1e300 or more, including the positive infinity from equal X values, is
-            // treated as vertical. Y then goes to the top limit, because y = mx + b cannot be
+            // A slope of magnitude 1e300 or more, including the infinities from equal X values, is
+            // treated as vertical. Y then goes to the limit it broke, because y = mx + b cannot be
             // used.
-            if(Gain < Math.Pow(10, 300)) {
+            if(Math.Abs(Gain) < Math.Pow(10, 300)) {
                 ThisPoint.Y = Gain * ThisPoint.X + Offset;
+            } else if(Validation.YLow == true) {
+                ThisPoint.Y = YAxes[ThisLine.YAxis].BottomLimit;
             } else {
                 ThisPoint.Y = YAxes[ThisLine.YAxis].TopLimit;
             }
@@ -651,7 +668,7 @@ namespace GraphControl
 			
             // A zero gain is a horizontal segment, whose X cannot be recovered from Y, so X keeps
             // its clamped value. Very steep slopes are skipped for the same reason as above.
-            if(Gain != 0 && Gain < Math.Pow(10, 300)) {
+            if(Gain != 0 && Math.Abs(Gain) < Math.Pow(10, 300)) {
                 ThisPoint.X = (ThisPoint.Y - Offset) / Gain;
             }
             return ThisPoint;
@@ -870,16 +887,16 @@ namespace GraphControl
 					
                 // retreive conversions for x
                 AxisContainer = XAxes[LineContainer.XAxis];
-                // The pixel offset past the first Y axis is converted into a fraction of the axis
-                // width, then into data units. Example: limits 0 to 100, Y axis 50 wide, axis 500
-                // wide, click at x 300 gives 100 * 250 / 500 = 50.
-                ConvertedMouseClickX = AxisContainer.BottomLimit + (AxisContainer.TopLimit - AxisContainer.BottomLimit) * (MouseX - YAxes[0].Width) / AxisContainer.Width;
+                // The pixel offset past the X axis's left edge is converted into a fraction of the
+                // axis width, then into data units. Example: limits 0 to 100, axis left at 50, axis
+                // 500 wide, click at x 300 gives 100 * 250 / 500 = 50.
+                ConvertedMouseClickX = AxisContainer.BottomLimit + (AxisContainer.TopLimit - AxisContainer.BottomLimit) * (MouseX - AxisContainer.Left) / AxisContainer.Width;
 					
                 // retreive conversions for y
                 AxisContainer = YAxes[LineContainer.YAxis];
-                // Same conversion vertically, measured from the top of the first X axis' height
-                // above the bottom edge.
-                ConvertedMouseClickY = AxisContainer.BottomLimit + (AxisContainer.TopLimit - AxisContainer.BottomLimit) * (MouseY - XAxes[0].Height) / AxisContainer.Height;
+                // Same conversion vertically, measured from the top of the first X axis, which
+                // sits above the whole X axis stack at the bottom edge.
+                ConvertedMouseClickY = AxisContainer.BottomLimit + (AxisContainer.TopLimit - AxisContainer.BottomLimit) * (MouseY - (this.Height - XAxes[0].Top)) / AxisContainer.Height;
 					
                 if(buttons == MouseButtons.Left) {
                     DataPointContainer.X = ConvertedMouseClickX;
@@ -902,6 +919,7 @@ namespace GraphControl
                         DataPointContainer = LineContainer.LineData[Counter];
                         if(Math.Abs(DataPointContainer.X - ConvertedMouseClickX) < LimitToAddWithoutOverlap && Math.Abs(DataPointContainer.Y - ConvertedMouseClickY) < LimitY) {
                             LineContainer.LineData.Remove(DataPointContainer);
+                            Counter--;
                         }
                     }
                 }
