@@ -252,10 +252,10 @@ namespace GraphControl  {
 					As[Axis]=as2[Axis];
 				}
 			}
-			this.brixa=As[0];
-			this.brixb=As[1];
-			this.brixc=As[2];
-			this.brixd=As[3];
+			this.brixa=a[0];
+			this.brixb=a[1];
+			this.brixc=a[2];
+			this.brixd=a[3];
 			this.brixerror=minErr;
 		}
 
@@ -274,6 +274,7 @@ namespace GraphControl  {
 				// For points (0,1),(1,3),(2,5): slope=(13-9)/(5-3)=2 and offset=(9-2*3)/3=1.
 				bestfitslope=(SumXY-SumY*SumX/lineData.Count)/(SumSqrX-SumX*SumX/lineData.Count);
 				bestfitoffset=(SumY-bestfitslope*SumX)/lineData.Count;
+				if (double.IsNaN(bestfitoffset) || double.IsInfinity(bestfitoffset)) throw new DivideByZeroException();
 				AvgY=SumY/lineData.Count;
 			}catch{
 				bestfitslope=0;
@@ -295,7 +296,7 @@ namespace GraphControl  {
 			try {
 				// Coefficient of determination: 1 for a perfect fit, as with the example points
 				// above where Err is 0.
-				bestfiterror=1-Err/Nom;
+				bestfiterror=Nom==0 ? 0 : 1-Err/Nom;
 			} catch {
 				bestfiterror=0;
 			}
@@ -339,7 +340,7 @@ namespace GraphControl  {
 				lineData[i]=e;
 			}
 			try {
-				bestfiterror=1-Err/Nom;
+				bestfiterror=Nom==0 ? 0 : 1-Err/Nom;
 			} catch {
 				bestfiterror=0;
 			}
@@ -356,7 +357,7 @@ namespace GraphControl  {
 			// subscribers are told.
 			if (e.Button==MouseButtons.Right) {
 				System.Windows.Forms.ColorDialog myColorDialog = new ColorDialog();
-				myColorDialog.ShowDialog();
+				if (myColorDialog.ShowDialog()!=DialogResult.OK) return;
 				this.linecolor=myColorDialog.Color;
 				if (UpdateLegend != null) UpdateLegend();
 			}
