@@ -288,6 +288,14 @@ namespace CustomControls
 			}
 
             pe.Graphics.DrawImage(bitmap, 0, 0);
+
+            outlinepen.Dispose();
+            backgroundbrush.Dispose();
+            watergradientbrush.Dispose();
+            cylindergradientbrush.Dispose();
+            cylinderpath.Dispose();
+            graphicscontext.Dispose();
+            bitmap.Dispose();
         }
 
         protected override void Dispose(bool disposing)
