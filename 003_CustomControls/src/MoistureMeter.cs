@@ -169,6 +169,7 @@ namespace CustomControls
             colourbrush.SetSigmaBellShape(0.5F,0.95F);
             pe.Graphics.FillRectangle(colourbrush,mainrectangle);
 			pe.Graphics.FillEllipse(colourbrush,bulbrectangle);
+			colourbrush.Dispose();
 
             // fluid
             LinearGradientBrush fluidbrush = new LinearGradientBrush(ClientRectangle, firstglassshade, secondglassshade, 0, false);
@@ -183,6 +184,7 @@ namespace CustomControls
            // A 10-pixel ellipse centred on the lower edge of the unfilled part rounds the
            // boundary, e.g. Y 160 to 170 when 165 pixels are unfilled.
            pe.Graphics.FillEllipse(fluidbrush, ellipserectangle);
+           fluidbrush.Dispose();
 
            // Built from the rounded value, e.g. 42.5 gives "42.5%", so the check below is always
            // true here.
