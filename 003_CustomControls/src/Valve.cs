@@ -184,12 +184,14 @@ namespace CustomControls
 			TheBrush.SetSigmaBellShape (0.5F, 1);
 			pe.Graphics.FillRectangle (TheBrush,topnozzle);
 			
+			TheBrush.Dispose();
 			TheBrush = new LinearGradientBrush (bottomnozzle,coloura, colourb, 0, false);
 			TheBrush.SetSigmaBellShape (0.5F, 1);
 			pe.Graphics.FillRectangle (TheBrush,bottomnozzle);
 			
 			// A 90-degree gradient runs top to bottom, putting the highlight along the middle of
 			// the band.
+			TheBrush.Dispose();
 			TheBrush = new LinearGradientBrush (mainbody,coloura, colourb, 90, true);
 			TheBrush.SetSigmaBellShape (0.5F, 1);
 			pe.Graphics.FillRectangle (TheBrush,mainbody);
@@ -203,19 +205,25 @@ namespace CustomControls
 				// Built on the body rectangle but filling only the inner channel: WaterShade2 at
 				// both edges, WaterShade1 at WavePosition across the width, e.g. 0.25 puts it a
 				// quarter of the way in.
+				TheBrush.Dispose();
 				TheBrush = new LinearGradientBrush (mainbody, watershade2,watershade1, 0, true);
 				TheBrush.SetSigmaBellShape (waveposition, 1);
 				pe.Graphics.FillRectangle (TheBrush, innermainpart);
 			}
 			
 			// Side bars are painted last so they overlap the body edges.
+			TheBrush.Dispose();
 			TheBrush = new LinearGradientBrush (joiningpiece1,coloura, colourb, 90, true);
 			TheBrush.SetSigmaBellShape (0.5F, 1);
 			pe.Graphics.FillRectangle(TheBrush,joiningpiece1);
 			
+			TheBrush.Dispose();
 			TheBrush = new LinearGradientBrush (joiningpiece2,coloura, colourb, 90, true);
 			TheBrush.SetSigmaBellShape (0.5F, 1);
 			pe.Graphics.FillRectangle (TheBrush,joiningpiece2);
+			TheBrush.Dispose();
+			textbrush.Dispose();
+			outlinepen.Dispose();
 
 		}
 
