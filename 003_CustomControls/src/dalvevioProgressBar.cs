@@ -92,6 +92,8 @@ namespace CustomControls
 			                             Convert.ToInt32(Height - ourpen.Width*2));
 			SolidBrush brush = new SolidBrush (progresscolour);
             pe.Graphics.FillRectangle(brush, r);
+			brush.Dispose ();
+			ourpen.Dispose ();
 
 			if (Text.Length > 0) {
 
