@@ -35,10 +35,10 @@ namespace SensorClass
                 for (int index = 0; index <= tempreadvals.Length - 1; index += 2)
                 {
                     // Each pair becomes (high << 8) + low, divided by 100; for example 0x01, 0x2C
-                    // gives 300 / 100 = 3.00. Because the test is index + 2 < Length, the last
-                    // pair is never added: 6 bytes give 2 values, not 3, and a 2-byte reply gives
-                    // an empty list.
-                    if (index + 2 < tempreadvals.Length) valstoreturn.Add(Convert.ToDouble((tempreadvals[index] << 8) + tempreadvals[index + 1]) / 100.0);
+                    // gives 300 / 100 = 3.00. Because the test is index + 1 < Length, every
+                    // complete pair is added: 6 bytes give 3 values, and a 2-byte reply gives
+                    // one value.
+                    if (index + 1 < tempreadvals.Length) valstoreturn.Add(Convert.ToDouble((tempreadvals[index] << 8) + tempreadvals[index + 1]) / 100.0);
                 }
                 return valstoreturn;
             }
@@ -66,15 +66,15 @@ namespace SensorClass
                 List<double> valstoreturn = new List<double>();
                 for (int index = 0; index <= tempreadvals.Length - 1; index += 2)
                 {
-                    // The same pairing and scaling as above: for 4 bytes only the first pair is
-                    // kept, because index 2 fails 2 + 2 < 4.
-                    if (index + 2 < tempreadvals.Length) valstoreturn.Add(Convert.ToDouble((tempreadvals[index] << 8) + tempreadvals[index + 1]) / 100.0);
+                    // The same pairing and scaling as above: for 4 bytes both pairs are
+                    // kept, because index 2 passes 2 + 1 < 4.
+                    if (index + 1 < tempreadvals.Length) valstoreturn.Add(Convert.ToDouble((tempreadvals[index] << 8) + tempreadvals[index + 1]) / 100.0);
                 }
                 return valstoreturn;
             }
             else
             {
-                // Failure and a one-pair reply both end up as an empty list here.
+                // Only a failed read ends up as an empty list here.
                 return new List<double>();
             }
         }
@@ -100,7 +100,7 @@ namespace SensorClass
                     // For a token such as "v1.40", splitting on 'v' gives "" and "1.40", so
                     // element 1 is the number.
                     fwdata = fwdata[1].Split(new char[] { Convert.ToChar("v") });
-                    d = Convert.ToDouble(fwdata[1]);
+                    d = Convert.ToDouble(fwdata[1], CultureInfo.InvariantCulture);
                 }
                 catch
                 {
