@@ -627,6 +627,8 @@ namespace SensorClass
                 // outputvariable changes only when the sensor accepts the value.
                 if (WriteToSensor(6, Number) == HS_STATUS.HS_SUCCESS)
                     this.outputvariable = Number;
+                else
+                    return HS_STATUS.HS_FAIL;
                 return HS_STATUS.HS_SUCCESS;
             }
             else
@@ -648,6 +650,8 @@ namespace SensorClass
                         // read fills.
                         this.configOutput1VariableMode = (int)MeasurementMode;
                     }
+                    else
+                        return HS_STATUS.HS_FAIL;
                     return HS_STATUS.HS_SUCCESS;
                 }
                 else
@@ -765,6 +769,8 @@ namespace SensorClass
                         this.output2variable = Number;
                         this.configOutput2VariableMode = (int)MeasurementMode;
                     }
+                    else
+                        return HS_STATUS.HS_FAIL;
                     return HS_STATUS.HS_SUCCESS;
                 }
                 else
@@ -939,7 +945,7 @@ namespace SensorClass
             if (!AddToQueue)
                 return WriteInputUse(Number);
 
-            if (Number >= 0 && Number < 4)
+            if (Number >= 0 && Number < 5)
             {
                 SensorUpdate newTask;
                 newTask.MessageTyperequired = MessageType.WRITE;
@@ -948,6 +954,8 @@ namespace SensorClass
                 newTask.ParamNumber = 9;
                 taskqueue.Add(newTask);
             }
+            else
+                return HS_STATUS.HS_FAIL;
             return HS_STATUS.HS_SUCCESS;
         }
 
@@ -1012,6 +1020,8 @@ namespace SensorClass
                 newTask.ParamNumber = 24;
                 taskqueue.Add(newTask);
             }
+            else
+                return HS_STATUS.HS_FAIL;
             return HS_STATUS.HS_SUCCESS;
         }
 
@@ -1069,6 +1079,8 @@ namespace SensorClass
                 newTask.ParamNumber = 10;
                 taskqueue.Add(newTask);
             }
+            else
+                return HS_STATUS.HS_FAIL;
             return HS_STATUS.HS_SUCCESS;
         }
 
