@@ -912,7 +912,7 @@ namespace SensorClass
       {
         MessageTyperequired = HydroLink.MessageType.READ,
         ReturnValue = 0d,
-        SendParameter = Parameter.RESFREQCOEFF,
+        SendParameter = Parameter.RESAMPCOEFF,
         ParamNumber = 58
       };
 
