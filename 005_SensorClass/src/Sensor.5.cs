@@ -71,6 +71,7 @@ namespace SensorClass
                         // this call, so a following HS_SUCCESS means the request was queued, not
                         // that the sensor accepted it.
                         taskqueue.Add(UpdateToSend);
+                        return HS_STATUS.HS_SUCCESS;
                     }
                     else
                     {
@@ -81,7 +82,7 @@ namespace SensorClass
                 
             }
 
-            return HS_STATUS.HS_SUCCESS;
+            return HS_STATUS.HS_FAIL;
         }
 
 
@@ -2187,7 +2188,7 @@ namespace SensorClass
 
                 GetSensorStatus.MessageTyperequired = HydroLink.MessageType.ReadMessage;
                 GetSensorStatus.ReturnValue = "";
-                GetSensorStatus.SendParameter = Parameter.AVERAGINGSTATUS;
+                GetSensorStatus.SendParameter = Parameter.SENSORSTATUS;
                 GetSensorStatus.ParamNumber = 69;
                 taskqueue.Add(GetSensorStatus);
                 // The empty string is only a placeholder, not a status.
