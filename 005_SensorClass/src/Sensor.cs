@@ -269,7 +269,7 @@ namespace SensorClass
                     {
                         version = memspace[1].Split(System.Convert.ToChar("v"));
                         string[] seperatedversion = version[1].Split('.');
-                        double fwversion = double.Parse(seperatedversion[0] + "." + seperatedversion[1]);
+                        double fwversion = double.Parse(seperatedversion[0] + "." + seperatedversion[1], CultureInfo.InvariantCulture);
                         if (fwversion >= 1.11)
                         {
                             return true;
@@ -539,8 +539,7 @@ namespace SensorClass
 		}
 		/// <summary>
 		/// Setting true in live mode starts TaskHandler only if it is not already busy, so repeated
-		/// sets never start a second run. In demo mode running is forced to false, which also keeps
-		/// the default constructor's unwired worker from ever being started.
+		/// sets never start a second run. In demo mode running is forced to false.
 		/// </summary>
 		public bool Running
 		{
@@ -585,19 +584,21 @@ namespace SensorClass
 		
 		/// <summary>
 		/// Runs queued SensorUpdate items; its DoWork and RunWorkerCompleted handlers are attached
-		/// only by the non-default constructors.
+		/// by every constructor.
 		/// </summary>
 		private BackgroundWorker TaskHandler = new BackgroundWorker();
 		private List<SensorUpdate> taskqueue = new List<SensorUpdate>();
 
 		#region Constructors
 		/// <summary>
-		/// Demo instance with no connection, address, timeout or worker handlers; only
-		/// LiveDataRequired is initialized.
+		/// Demo instance with no connection, address or timeout; only the worker handlers and
+		/// LiveDataRequired are initialized.
 		/// </summary>
 		public Sensor()
 		{
 			this.demo = true;
+			TaskHandler.DoWork +=new DoWorkEventHandler(TaskHandler_DoWork);
+			TaskHandler.RunWorkerCompleted +=new RunWorkerCompletedEventHandler(TaskHandler_RunWorkerCompleted);
             this.LiveDataRequired = new List<LiveDataType>();
 			return;
 		}
@@ -978,12 +979,12 @@ namespace SensorClass
 			string[] MinMax;
 
 			MinMax=this.minmaxtemp.Split(Convert.ToChar(" "));
-			this.mintemp = Convert.ToDouble(MinMax[0]);
+			this.mintemp = Convert.ToDouble(MinMax[0], UKDecimalSeperator);
 			for (int i = 1;i < MinMax.Length;i++)
 			{
 				if (!string.IsNullOrEmpty(MinMax[i]))
 				{
-					this.maxtemp= Convert.ToDouble(MinMax[i]);
+					this.maxtemp= Convert.ToDouble(MinMax[i], UKDecimalSeperator);
 					break;
 				}
 			}
@@ -1327,7 +1328,7 @@ namespace SensorClass
 				item.MessageTyperequired=HydroLink.MessageType.SendData;
 				item.ReturnValue="";
 				item.SendParameter=Parameter.SETPASSWORDSTATUS;
-				item.ParamNumber=30;
+				item.ParamNumber=31;
 				taskqueue.Add(item);
 				return "";
 			}
