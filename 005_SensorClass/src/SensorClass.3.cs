@@ -53,7 +53,7 @@ namespace SensorClass
             {
                 MessageTyperequired = HydroLink.MessageType.WRITE,
                 ReturnValue = NewValue,
-                SendParameter = Parameter.SMOOTHTIME,
+                SendParameter = Parameter.MIXERMASK,
                 ParamNumber = 15
             };
 
