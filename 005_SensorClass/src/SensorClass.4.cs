@@ -379,24 +379,24 @@ namespace SensorClass
             // ignored.
             if (values.Length >= 19)
             {
-                udata.RawUnscaledModeF = rawunscaledmodef = Convert.ToDouble(values[0]);
-                udata.FilteredUnscaledModeF = filteredunscaledmodef = Convert.ToDouble(values[1]);
-                udata.AverageUnscaledModeF = averageunscaledmodef = Convert.ToDouble(values[2]);
-                udata.RawUnscaledModeA = rawunscaledmodea = Convert.ToDouble(values[3]);
-                udata.FilteredUnscaledModeA = filteredunscaledmodea = Convert.ToDouble(values[4]);
-                udata.AverageUnscaledModeA = averageunscaledmodea = Convert.ToDouble(values[5]);
-                udata.RawUnscaledModeV = rawunscaledmodev = Convert.ToDouble(values[6]);
-                udata.FilteredUnscaledModeV = filteredunscaledmodev = Convert.ToDouble(values[7]);
-                udata.AverageUnscaledModeV = averageunscaledmodev = Convert.ToDouble(values[8]);
-                udata.RawUnscaledModeE = rawunscaledmodee = Convert.ToDouble(values[9]);
-                udata.FilteredUnscaledModeE = filteredunscaledmodee = Convert.ToDouble(values[10]);
-                udata.AverageUnscaledModeE = averageunscaledmodee = Convert.ToDouble(values[11]);
-                udata.RawUnscaledModeI = rawunscaledmodei = Convert.ToDouble(values[12]);
-                udata.FilteredUnscaledModeI = filteredunscaledmodei = Convert.ToDouble(values[13]);
-                udata.AverageUnscaledModeI = averageunscaledmodei = Convert.ToDouble(values[14]);
-                udata.ElectronicsTemperature = electemp = Convert.ToDouble(values[15]);
-                udata.ResonatorTemperature = restemp = Convert.ToDouble(values[16]);
-                udata.MaterialTemperature = mattemp = Convert.ToDouble(values[17]);
+                udata.RawUnscaledModeF = rawunscaledmodef = Convert.ToDouble(values[0], System.Globalization.CultureInfo.InvariantCulture);
+                udata.FilteredUnscaledModeF = filteredunscaledmodef = Convert.ToDouble(values[1], System.Globalization.CultureInfo.InvariantCulture);
+                udata.AverageUnscaledModeF = averageunscaledmodef = Convert.ToDouble(values[2], System.Globalization.CultureInfo.InvariantCulture);
+                udata.RawUnscaledModeA = rawunscaledmodea = Convert.ToDouble(values[3], System.Globalization.CultureInfo.InvariantCulture);
+                udata.FilteredUnscaledModeA = filteredunscaledmodea = Convert.ToDouble(values[4], System.Globalization.CultureInfo.InvariantCulture);
+                udata.AverageUnscaledModeA = averageunscaledmodea = Convert.ToDouble(values[5], System.Globalization.CultureInfo.InvariantCulture);
+                udata.RawUnscaledModeV = rawunscaledmodev = Convert.ToDouble(values[6], System.Globalization.CultureInfo.InvariantCulture);
+                udata.FilteredUnscaledModeV = filteredunscaledmodev = Convert.ToDouble(values[7], System.Globalization.CultureInfo.InvariantCulture);
+                udata.AverageUnscaledModeV = averageunscaledmodev = Convert.ToDouble(values[8], System.Globalization.CultureInfo.InvariantCulture);
+                udata.RawUnscaledModeE = rawunscaledmodee = Convert.ToDouble(values[9], System.Globalization.CultureInfo.InvariantCulture);
+                udata.FilteredUnscaledModeE = filteredunscaledmodee = Convert.ToDouble(values[10], System.Globalization.CultureInfo.InvariantCulture);
+                udata.AverageUnscaledModeE = averageunscaledmodee = Convert.ToDouble(values[11], System.Globalization.CultureInfo.InvariantCulture);
+                udata.RawUnscaledModeI = rawunscaledmodei = Convert.ToDouble(values[12], System.Globalization.CultureInfo.InvariantCulture);
+                udata.FilteredUnscaledModeI = filteredunscaledmodei = Convert.ToDouble(values[13], System.Globalization.CultureInfo.InvariantCulture);
+                udata.AverageUnscaledModeI = averageunscaledmodei = Convert.ToDouble(values[14], System.Globalization.CultureInfo.InvariantCulture);
+                udata.ElectronicsTemperature = electemp = Convert.ToDouble(values[15], System.Globalization.CultureInfo.InvariantCulture);
+                udata.ResonatorTemperature = restemp = Convert.ToDouble(values[16], System.Globalization.CultureInfo.InvariantCulture);
+                udata.MaterialTemperature = mattemp = Convert.ToDouble(values[17], System.Globalization.CultureInfo.InvariantCulture);
                 // The status is parsed as an integer and cached as that integer, while the object
                 // gets it as a bool. For example, "0" gives false and "1" or "2" gives true.
                 udata.AveragingStatus = Convert.ToBoolean(averagingstatus = Convert.ToInt32(values[18]));
@@ -531,6 +531,8 @@ namespace SensorClass
         /// </summary>
         public void UpgradeSensorFirmware(object FileName)
         {
+            System.IO.StreamReader sr = null;
+            System.IO.FileStream fs = null;
             try
             {
                 // The argument is an object and is cast here, so a non-string value throws
@@ -541,7 +543,7 @@ namespace SensorClass
                 System.Text.UTF8Encoding utf8 = new System.Text.UTF8Encoding(true);
                 // This first text pass only finds which record in the file matches the running
                 // firmware. The data itself is read afterwards through a separate byte stream.
-                System.IO.StreamReader sr = new System.IO.StreamReader(strFileName, utf8);
+                sr = new System.IO.StreamReader(strFileName, utf8);
 
                 //read to delimiter and test file version
                 string line = "";
@@ -564,7 +566,7 @@ namespace SensorClass
 
                 // The file is reopened as raw bytes so that exact byte offsets can be used past
                 // the text header.
-                System.IO.FileStream fs = new System.IO.FileStream(strFileName, System.IO.FileMode.Open, System.IO.FileAccess.Read);
+                fs = new System.IO.FileStream(strFileName, System.IO.FileMode.Open, System.IO.FileAccess.Read);
 
                 // Bytes are read one at a time until the '@' delimiter. The two bytes after it are
                 // then discarded, so the records begin just past that point.
@@ -598,7 +600,8 @@ namespace SensorClass
                 while (i < 512)
                 {
                     strFlashWrite = "";
-                    fs.Read(filedata, 0, 128);
+                    if (fs.Read(filedata, 0, 128) < 128)
+                        throw new System.SystemException("Upgrade Failed.  File is too short");
                     for (int j = 0; j < filedata.Length; j++)
                     {
                         // Each byte becomes one char with the same code, 0 to 255, so the string
@@ -644,15 +647,17 @@ namespace SensorClass
                     //has started up correctly
                     ReadFirmwareDetails();
                     ReadFirmwareChecksum();
-                    // Once retry reaches 10 the loop also exits through BootStatusOK, so
-                    // completion is reported as true even if the values never changed.
-                    if ((this.FirmwareVersion != "-99" && this.FirmwareChecksum != "-99") || retry >= 10)
+                    // Once retry reaches 10 the loop throws, so completion is reported as
+                    // false if the values never changed.
+                    if (this.FirmwareVersion != "-99" && this.FirmwareChecksum != "-99")
                     {
                         BootStatusOK = true;
                     }
                     else
                     {
                         retry++;
+                        if (retry >= 10)
+                            throw new System.SystemException("Upgrade Failed.  Sensor did not restart");
                         // The wait happens only between failed polls; a successful poll leaves
                         // straight away.
                         Thread.Sleep(1000);
@@ -675,6 +680,13 @@ namespace SensorClass
                 // reported as false; nothing is rethrown.
                 if (this.SensorUpgradeComplete != null)
                     this.SensorUpgradeComplete(false);
+            }
+            finally
+            {
+                if (sr != null)
+                    sr.Close();
+                if (fs != null)
+                    fs.Close();
             }
         }
         #endregion
