@@ -40,6 +40,7 @@ namespace Hydro_Control_VI.Classes
 			// Reads the processor name from the first CPU's entry under HKEY_LOCAL_MACHINE.
 			key = Registry.LocalMachine.OpenSubKey(@"HARDWARE\DESCRIPTION\System\CentralProcessor\0\");
 			String processorname = ((String)key.GetValue("ProcessorNameString"));
+			key.Close();
 
 			return processorname;
 		}
@@ -48,9 +49,13 @@ namespace Hydro_Control_VI.Classes
 			try
 			{
 				string path = "C:";
-				// Returns 1 whenever the call does not throw, since the returned status is not
-				// checked; 0 means an exception was caught.
+				// Returns 1 when the call succeeds; 0 means a zero status was returned or an
+				// exception was caught.
 				long status = EWFAPI.EwfCommit(ref path);
+				if (status == 0)
+				{
+					return 0;
+				}
 				return 1;
 			}
 			catch
@@ -65,18 +70,21 @@ namespace Hydro_Control_VI.Classes
 			{
 				string path = "C:";
 				long status = EWFAPI.EwfCommitandDisableLive(ref path);
-				// A zero status counts as failure. The catch below turns this, and any other
-				// exception, into a new Win32Exception built from the last Win32 error, so callers
-				// see either 1 or an exception.
+				// A zero status counts as failure. The catch below rethrows this, and wraps any
+				// other exception in a new Win32Exception, so callers see either 1 or an exception.
 				if (status == 0)
 				{
 					throw new Win32Exception(Marshal.GetLastWin32Error());
 				}
 				return 1;
 			}
-			catch
+			catch (Win32Exception)
 			{
-				throw new Win32Exception(Marshal.GetLastWin32Error());
+				throw;
+			}
+			catch (Exception ex)
+			{
+				throw new Win32Exception(ex.Message, ex);
 			}
 		}
 
