@@ -36,7 +36,7 @@ namespace Hydro_Control_VI.Classes
         /// These delegate types let the thread-marshalling helpers below pass themselves to
         /// Control.Invoke, so the same method runs again on the control's own thread.
         /// </summary>
-        private delegate void SetTextCallback(Label ThisLabel, string Text); 
+        private delegate void SetTextCallback(Control ThisControl, string Text); 
         private delegate void SetValueCallback(ProgressBar ThisControl, int ValueToSet);
         private delegate void CallFormCallBack(Forms.Common_Controls.FrmCustomMessageBox FormToCall, Form FromForm);        
 
@@ -531,12 +531,13 @@ namespace Hydro_Control_VI.Classes
         // Function returns weight of water in scale taking account of tare weight
         public static double GetWaterAmount()
         {
-            // Scales the raw loop value by full weight over the span between the full and empty
-            // calibration values, then rounds to 2 places. Example: loop 500, full weight 100,
-            // full 900, empty 400 gives 500 × 100 / 500 = 100. Equal full and empty values make
+            // Subtracts the empty calibration value from the raw loop value, scales the result by
+            // full weight over the span between the full and empty calibration values, then rounds
+            // to 2 places. Example: loop 500, full weight 100, full 900, empty 400 gives
+            // (500 - 400) × 100 / 500 = 20. Equal full and empty values make
             // the divisor zero, and because the arithmetic is double this gives infinity or NaN
             // rather than an exception.
-            return Math.Round((Convert.ToDouble(HC06IO.WeighScale.LoopValue) * (Convert.ToDouble(CurrentSystemParameters.WeighScaleFullWeight) / (Convert.ToDouble(CurrentSystemParameters.WeighScaleFullAVal) - Convert.ToDouble(CurrentSystemParameters.WeighScaleEmptyAVal)))),2);
+            return Math.Round(((Convert.ToDouble(HC06IO.WeighScale.LoopValue) - Convert.ToDouble(CurrentSystemParameters.WeighScaleEmptyAVal)) * (Convert.ToDouble(CurrentSystemParameters.WeighScaleFullWeight) / (Convert.ToDouble(CurrentSystemParameters.WeighScaleFullAVal) - Convert.ToDouble(CurrentSystemParameters.WeighScaleEmptyAVal)))),2);
         }
 
         //------------------------------------------------------------------------
