@@ -174,6 +174,7 @@ namespace Hydro_Control_VI.Classes
         {
             currentmixtime = 0;
             aborted = false;
+            mixabort = false;
         }
         #endregion
 
@@ -198,7 +199,7 @@ namespace Hydro_Control_VI.Classes
         public void Pause()
         {
             PhaseMixTime.Stop();
-            SensorSampler.Stop();
+            StopSensorSamplers();
         }
 
         public void Resume()
@@ -635,7 +636,7 @@ namespace Hydro_Control_VI.Classes
                 Thread.Sleep(10);
 
                 //autotrack process when max mix time is off
-                if ((TotalMixTime - PhaseMixTime.Elapsed.TotalSeconds) < AveragingTime && SensorSampler.IsRunning == false && PhaseMixTime.IsOn == true)
+                if ((TotalMixTime - PhaseMixTime.Elapsed.TotalSeconds) < AveragingTime && GetIsRunning() == false && PhaseMixTime.IsOn == true)
                 {
                     InitializeSensorSamplerAutoTracks();                              //set autotrack flags to true
 
@@ -645,13 +646,13 @@ namespace Hydro_Control_VI.Classes
                 currentmixtime = Convert.ToInt32(PhaseMixTime.Elapsed.TotalSeconds);
 
                 //break when autotrack is successful or abort has been pushed
-                if (SensorSampler.AutoTrackSuccess || mixabort)
+                if (GetAutoTrackSuccess() || mixabort)
                 {
                     break;
                 }
             }
 
-            if (!SensorSampler.AutoTrackSuccess)
+            if (!GetAutoTrackSuccess())
             {
                 maxmixtimereached = true;
             }
