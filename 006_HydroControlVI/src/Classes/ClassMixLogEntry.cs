@@ -2079,7 +2079,17 @@ namespace Hydro_Control_VI.Classes
             this.targetvalue = 0.0F;
             // The wet value and wet deviation reset to zero.
             this.wetmixvalue = 0.0F;
+            this.wetmixvaluemodef = 0.0F;
+            this.wetmixvaluemodea = 0.0F;
+            this.wetmixvaluemodev = 0.0F;
+            this.wetmixvaluemodee = 0.0F;
+            this.wetmixvaluemodei = 0.0F;
             this.wetmixdeviation = 0.0F;
+            this.wetmixdeviationmodef = 0.0F;
+            this.wetmixdeviationmodea = 0.0F;
+            this.wetmixdeviationmodev = 0.0F;
+            this.wetmixdeviationmodee = 0.0F;
+            this.wetmixdeviationmodei = 0.0F;
             // The water values, including the ratio, reset to zero.
             this.prewetwater = 0.0F;
             this.mainwater = 0.0F;
