@@ -384,6 +384,22 @@ namespace Hydro_Control_VI.Classes
                     if (PrewetTarget > MainTarget) //If the product is more moist in the prewet stage than in the wet mix
                         Result = CalibrationResult.UnscaledDifFail;
                     break;
+                case CalibrationType.MainUsingPrewet:
+                    if (WetMixValue - PrewetMixValue < 2)
+                        Result = CalibrationResult.UnscaledDifFail;
+                    if (MainWater <= 0)
+                        Result = CalibrationResult.WaterAdditionFail;
+                    break;
+                case CalibrationType.PrewetAndMainUsingPrewet:
+                    if (PrewetMixValue - InitialMixValue < 2)
+                        Result = CalibrationResult.UnscaledDifFail;
+                    if (WetMixValue - PrewetMixValue < 2)
+                        Result = CalibrationResult.UnscaledDifFail;
+                    if (PrewetWater <= 0)
+                        Result = CalibrationResult.WaterAdditionFail;
+                    if (MainWater <= 0)
+                        Result = CalibrationResult.WaterAdditionFail;
+                    break;
             }
 
             //Return reason for failure
@@ -433,7 +449,7 @@ namespace Hydro_Control_VI.Classes
                     CalibrationReport.MoistureGain1 = 100 * (MainWater * (AdmixEnablePercentage / 100)) / ((SwitchCalPoint - DryMixValue) * DryWeight);
                     CalibrationReport.MoistureGain2 = 100 * (MainWater * (1 - (AdmixEnablePercentage / 100))) / ((WetMixValue - SwitchCalPoint) * DryWeight);
 
-                    CalculatedSwitchCalPoint = SwitchCalPoint + ((Trim * 100) * CalibrationReport.CalcGain / DryWeight);
+                    CalculatedSwitchCalPoint = SwitchCalPoint + ((Trim * 100) / (CalibrationReport.CalcGain) / DryWeight);
                     CalibrationReport.MoistureOffset1 = MainTarget - (CalculatedSwitchCalPoint * CalibrationReport.MoistureGain1);
                     CalibrationReport.MoistureOffset2 = MainTarget - (CalculatedMixValue * CalibrationReport.MoistureGain2);
                 }
