@@ -197,6 +197,14 @@ namespace Hydro_Control_VI.Tests
             ClassGlobal.HC06DataSet.Tables["SystemParameters"].Rows[0]["RemoteRecipeMethod"] = 7;
             ClassGlobal.CurrentSystemParameters.LoadSystemParamsMetric();
             Assert.Equal(GenericHydroControl.hwRemoteRecipeStyle.Binary, ((GenericHydroControl)ClassGlobal.HC06IO).RemoteRecipe.Style);
+
+            // Under US English a weighed figure is stored per pound, and the meter still gets it per kilo.
+            parameters = ClassGlobal.CurrentSystemParameters;
+            parameters.LanguageUsed = HC06Support.Enums.Language.English_US;
+            parameters.WaterMode = HC06Support.Enums.WaterModeType.Weighed;
+            parameters.SaveSystemParamsFromMetric();
+            TestHost.OpenDatabase(DataFolder.Root);
+            Assert.Equal(12.5, ClassGlobal.HC06IO.WaterMeter.PulsesPer, 2);
         }
 
         [Fact]

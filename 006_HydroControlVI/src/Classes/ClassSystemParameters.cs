@@ -790,7 +790,7 @@ namespace Hydro_Control_VI.Classes
                 {
                     // For English_US the pulse figure handed to the water meter is converted.
                     // Volume and time modes both use ConvertLitresToGallons, and weight mode uses
-                    // ConvertPoundsToKilos.
+                    // ConvertKilosToPounds.
                     switch (watermode)
                     {
                         case HC06Support.Enums.WaterModeType.Metered:
@@ -798,7 +798,7 @@ namespace Hydro_Control_VI.Classes
                             ClassGlobal.HC06IO.WaterMeter.PulsesPer = NumericConverter.ConvertLitresToGallons(meterpulses);
                             break;
                         case HC06Support.Enums.WaterModeType.Weighed:
-                            ClassGlobal.HC06IO.WaterMeter.PulsesPer = NumericConverter.ConvertPoundsToKilos(meterpulses);
+                            ClassGlobal.HC06IO.WaterMeter.PulsesPer = NumericConverter.ConvertKilosToPounds(meterpulses);
                             break;
                     }
                 }
