@@ -182,6 +182,10 @@ namespace Hydro_Control_VI.Classes
             else
             {
                 CreateUser(ThisUser);
+
+                username = ThisUser;
+                password = "";
+                access = AccessLevel.PlantOperator;
             }
         }
 
@@ -255,7 +259,8 @@ namespace Hydro_Control_VI.Classes
         {
             System.Data.DataRow UserRow = ClassGlobal.HC06DataSet.Tables["UserAccounts"].Rows.Find(ThisUser);
 
-            UserRow.Delete();
+            if (UserRow != null)
+                UserRow.Delete();
 
             HC06Support.DatabaseActions.UpdateDatabase(ClassGlobal.FileName, ClassGlobal.HC06DataSet, "UserAccounts", "<database-password>");
         }
