@@ -154,8 +154,7 @@ namespace Hydro_Control_VI.Forms.Common_Controls
             }
         }
         /// <summary>
-        /// Sets no button visibility or position, so all three buttons stay visible at their
-        /// designer places, whatever ButtonsNeeded is.
+        /// Shows, hides or moves the buttons for ButtonsNeeded, as the other constructors do.
         /// </summary>
         public FrmCustomMessageBox(string Title, string Information, Color FirstShade, Color SecondShade, ButtonType ButtonsNeeded)
         {
@@ -167,14 +166,32 @@ namespace Hydro_Control_VI.Forms.Common_Controls
             BtnOK.Text = "OK";
             firstshade = FirstShade;
             secondshade = SecondShade;
+            switch (ButtonsNeeded)
+            {
+                case ButtonType.YesNo:
+                    BtnOK.Visible = false;
+                    break;
+                case ButtonType.OK:
+                    BtnYes.Visible = false;
+                    BtnNo.Visible = false;
+                    break;
+                case ButtonType.ThreeOption:
+                    BtnYes.Left = Left + 5;
+                    BtnNo.Left = Right - 5 - BtnNo.Width;
+                    break;
+                default:
+                    BtnYes.Visible = false;
+                    BtnNo.Visible = false;
+                    break;
+            }
         }
 
         private void FrmCustomMessageBox_Paint(object sender, PaintEventArgs e)
         {
             // The brush blends from FirstShade to SecondShade at 45 degrees across the client
             // area.
-            LinearGradientBrush backBrush = new LinearGradientBrush(ClientRectangle, firstshade, secondshade, 45, true);
-            e.Graphics.FillRectangle(backBrush, ClientRectangle);
+            using (LinearGradientBrush backBrush = new LinearGradientBrush(ClientRectangle, firstshade, secondshade, 45, true))
+                e.Graphics.FillRectangle(backBrush, ClientRectangle);
         }
 
         private void BtnYes_Click(object sender, EventArgs e)
