@@ -144,9 +144,11 @@ namespace Hydro_Control_VI.Forms.Common_Controls
 		/// </summary>
 		private void MainForm_Paint(object sender, System.Windows.Forms.PaintEventArgs e)
 		{
-			LinearGradientBrush grab = new LinearGradientBrush(this.ClientRectangle, this.firstshade, 
-				this.secondshade, 45f, true); 
-			e.Graphics.FillRectangle(grab, this.ClientRectangle); 
+			using (LinearGradientBrush grab = new LinearGradientBrush(this.ClientRectangle, this.firstshade, 
+				this.secondshade, 45f, true))
+			{
+				e.Graphics.FillRectangle(grab, this.ClientRectangle); 
+			}
 		}
 	
 		/// <summary>
