@@ -332,6 +332,7 @@ namespace Hydro_Control_VI.Forms.Common_Controls
 					ClassWaterControl.CurrentMixLog.MixTooDryRejected = true;
 					ClassWaterControl.CurrentMixLog.MixTooDryAccepted = false;
 				}
+				frmCustomMessageBox.Dispose();
 				return;
 			}
 			// Handled the same way as a too-dry mix, but the wet accept and reject flags are the
@@ -359,6 +360,7 @@ namespace Hydro_Control_VI.Forms.Common_Controls
 					ClassWaterControl.CurrentMixLog.MixTooDryRejected = false;
 					ClassWaterControl.CurrentMixLog.MixTooDryAccepted = false;
 				}
+				frmCustomMessageBox2.Dispose();
 				return;
 			}
 			// No banner condition matched, so any remaining flags are cleared and the banner is
