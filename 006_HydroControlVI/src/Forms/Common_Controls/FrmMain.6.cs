@@ -386,7 +386,7 @@ namespace Hydro_Control_VI.Forms.Common_Controls
                     // The temperature source depends on the second analogue input. For any loop
                     // type other than 4-20 mA it comes from the mixer sensor: material temperature
                     // for the four carbon configurations, resonator temperature otherwise. With a
-                    // 4-20 mA loop the scaled analogue value is used after conversion.
+                    // 4-20 mA loop the scaled analogue value is used directly.
                     if (ClassGlobal.HC06IO.AnalogueIn2.LoopType != HardwareClass.GenericHydroControl.hwLoopType.FourToTwenty)
                     {
                         if (ClassGlobal.MixerSensor.CustomConfigs == SensorClass.Sensor.SensorConfig.MOL_Carbon || ClassGlobal.MixerSensor.CustomConfigs == SensorClass.Sensor.SensorConfig.MOL_Flush_Carbon || ClassGlobal.MixerSensor.CustomConfigs == SensorClass.Sensor.SensorConfig.Surface_Carbon || ClassGlobal.MixerSensor.CustomConfigs == SensorClass.Sensor.SensorConfig.Surface_Flush_Carbon)
@@ -401,7 +401,7 @@ namespace Hydro_Control_VI.Forms.Common_Controls
                     }
                     else
                     {
-                        MixTemp = NumericConverter.ConvertCelciusToFahrenheit(ClassGlobal.HC06IO.AnalogueIn2.ScaledValue);
+                        MixTemp = Convert.ToDouble(ClassGlobal.HC06IO.AnalogueIn2.ScaledValue);
                     }
                     if (ClassGlobal.CurrentSystemParameters.LanguageUsed == HC06Support.Enums.Language.English_US)
                     {
@@ -420,11 +420,11 @@ namespace Hydro_Control_VI.Forms.Common_Controls
                         {
                             // The load-cell reading is scaled linearly by full weight divided by
                             // the analogue span between full and empty. With a full weight of 500,
-                            // full value 20 and empty value 4, each loop unit is worth 31.25, so a
-                            // loop value of 8 gives 250. Equal full and empty values make the
+                            // full value 20 and empty value 4, each loop unit above empty is worth
+                            // 31.25, so a loop value of 12 gives 250. Equal full and empty values make the
                             // divisor zero, and the double division then gives infinity or NaN
                             // instead of throwing.
-                            TotalWater = Convert.ToDouble(ClassGlobal.HC06IO.WeighScale.LoopValue) * (Convert.ToDouble(ClassGlobal.CurrentSystemParameters.WeighScaleFullWeight) / (Convert.ToDouble(ClassGlobal.CurrentSystemParameters.WeighScaleFullAVal) - Convert.ToDouble(ClassGlobal.CurrentSystemParameters.WeighScaleEmptyAVal)));
+                            TotalWater = (Convert.ToDouble(ClassGlobal.HC06IO.WeighScale.LoopValue) - Convert.ToDouble(ClassGlobal.CurrentSystemParameters.WeighScaleEmptyAVal)) * (Convert.ToDouble(ClassGlobal.CurrentSystemParameters.WeighScaleFullWeight) / (Convert.ToDouble(ClassGlobal.CurrentSystemParameters.WeighScaleFullAVal) - Convert.ToDouble(ClassGlobal.CurrentSystemParameters.WeighScaleEmptyAVal)));
                         }
                         else
                         {
