@@ -173,10 +173,12 @@ namespace Hydro_Control_VI.Forms.Common_Controls
         private void FrmMainMenu_Paint(object sender, PaintEventArgs e)
         {
             //create the brush
-            LinearGradientBrush MyBrush = new LinearGradientBrush(ClientRectangle, firstshade, secondshade, 45f, true);
-            // The brush fills the whole client area at a 45-degree angle from the first shade to
-            // the second, and the form's DoubleBuffered setting keeps the repaint smooth.
-            e.Graphics.FillRectangle(MyBrush, ClientRectangle);
+            using (LinearGradientBrush MyBrush = new LinearGradientBrush(ClientRectangle, firstshade, secondshade, 45f, true))
+            {
+                // The brush fills the whole client area at a 45-degree angle from the first shade to
+                // the second, and the form's DoubleBuffered setting keeps the repaint smooth.
+                e.Graphics.FillRectangle(MyBrush, ClientRectangle);
+            }
         }
 
         #endregion
