@@ -335,27 +335,40 @@ namespace Hydro_Control_VI.Forms.Common_Controls
                     Prefetch.Close();
 
                     RegistryKey Control = Registry.LocalMachine.OpenSubKey("SYSTEM\\CurrentControlSet\\Services", true);
-                    // CreateSubKey opens the ewf key when it already exists and creates it
-                    // otherwise, so this step also works when the service key is already present.
-                    RegistryKey EWF = Control.CreateSubKey("ewf");
-                    EWF.SetValue("ErrorControl", 1, RegistryValueKind.DWord);
-                    EWF.SetValue("Group", "System Bus Extender", RegistryValueKind.String);
-                    EWF.SetValue("Start", 0, RegistryValueKind.DWord);
-                    EWF.SetValue("Type", 1, RegistryValueKind.DWord);
+                    RegistryKey EWF = null;
+                    RegistryKey Parameters = null;
+                    RegistryKey Protected = null;
+                    try
+                    {
+                        // CreateSubKey opens the ewf key when it already exists and creates it
+                        // otherwise, so this step also works when the service key is already present.
+                        EWF = Control.CreateSubKey("ewf");
+                        EWF.SetValue("ErrorControl", 1, RegistryValueKind.DWord);
+                        EWF.SetValue("Group", "System Bus Extender", RegistryValueKind.String);
+                        EWF.SetValue("Start", 0, RegistryValueKind.DWord);
+                        EWF.SetValue("Type", 1, RegistryValueKind.DWord);
 
-                    RegistryKey Class = Registry.LocalMachine.OpenSubKey("SYSTEM\\CurrentControlSet\\Control\\Class\\{71A27CDD-812A-11D0-BEC7-08002BE2092F}", true);
-                    // SetValue replaces the whole UpperFilters multi-string on that class key with
-                    // the single entry shown.
-                    Class.SetValue("UpperFilters", new string[] { "EWF" }, RegistryValueKind.MultiString);
-                    Class.Close();
+                        RegistryKey Class = Registry.LocalMachine.OpenSubKey("SYSTEM\\CurrentControlSet\\Control\\Class\\{71A27CDD-812A-11D0-BEC7-08002BE2092F}", true);
+                        // SetValue replaces the whole UpperFilters multi-string on that class key with
+                        // the single entry shown.
+                        Class.SetValue("UpperFilters", new string[] { "EWF" }, RegistryValueKind.MultiString);
+                        Class.Close();
 
-                    RegistryKey Parameters = EWF.CreateSubKey("Parameters");
-                    RegistryKey Protected = Parameters.CreateSubKey("Protected");
-                    // Volume0 must exist once this stage is done, because the second stage reopens
-                    // it to add ArcName and CompareBeforeAlloc.
-                    RegistryKey Volume0 = Protected.CreateSubKey("Volume0");
-                    Volume0.SetValue("Type", 1, RegistryValueKind.DWord);
-                    Volume0.Close();
+                        Parameters = EWF.CreateSubKey("Parameters");
+                        Protected = Parameters.CreateSubKey("Protected");
+                        // Volume0 must exist once this stage is done, because the second stage reopens
+                        // it to add ArcName and CompareBeforeAlloc.
+                        RegistryKey Volume0 = Protected.CreateSubKey("Volume0");
+                        Volume0.SetValue("Type", 1, RegistryValueKind.DWord);
+                        Volume0.Close();
+                    }
+                    finally
+                    {
+                        if (Protected != null) { Protected.Close(); }
+                        if (Parameters != null) { Parameters.Close(); }
+                        if (EWF != null) { EWF.Close(); }
+                        if (Control != null) { Control.Close(); }
+                    }
 
                     // The operator must dismiss this modal box before the DoExitWin call below
                     // runs.
