@@ -197,6 +197,8 @@ namespace Hydro_Control_VI.Tests
             ClassRecipe recipe = ClassGlobal.CurrentRecipe;
             recipe.PresetWater = 12;
             recipe.DryWeight = 800;
+            recipe.MoistureGain2 = 0.25f;
+            recipe.MoistureTarget = 40;
             recipe.SaveRecipeFromMetric();
 
             FrmRecipeMode mode = new FrmRecipeMode();
@@ -210,6 +212,8 @@ namespace Hydro_Control_VI.Tests
             Assert.Empty(messages);
             recipe.LoadRecipeMetric(1);
             Assert.Equal(20f, recipe.PresetWater);
+            // The target is shown and read back with the wet calibration, so an untouched one stays.
+            Assert.Equal(40, recipe.MoistureTarget, 0);
         }
 
         [Fact]

@@ -197,6 +197,7 @@ namespace Hydro_Control_VI.Forms.Common_Controls
             // shade. Because the shade setters call Refresh, changing either property repaints at
             // once.
             e.Graphics.FillRectangle(myBrush, ClientRectangle);
+            myBrush.Dispose();
         }
         #endregion
 
@@ -440,7 +441,7 @@ namespace Hydro_Control_VI.Forms.Common_Controls
                 ThisRecipe.PreWetTarget = Convert.ToSingle(ThisRecipe.ConvertMoistureToUS(Classes.MoistureCalcValues.Initial, Convert.ToSingle(TBPrewetTarget.Text)));                
                 ThisRecipe.PresetWater = Convert.ToSingle(TBMainWater.Text);
                 ThisRecipe.WaterTrim = Convert.ToSingle(TBMainWaterTrim.Text);
-                ThisRecipe.MoistureTarget = Convert.ToSingle(ThisRecipe.ConvertMoistureToUS(Classes.MoistureCalcValues.Dry, Convert.ToSingle(TBMoistureTarget.Text)));
+                ThisRecipe.MoistureTarget = Convert.ToSingle(ThisRecipe.ConvertMoistureToUS(Classes.MoistureCalcValues.Wet, Convert.ToSingle(TBMoistureTarget.Text)));
 
                 // The dry weight is stored exactly as typed; RowEnter later shows it rounded to a
                 // whole number.
@@ -487,13 +488,13 @@ namespace Hydro_Control_VI.Forms.Common_Controls
         private void DGVRecipeOverview_RowEnter(object sender, DataGridViewCellEventArgs e)
         {
             // RowEnter can fire while the grid is being bound or emptied. The guard skips loading
-            // when there are no rows or no current cell, because SelectedRows would then be empty.
-            // The designer sets FullRowSelect and single selection, so SelectedRows[0] is the one
-            // whole row, and its first cell holds RecipeNo.
+            // when there are no rows or no current cell, because there would be no row to read.
+            // The row being entered is taken from the event's row index; the direct calls pass no
+            // event and have just set CurrentCell, so its row is used. The first cell holds RecipeNo.
             if (DGVRecipeOverview.RowCount != 0 && DGVRecipeOverview.CurrentCell != null)
             {
                 //Load more detailed information about the current recipe
-                ThisRecipe.LoadRecipe(Convert.ToInt32(DGVRecipeOverview.SelectedRows[0].Cells[0].Value));
+                ThisRecipe.LoadRecipe(Convert.ToInt32(DGVRecipeOverview.Rows[e != null ? e.RowIndex : DGVRecipeOverview.CurrentCell.RowIndex].Cells[0].Value));
 
                 //Update main control method
                 //Update recipe mode
@@ -505,7 +506,7 @@ namespace Hydro_Control_VI.Forms.Common_Controls
                     case Classes.ControlMode.Preset: CBPrewetMode.SelectedIndex = 0; break;
                     case Classes.ControlMode.Auto: CBPrewetMode.SelectedIndex = 1; break;
                     case Classes.ControlMode.Calculation: CBPrewetMode.SelectedIndex = 2; break;
-                    default: CBControlMethod.SelectedIndex = -1; break;
+                    default: CBPrewetMode.SelectedIndex = -1; break;
                 }
                 switch (ThisRecipe.MainControlMethod)
                 {
@@ -604,7 +605,7 @@ namespace Hydro_Control_VI.Forms.Common_Controls
                 // The hidden number box is shown only while the modal keypad is open and hidden
                 // again as soon as it closes.
                 TBRecipeNumber.Visible = true;
-                LoadKeyPad(TBRecipeNumber, this, false, false);
+                LoadKeyPad(TBRecipeNumber, this, true, true);
                 TBRecipeNumber.Visible = false;
 
                 // Empty text means nothing was entered, so the search is skipped. The typed text
