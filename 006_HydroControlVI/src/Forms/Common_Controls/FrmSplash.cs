@@ -67,6 +67,7 @@ namespace Hydro_Control_VI.Forms.Common_Controls
             LinearGradientBrush brush_ = new
                 LinearGradientBrush(this.ClientRectangle,this.firstshade,this.secondshade,45, true);
             e.Graphics.FillRectangle(brush_, this.ClientRectangle); 
+            brush_.Dispose();
         }
 
         public void Retrieve(string resxPathName)
