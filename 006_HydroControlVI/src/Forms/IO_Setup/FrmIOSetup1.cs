@@ -271,8 +271,10 @@ namespace Hydro_Control_VI.Forms.IO_Setup
             // The gradient runs at 45 degrees across the client area from firstshade to
             // secondshade and fills the whole client rectangle on every paint, including the
             // repaints forced by the property setters.
-            System.Drawing.Drawing2D.LinearGradientBrush back = new System.Drawing.Drawing2D.LinearGradientBrush(this.ClientRectangle, firstshade, secondshade, 45, true);
-            g.FillRectangle(back, this.ClientRectangle);
+            using (System.Drawing.Drawing2D.LinearGradientBrush back = new System.Drawing.Drawing2D.LinearGradientBrush(this.ClientRectangle, firstshade, secondshade, 45, true))
+            {
+                g.FillRectangle(back, this.ClientRectangle);
+            }
         }
         /// <summary>
         /// This button allows to navigate to the next page in the IO Setup section.
