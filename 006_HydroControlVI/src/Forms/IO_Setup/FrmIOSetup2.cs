@@ -169,6 +169,7 @@ namespace Hydro_Control_VI.Forms.IO_Setup
             // Fills the client area with a 45-degree gradient from the first shade to the second.
             LinearGradientBrush grad = new LinearGradientBrush(ClientRectangle, firstshade, secondshade, 45, true);
             e.Graphics.FillRectangle(grad, ClientRectangle);
+            grad.Dispose();
         }
 
 
@@ -188,7 +189,7 @@ namespace Hydro_Control_VI.Forms.IO_Setup
         }
 
         /// <summary>
-        /// Returns to the main menu. When ClassGlobal.CurrentSystemParameters shows unsaved
+        /// Returns to the main menu. When ClassGlobal.CurrentSystemParameters or SysParams shows unsaved
         /// changes, it asks whether to save them. No drops the edits and leaves. Yes commits and
         /// leaves only when the commit cleared SysParams.DetailsChanged, so a failed save keeps the
         /// user on this page.
@@ -196,7 +197,7 @@ namespace Hydro_Control_VI.Forms.IO_Setup
         private void BtnMenu_Click(object sender, EventArgs e)
         {
 
-            if (ClassGlobal.CurrentSystemParameters.DetailsChanged)
+            if (ClassGlobal.CurrentSystemParameters.DetailsChanged || SysParams.DetailsChanged)
             {
                 FrmCustomMessageBox MB = new FrmCustomMessageBox(rm2.GetString("SysParamChangesNotSavedTitleText", ClassGlobal.Culture), rm2.GetString("SysParamChangesNotSavedDescText", ClassGlobal.Culture), FrmCustomMessageBox.ButtonType.YesNo);
 
@@ -363,10 +364,10 @@ namespace Hydro_Control_VI.Forms.IO_Setup
         }
 
         /// <summary>
-        /// Runs once per second and refreshes the readings. Current weight = raw loop value × full
-        /// weight ÷ (full analogue value − empty analogue value), rounded to one decimal place. For
-        /// example, with full 4000, empty 800, full weight 1600 and a raw value of 2000, the factor
-        /// is 0.5 and the weight is 1000.0. For English it is then converted to pounds.
+        /// Runs once per second and refreshes the readings. Current weight = (raw loop value − empty
+        /// analogue value) × full weight ÷ (full analogue value − empty analogue value), rounded to
+        /// one decimal place. For example, with full 4000, empty 800, full weight 1600 and a raw
+        /// value of 2000, the factor is 0.5 and the weight is 600.0. For English it is then converted to pounds.
         /// </summary>
         private void UpdateTimer_Tick(object sender, EventArgs e)
         {
@@ -380,7 +381,7 @@ namespace Hydro_Control_VI.Forms.IO_Setup
                 // dividing by zero.
                 if (Convert.ToDouble(ClassGlobal.CurrentSystemParameters.WeighScaleFullAVal) - Convert.ToDouble(ClassGlobal.CurrentSystemParameters.WeighScaleEmptyAVal) != 0)
                 {
-                    CurWeight = Math.Round(Convert.ToDouble(ClassGlobal.HC06IO.WeighScale.LoopValue) * (Convert.ToDouble(ClassGlobal.CurrentSystemParameters.WeighScaleFullWeight)  / (Convert.ToDouble(ClassGlobal.CurrentSystemParameters.WeighScaleFullAVal) - Convert.ToDouble(ClassGlobal.CurrentSystemParameters.WeighScaleEmptyAVal))), 1);
+                    CurWeight = Math.Round((Convert.ToDouble(ClassGlobal.HC06IO.WeighScale.LoopValue) - Convert.ToDouble(ClassGlobal.CurrentSystemParameters.WeighScaleEmptyAVal)) * (Convert.ToDouble(ClassGlobal.CurrentSystemParameters.WeighScaleFullWeight)  / (Convert.ToDouble(ClassGlobal.CurrentSystemParameters.WeighScaleFullAVal) - Convert.ToDouble(ClassGlobal.CurrentSystemParameters.WeighScaleEmptyAVal))), 1);
                 
                     if (ClassGlobal.CurrentSystemParameters.LanguageUsed == HC06Support.Enums.Language.English_US)
                     {
@@ -477,8 +478,8 @@ namespace Hydro_Control_VI.Forms.IO_Setup
         }
 
         /// <summary>
-        /// Keypad entry for the full weight. When the check fails, the box is reset to the
-        /// weigh-scale input's ScaleHi.
+        /// Keypad entry for the full weight, checked against the 1 to 32000 that
+        /// WeighScaleFullWeight takes. When the check fails, the box goes back to the stored weight.
         /// </summary>
         private void TBWeightWhenFull_Click(object sender, EventArgs e)
         {
@@ -489,14 +490,14 @@ namespace Hydro_Control_VI.Forms.IO_Setup
 
             try
             {
-                ClassDataValidation.CheckIntegerTextEntry(TBAInFull.Text, 0, 4095);
+                ClassDataValidation.CheckIntegerTextEntry(TBWeightWhenFull.Text, 1, 32000);
             }
             catch (Exception ex)
             {
                 FrmCustomMessageBox MB = new FrmCustomMessageBox(rm2.GetString("OutOfRangeTitleText", ClassGlobal.Culture), rm.GetString("LblWeightWhenFullText", ClassGlobal.Culture) + ex.Message, FrmCustomMessageBox.ButtonType.OK);
                 MB.ShowDialog();
 
-                TBWeightWhenFull.Text = ClassGlobal.HC06IO.WeighScale.ScaleHi.ToString();
+                TBWeightWhenFull.Text = Math.Round(SysParams.WeighScaleFullWeight, 0).ToString();
             }
         }
     }
