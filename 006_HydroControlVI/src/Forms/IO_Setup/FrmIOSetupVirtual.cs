@@ -90,6 +90,14 @@ namespace Hydro_Control_VI.Forms.IO_Setup
             IODaughter6.OnOff = ClassControlSystemSim.IODaughter6;
             IODaughter7.OnOff = ClassControlSystemSim.IODaughter7;
             IODaughter8.OnOff = ClassControlSystemSim.IODaughter8;
+            LblRecipeNumberDAT.Text = Convert.ToString(CalculateRecipe());
+
+            // Main-board inputs are restored so the click handlers toggle from the stored state.
+            IOCementIn.OnOff = ClassControlSystemSim.IOCementIn;
+            IOStartResume.OnOff = ClassControlSystemSim.IOStartResume;
+            IOPauseReset.OnOff = ClassControlSystemSim.IOPauseReset;
+            IOWaterMeter.OnOff = ClassControlSystemSim.IOWaterMeter;
+            IOWaterTankFull.OnOff = ClassControlSystemSim.IOWaterTankFull;
            
              
         }
@@ -135,9 +143,11 @@ namespace Hydro_Control_VI.Forms.IO_Setup
         {
             // Create a brush, passing in the client rectangle and 
             // two colors that will be blended
-            LinearGradientBrush gradBrush = new LinearGradientBrush(ClientRectangle, firstshade, secondshade, 45, true);
-            // Fill the entire client area with the gradient brush just created
-            e.Graphics.FillRectangle(gradBrush, ClientRectangle);
+            using (LinearGradientBrush gradBrush = new LinearGradientBrush(ClientRectangle, firstshade, secondshade, 45, true))
+            {
+                // Fill the entire client area with the gradient brush just created
+                e.Graphics.FillRectangle(gradBrush, ClientRectangle);
+            }
         }
 
         /// <summary>
@@ -294,9 +304,9 @@ namespace Hydro_Control_VI.Forms.IO_Setup
                 ClassControlSystemSim.IODaughter1 = false;
             }
 
-            // The label is refreshed only from daughter clicks, because CBInputMethod has no
-            // change handler. A new input method therefore shows on the label at the next daughter
-            // toggle.
+            // Apart from the constructor, the label is refreshed only from daughter clicks,
+            // because CBInputMethod has no change handler. A new input method therefore shows on
+            // the label at the next daughter toggle.
             LblRecipeNumberDAT.Text = Convert.ToString(CalculateRecipe());
         }
 
