@@ -780,9 +780,10 @@ namespace Hydro_Control_VI.Forms.Mix_Log
 		/// </summary>
 		private void FrmCalReport_Paint(object sender, System.Windows.Forms.PaintEventArgs e)
 		{
-			LinearGradientBrush lgb1 = new LinearGradientBrush(this.ClientRectangle, firstshade, secondshade, 45.0F, true);
-
-			e.Graphics.FillRectangle(lgb1, this.ClientRectangle);
+			using (LinearGradientBrush lgb1 = new LinearGradientBrush(this.ClientRectangle, firstshade, secondshade, 45.0F, true))
+			{
+				e.Graphics.FillRectangle(lgb1, this.ClientRectangle);
+			}
 		}
 
 		private void BtnOK_Click(object sender, System.EventArgs e)
