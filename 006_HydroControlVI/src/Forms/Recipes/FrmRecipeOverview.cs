@@ -120,6 +120,7 @@ namespace Hydro_Control_VI.Forms.Recipes
             // secondshade.
             LinearGradientBrush brush = new LinearGradientBrush(this.ClientRectangle, firstshade, secondshade, 45, true);
             e.Graphics.FillRectangle(brush, this.ClientRectangle);
+            brush.Dispose();
         }
 
 
@@ -131,6 +132,7 @@ namespace Hydro_Control_VI.Forms.Recipes
         {
             TouchScreenControls.FrmNumericKeyPad numkey = new TouchScreenControls.FrmNumericKeyPad(ThisTextBox, ThisForm, DisableDecimal, DisablePlusMinus, ClassGlobal.Culture);
             numkey.ShowDialog();
+            numkey.Dispose();
             BtnFindRecipe.Focus();
         }
 
@@ -253,6 +255,7 @@ namespace Hydro_Control_VI.Forms.Recipes
             // wizard closes.
             FrmCreateRecipeWizard CreateRecipe = new FrmCreateRecipeWizard(this);
             CreateRecipe.ShowDialog(this);
+            CreateRecipe.Dispose();
 
             RefreshRecipeList();
 
@@ -280,9 +283,9 @@ namespace Hydro_Control_VI.Forms.Recipes
 
             FrmCustomMessageBox.MBResult Result;
 
-            // The first selected cell's value is treated as the recipe number. It appears in the
-            // prompt and is converted to Int32 for the deletion.
-            String var = DGVRecipeOverview.SelectedCells[0].Value.ToString();
+            // The recipe number of the first selected cell's row appears in the prompt and is
+            // converted to Int32 for the deletion.
+            String var = DGVRecipeOverview.SelectedCells[0].OwningRow.Cells["RecipeNo"].Value.ToString();
 
             FrmCustomMessageBox ThisForm = new FrmCustomMessageBox(rm2.GetString("DeleteRecipeTitleText", ClassGlobal.Culture), rm2.GetString("DeleteRecipeQuestionText", ClassGlobal.Culture) + var + "?", FrmCustomMessageBox.ButtonType.YesNo);
             ThisForm.BtnNo.Text = rm2.GetString("BtnNoText", ClassGlobal.Culture);
@@ -320,11 +323,11 @@ namespace Hydro_Control_VI.Forms.Recipes
 
         private void BtnViewRecipe_Click(object sender, EventArgs e)
         {
-            // If the selected cell holds null, recipe 0 is loaded. Otherwise the cell must hold an
-            // Int32 for the cast to work.
+            // If the recipe number of the selected cell's row is null, recipe 0 is loaded.
+            // Otherwise it must hold an Int32 for the cast to work.
             Int32 RecipeNo = 0;
-            if (DGVRecipeOverview.SelectedCells[0].Value != null)
-                RecipeNo = (Int32)DGVRecipeOverview.SelectedCells[0].Value;
+            if (DGVRecipeOverview.SelectedCells[0].OwningRow.Cells["RecipeNo"].Value != null)
+                RecipeNo = (Int32)DGVRecipeOverview.SelectedCells[0].OwningRow.Cells["RecipeNo"].Value;
 
             ClassRecipe ViewRecipe = new ClassRecipe();
             ViewRecipe.LoadRecipe(RecipeNo);
@@ -437,9 +440,11 @@ namespace Hydro_Control_VI.Forms.Recipes
                 // An empty entry cancels the search without a message.
                 if (TBRecipeNumber.Text != "")
                 {
+                    Int32 SearchNo;
+                    Boolean ValidNo = Int32.TryParse(TBRecipeNumber.Text, out SearchNo);
                     for (i = 0; i < DGVRecipeOverview.Rows.Count; i++)
                     {
-                        if ((Int32)DGVRecipeOverview.Rows[i].Cells["RecipeNo"].Value == Convert.ToInt32(TBRecipeNumber.Text))
+                        if (ValidNo && (Int32)DGVRecipeOverview.Rows[i].Cells["RecipeNo"].Value == SearchNo)
                         {
                             DGVRecipeOverview.CurrentCell = DGVRecipeOverview.Rows[i].Cells[0];
                             break;
@@ -453,6 +458,7 @@ namespace Hydro_Control_VI.Forms.Recipes
                     {
                         FrmCustomMessageBox ThisForm = new FrmCustomMessageBox(rm.GetString("RecipeNotFoundTitleText", ClassGlobal.Culture), rm.GetString("RecipeNotFoundDescText", ClassGlobal.Culture), FrmCustomMessageBox.ButtonType.OK);
                         ThisForm.ShowDialog();
+                        ThisForm.Dispose();
                     }
                 }
             }
@@ -472,6 +478,7 @@ namespace Hydro_Control_VI.Forms.Recipes
                 {
                     FrmCustomMessageBox ThisForm = new FrmCustomMessageBox(rm.GetString("RecipeNotFoundTitleText", ClassGlobal.Culture), rm.GetString("RecipeNotFoundDescText", ClassGlobal.Culture), FrmCustomMessageBox.ButtonType.OK);
                     ThisForm.ShowDialog();
+                    ThisForm.Dispose();
                 }
             }
         }
@@ -486,7 +493,9 @@ namespace Hydro_Control_VI.Forms.Recipes
                 
                 LoadKeyPad(TBNextRecipe, this, true, true);
 
-                Int32 RecipeNo = Convert.ToInt32(TBNextRecipe.Text);
+                Int32 RecipeNo;
+                if (!Int32.TryParse(TBNextRecipe.Text, out RecipeNo))
+                    return;
                 // Rows.Find searches by the table's primary key, so this lookup assumes that key
                 // is the recipe number.
                 DataRow Row = ClassGlobal.HC06DataSet.Tables["Recipes"].Rows.Find(RecipeNo);
@@ -502,12 +511,13 @@ namespace Hydro_Control_VI.Forms.Recipes
                 {
                     FrmCustomMessageBox ThisForm = new FrmCustomMessageBox(rm.GetString("RecipeNotFoundTitleText", ClassGlobal.Culture), rm.GetString("RecipeNotFoundDescText", ClassGlobal.Culture), FrmCustomMessageBox.ButtonType.OK);
                     ThisForm.ShowDialog();
+                    ThisForm.Dispose();
                 }
             }
             finally
             {
-                // The flag is cleared even when the conversion or lookup throws, so the timer
-                // resumes updating the box.
+                // The flag is cleared on every exit, including the early return for an entry that
+                // is not a whole number, so the timer resumes updating the box.
                 NextRecipeInEditMode = false;
             }
         }
