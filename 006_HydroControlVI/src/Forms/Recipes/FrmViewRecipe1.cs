@@ -114,6 +114,7 @@ namespace Hydro_Control_VI.Forms.Recipes
             // Subscribes to the global current recipe so that values changed during mixing reach
             // this screen; see CurrentRecipe_RecipeUpdate for which boxes follow.
             ClassGlobal.CurrentRecipe.RecipeUpdate += new ClassRecipe.RecipeUpdateDelegate(CurrentRecipe_RecipeUpdate);
+            this.Disposed += delegate { ClassGlobal.CurrentRecipe.RecipeUpdate -= new ClassRecipe.RecipeUpdateDelegate(CurrentRecipe_RecipeUpdate); };
             BtnMenu.Text = rm.GetString("BtnMenuText", ClassGlobal.Culture);
             BtnRecipeOverview.Text = rm.GetString("BtnRecipeOverviewText", ClassGlobal.Culture);
             BtnSaveRecipe.Text = rm.GetString("BtnSaveRecipeText", ClassGlobal.Culture);                       
@@ -220,6 +221,7 @@ namespace Hydro_Control_VI.Forms.Recipes
             // degrees; passing true makes the angle scale with the rectangle's proportions.
             LinearGradientBrush b = new LinearGradientBrush(this.ClientRectangle, firstshade, secondshade, 45, true);
             e.Graphics.FillRectangle(b, this.ClientRectangle);
+            b.Dispose();
         }
 
         private void BtnRecipeOverview_Click(object sender, EventArgs e)
@@ -274,6 +276,7 @@ namespace Hydro_Control_VI.Forms.Recipes
         /// </summary>
         private bool CheckandSaveRecipe(bool bAskToConfirmChanges)
         {
+            int OriginalRecipeNumber = recipetoview.RecipeNumber;
 
             // A new number is accepted only if no row of the Recipes table has it as primary key.
             // Example: editing recipe 5 and entering 7 when recipe 7 exists shows the error,
@@ -340,7 +343,8 @@ namespace Hydro_Control_VI.Forms.Recipes
                         if (f.Result == FrmCustomMessageBox.MBResult.No)
                         {
                             //Load from recipefile
-                            recipetoview.LoadRecipe(recipetoview.RecipeNumber);
+                            recipetoview.RecipeNumber = OriginalRecipeNumber;
+                            recipetoview.LoadRecipe(OriginalRecipeNumber);
                             // LoadRecipe has restored the stored values; clearing the flag and
                             // refreshing the boxes lets the caller move on with the edits dropped,
                             // and no confirmation is shown.
