@@ -219,8 +219,10 @@ namespace Hydro_Control_VI.Forms.Recipes
         {
             // The brush spans the whole client area at 45 degrees, blending from firstshade to
             // secondshade.
-            LinearGradientBrush x = new LinearGradientBrush(ClientRectangle, firstshade, secondshade, 45.0f, true);
-            e.Graphics.FillRectangle(x, ClientRectangle);
+            using (LinearGradientBrush x = new LinearGradientBrush(ClientRectangle, firstshade, secondshade, 45.0f, true))
+            {
+                e.Graphics.FillRectangle(x, ClientRectangle);
+            }
         }
 
         /// <summary>
