@@ -241,6 +241,7 @@ namespace Hydro_Control_VI.Forms.Recipes
             LinearGradientBrush aBrush = new LinearGradientBrush(this.ClientRectangle, firstshade, secondshade, 45, true);
 
             e.Graphics.FillRectangle(aBrush, this.ClientRectangle);
+            aBrush.Dispose();
         }
 
         /// <summary>
@@ -491,6 +492,7 @@ namespace Hydro_Control_VI.Forms.Recipes
             // text on their next line.
             TouchScreenControls.FrmNumericKeyPad akeypad = new TouchScreenControls.FrmNumericKeyPad(ThisTextBox, ThisForm, DisableDecimal, DisablePlusMinus, ClassGlobal.Culture);
             akeypad.ShowDialog();
+            akeypad.Dispose();
             // Moves focus off the read-only text box that was just edited.
             BtnSaveRecipe.Focus();
         }
