@@ -205,10 +205,12 @@ namespace Hydro_Control_VI.Forms.Sensor_Setup
         private void FrmSensorConfig_Paint(object sender, PaintEventArgs e)
         {
             //Draws gradient throughout form as background
-            System.Drawing.Drawing2D.LinearGradientBrush linearbackground = new
+            using (System.Drawing.Drawing2D.LinearGradientBrush linearbackground = new
             System.Drawing.Drawing2D.LinearGradientBrush(ClientRectangle, firstshade, secondshade,
-            45f, true);
-            e.Graphics.FillRectangle(linearbackground, ClientRectangle);
+            45f, true))
+            {
+                e.Graphics.FillRectangle(linearbackground, ClientRectangle);
+            }
         }
 
         /// <summary>
@@ -261,12 +263,11 @@ namespace Hydro_Control_VI.Forms.Sensor_Setup
         }
 
         /// <summary>
-        /// The changed flag is cleared before saving, so even if SaveSensorSettings reports a
-        /// failure the Menu and Next buttons won't ask again.
+        /// The changed flag is cleared only once SaveSensorSettings has queued the values, so a
+        /// refused save still asks again on Menu and Next.
         /// </summary>
         private void BtnSaveSensorSettings_Click(object sender, EventArgs e)
         {
-            sensorconfigchanged = false;
             SaveSensorSettings();
         }
 
@@ -353,6 +354,7 @@ namespace Hydro_Control_VI.Forms.Sensor_Setup
                 // cleared.
                 ClassGlobal.SensorTemporaryVariables.WriteReady = true;
                 ClassSensorComms.UpdateSensorConfig1 = true;
+                sensorconfigchanged = false;
                 // Confirms that the values were queued; this method only stores values and sets
                 // flags, and sends nothing to the sensor itself.
                 FrmCustomMessageBox msg = new FrmCustomMessageBox(rm2.GetString("SensorUpdateTitleText", ClassGlobal.Culture), rm2.GetString("SensorUpdateDescText", ClassGlobal.Culture), FrmCustomMessageBox.ButtonType.OK);
@@ -508,7 +510,7 @@ namespace Hydro_Control_VI.Forms.Sensor_Setup
                  //Analogue Output
                 if (ClassGlobal.MixerSensor.ConfigOutputType != -99)
                 {
-                    CBOutputType.SelectedIndex = ClassGlobal.MixerSensor.ConfigOutputType;
+                    CBOutputType.SelectedIndex = ClassGlobal.SensorTemporaryVariables.OutputType;
                 }
 
                 if (ClassGlobal.MixerSensor.ConfigOutputVariable != -99)
