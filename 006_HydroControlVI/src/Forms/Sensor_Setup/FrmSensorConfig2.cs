@@ -21,7 +21,7 @@ namespace Hydro_Control_VI.Forms.Sensor_Setup
     public partial class FrmSensorConfig2 : Form
     {
         /// <summary>
-        /// Set when the operator opens a keypad or picks a filtering-time entry. Next and Menu read
+        /// Set when the operator opens a keypad or picks an entry in one of the lists. Next and Menu read
         /// it to decide whether to ask about saving. It is cleared at the end of Load and by the
         /// Save button.
         /// </summary>
@@ -37,6 +37,16 @@ namespace Hydro_Control_VI.Forms.Sensor_Setup
         public FrmSensorConfig2()
         {
             InitializeComponent();
+            CBDSPFilter.SelectionChangeCommitted += ListSelectionCommitted;
+            CBSlewPlus.SelectionChangeCommitted += ListSelectionCommitted;
+            CBSlewMinus.SelectionChangeCommitted += ListSelectionCommitted;
+            CBInput1Use.SelectionChangeCommitted += ListSelectionCommitted;
+            CBInput2Use.SelectionChangeCommitted += ListSelectionCommitted;
+        }
+
+        private void ListSelectionCommitted(object sender, EventArgs e)
+        {
+            sensorconfigchanged = true;
         }
 
         /// <summary>
@@ -150,6 +160,7 @@ namespace Hydro_Control_VI.Forms.Sensor_Setup
         {
             LinearGradientBrush linearBrush = new LinearGradientBrush(ClientRectangle, firstshade, secondshade, 45, true);
             e.Graphics.FillRectangle(linearBrush, ClientRectangle);
+            linearBrush.Dispose();
         }
 
         /// <summary>
@@ -207,7 +218,7 @@ namespace Hydro_Control_VI.Forms.Sensor_Setup
 
         /// <summary>
         /// The flag is cleared first so that a later Next or Menu does not ask again about the
-        /// values just saved. A new keypad entry or filtering-time selection sets it again.
+        /// values just saved. A new keypad entry or list selection sets it again.
         /// </summary>
         private void BtnSaveSensorSettings_Click(object sender, EventArgs e)
         {
@@ -336,14 +347,15 @@ namespace Hydro_Control_VI.Forms.Sensor_Setup
                 else
                 {
                     // The choice between setting the list and showing the box follows the
-                    // selection made from MixerSensor above, not the queued value itself.
-                    if (CBFiltieringTime.SelectedIndex < 6)
+                    // queued value itself.
+                    if (Classes.ClassGlobal.SensorTemporaryVariables.FliteringTime < 6)
                     {
                         CBFiltieringTime.SelectedIndex = Convert.ToInt16(Classes.ClassGlobal.SensorTemporaryVariables.FliteringTime);
                         TBFilteringTime.Visible = false;
                     }
                     else
                     {
+                        CBFiltieringTime.SelectedIndex = 6;
                         TBFilteringTime.Visible = true;
                         TBFilteringTime.Text = Classes.ClassGlobal.SensorTemporaryVariables.FliteringTime.ToString();
                     }
@@ -625,8 +637,8 @@ namespace Hydro_Control_VI.Forms.Sensor_Setup
         /// <summary>
         /// Position 6 is "Any" and shows the box for a free value. The exception is Mixer,
         /// MixerLevel and MixerLevelDSP2, the same configurations whose list Load builds without
-        /// "Any". Any other position hides the box. Of the combo boxes, only this one is wired to
-        /// an event, so a selection here is the only list change that marks the page as edited.
+        /// "Any". Any other position hides the box. A selection here, as in the other lists,
+        /// marks the page as edited.
         /// </summary>
         private void CBFiltieringTime_SelectedIndexChanged(object sender, EventArgs e)
         {
