@@ -30,7 +30,7 @@ namespace Hydro_Control_VI.Forms.Sensor_Setup
 
         /// <summary>
         /// Set as soon as any keypad is opened, even if the value is left unchanged, and cleared
-        /// only by the Save button; Next and Menu read it to decide whether to offer a save before
+        /// only by a successful save; Next and Menu read it to decide whether to offer a save before
         /// leaving the page.
         /// </summary>
         private bool _sensorconfigchanged;
@@ -150,6 +150,7 @@ namespace Hydro_Control_VI.Forms.Sensor_Setup
             // Invoke.
             Classes.ClassSensorComms.CalibrationSuccess += ClassSensorComms_CalibrationSuccess;
             Classes.ClassSensorComms.CalibrationFailed += ClassSensorComms_CalibrationFailed;
+            Disposed += (s, a) => { Classes.ClassSensorComms.CalibrationSuccess -= ClassSensorComms_CalibrationSuccess; Classes.ClassSensorComms.CalibrationFailed -= ClassSensorComms_CalibrationFailed; };
 
             // Update form
             UpdateForm();
@@ -162,16 +163,15 @@ namespace Hydro_Control_VI.Forms.Sensor_Setup
         private void FrmSensorConfig3_Paint(object sender, PaintEventArgs e)
         {
             // Paint background
-            var gbr = new LinearGradientBrush(ClientRectangle, FirstShade, SecondShade, 45f, true); e.Graphics.FillRectangle(gbr, ClientRectangle);
+            using (var gbr = new LinearGradientBrush(ClientRectangle, FirstShade, SecondShade, 45f, true)) e.Graphics.FillRectangle(gbr, ClientRectangle);
         }
 
         /// <summary>
-        /// Explicit save; the changed flag is cleared first, so leaving the page afterwards does
-        /// not prompt again for the same edits.
+        /// Explicit save; a successful save clears the changed flag, so leaving the page afterwards
+        /// does not prompt again for the same edits.
         /// </summary>
         private void BtnSaveSensorSettings_Click(object sender, EventArgs e)
         {
-            _sensorconfigchanged = false;
             // Save sensor settings
             SaveSensorSettings();
         }
@@ -212,6 +212,7 @@ namespace Hydro_Control_VI.Forms.Sensor_Setup
                 // Perform sensor settings save
                 if (frm.Result == Common_Controls.FrmCustomMessageBox.MBResult.Yes)
                     SaveSensorSettings();
+                frm.Dispose();
             }
 
             // The next page is shown before this one is disposed; disposing this form first would
@@ -241,6 +242,7 @@ namespace Hydro_Control_VI.Forms.Sensor_Setup
                 // Perform sensor settings save
                 if (frm.Result == Common_Controls.FrmCustomMessageBox.MBResult.Yes)
                     SaveSensorSettings();
+                frm.Dispose();
             }
             // Kick off main menu
             var frmMenu = new Common_Controls.FrmMainMenu();
@@ -275,6 +277,22 @@ namespace Hydro_Control_VI.Forms.Sensor_Setup
             // -99 marks a value that has not been set, so it is shown as an empty box rather than
             // a number; any other value, for example 0.0012, is shown through ToString.
             return ValueToCheck == -99 ? "" : ValueToCheck.ToString();
+        }
+
+        // Return list position for a stored analogue output mode, -1 if it has none
+        private static int AnalogueIndex(int UnscaledType)
+        {
+            switch (UnscaledType)
+            {
+                case (int)SensorClass.Sensor.AnalogueOpType.Standard:
+                    return (int)SensorClass.Sensor.AnalogueOpType.Standard;
+                case (int)SensorClass.Sensor.AnalogueOpType.EMode:
+                    return (int)SensorClass.Sensor.AnalogueOpType.VMode;
+                case (int)SensorClass.Sensor.AnalogueOpType.FMode:
+                    return (int)SensorClass.Sensor.AnalogueOpType.EMode;
+                default:
+                    return -1;
+            }
         }
 
         // Update form
@@ -325,8 +343,7 @@ namespace Hydro_Control_VI.Forms.Sensor_Setup
             }
 
             // Coefficients pass through ValidityCheck, so an unset value shows as an empty box;
-            // SaveSensorSettings treats an empty box as "not entered" for every coefficient except
-            // the electronic frequency.
+            // SaveSensorSettings treats an empty box as "not entered" for every coefficient.
             TBElectronicFreq.Text = ValidityCheck(Classes.ClassGlobal.MixerSensor.ElectronicsFrequencyCoefficient);
             TBElectronicAmp.Text = ValidityCheck(Classes.ClassGlobal.MixerSensor.ElectronicsAmplitudeCoefficient);
             TBResonatorFreq.Text = ValidityCheck(Classes.ClassGlobal.MixerSensor.ResonatorFrequencyCoefficient);
@@ -423,13 +440,12 @@ namespace Hydro_Control_VI.Forms.Sensor_Setup
                 TBResonatorAmp.Text = Classes.ClassGlobal.SensorTemporaryVariables.ResonatorAmplitudeCoefficient.ToString();
                 TBMaterialFreq.Text = Classes.ClassGlobal.SensorTemporaryVariables.MaterialFrequencyCoefficient.ToString();
                 TBMaterialAmp.Text = Classes.ClassGlobal.SensorTemporaryVariables.MaterialAmplitudeCoefficient.ToString();
-                // In this branch the analogue selections are set straight from MixerSensor's
-                // stored numbers, without the shift used above, so the stored value is used
-                // directly as the list position.
-                if (Classes.ClassGlobal.MixerSensor.UnscaledType != -99)
-                    CBAnalogueOP1.SelectedIndex = Classes.ClassGlobal.MixerSensor.UnscaledType;
-                if (Classes.ClassGlobal.MixerSensor.UnscaledType2 != -99)
-                    CBAnalogueOP2.SelectedIndex = Classes.ClassGlobal.MixerSensor.UnscaledType2;
+                // In this branch the analogue selections come from the pending copy, mapped to
+                // list positions with the same shift used above.
+                if (Classes.ClassGlobal.SensorTemporaryVariables.UnscaledType != -99)
+                    CBAnalogueOP1.SelectedIndex = AnalogueIndex((int)Classes.ClassGlobal.SensorTemporaryVariables.UnscaledType);
+                if (Classes.ClassGlobal.SensorTemporaryVariables.UnscaledType2 != -99)
+                    CBAnalogueOP2.SelectedIndex = AnalogueIndex((int)Classes.ClassGlobal.SensorTemporaryVariables.UnscaledType2);
 
                 // Enable timer to update form
                 UpdateTimer.Enabled = true;
@@ -723,13 +739,16 @@ namespace Hydro_Control_VI.Forms.Sensor_Setup
             try
             {
                 // Check air and water frequencies entered
-                if (TBNewAirFreq.Text != "" && TBNewWaterFreq.Text != "")
+                if ((TBNewAirFreq.Text != "") && (TBNewAirFreq.Text != "0"))
                 {
-                    // The new calibration point is range-checked only when both the air and the
-                    // water frequency are filled in; frequencies must lie between 0 and 999.9999.
+                    // Each new calibration point is range-checked under the same test that
+                    // applies it below; frequencies must lie between 0 and 999.9999.
                     Classes.ClassDataValidation.RangeCheck(LblNewAir.Text, Convert.ToDouble(TBNewAirFreq.Text), 0, 999.9999, Classes.ClassGlobal.CurrentSystemParameters.LanguageUsed, Classes.ClassDataValidation.UnitTypes.Other);
                     if (TBNewAirAmp.Visible == true)
                         Classes.ClassDataValidation.RangeCheck(LblNewAir.Text, Convert.ToDouble(TBNewAirAmp.Text), 0, 5000, Classes.ClassGlobal.CurrentSystemParameters.LanguageUsed, Classes.ClassDataValidation.UnitTypes.Other);
+                }
+                if ((TBNewWaterFreq.Text != "") && (TBNewWaterFreq.Text != "0"))
+                {
                     Classes.ClassDataValidation.RangeCheck(LblNewWater.Text, Convert.ToDouble(TBNewWaterFreq.Text), 0, 999.9999, Classes.ClassGlobal.CurrentSystemParameters.LanguageUsed, Classes.ClassDataValidation.UnitTypes.Other);
                     if (TBNewWaterAmp.Visible == true)
                         Classes.ClassDataValidation.RangeCheck(LblNewWater.Text, Convert.ToDouble(TBNewWaterAmp.Text), 0, 5000, Classes.ClassGlobal.CurrentSystemParameters.LanguageUsed, Classes.ClassDataValidation.UnitTypes.Other);;
@@ -753,13 +772,13 @@ namespace Hydro_Control_VI.Forms.Sensor_Setup
                     Classes.ClassDataValidation.RangeCheck(LblMaterial.Text + " " + LblAmplitude.Text, Convert.ToDouble(TBMaterialAmp.Text), -9.99999, 9.99999, Classes.ClassGlobal.CurrentSystemParameters.LanguageUsed, Classes.ClassDataValidation.UnitTypes.Other);
 
                 // Assign new values to temporary class variables
-                Classes.ClassGlobal.SensorTemporaryVariables.FrequencyAirCalibration = Math.Round(Convert.ToDouble(LblAirFreq.Text), 4);
-                // The starting point is the values currently displayed, which UpdateForm already
-                // rounded to two places, so rounding to four here keeps 812.35 as 812.35; a new
-                // air or water entry below replaces them.
-                Classes.ClassGlobal.SensorTemporaryVariables.AmplitudeAirCalibration = Math.Round(Convert.ToDouble(LblAirAmp.Text), 4);
-                Classes.ClassGlobal.SensorTemporaryVariables.FrequencyWaterCalibration = Math.Round(Convert.ToDouble(LblWaterFreq.Text), 4);
-                Classes.ClassGlobal.SensorTemporaryVariables.AmplitudeWaterCalibration = Math.Round(Convert.ToDouble(LblWaterAmp.Text), 4);
+                Classes.ClassGlobal.SensorTemporaryVariables.FrequencyAirCalibration = Math.Round(Classes.ClassSensorComms.UpdateSensorConfig3 ? Classes.ClassGlobal.SensorTemporaryVariables.FrequencyAirCalibration : Classes.ClassGlobal.MixerSensor.FrequencyAirCalibration, 4);
+                // The starting point is the sensor's current calibration, or the pending copy while
+                // a write is queued, rounded to four places; a new air or water entry below
+                // replaces them.
+                Classes.ClassGlobal.SensorTemporaryVariables.AmplitudeAirCalibration = Math.Round(Classes.ClassSensorComms.UpdateSensorConfig3 ? Classes.ClassGlobal.SensorTemporaryVariables.AmplitudeAirCalibration : Classes.ClassGlobal.MixerSensor.AmplitudeAirCalibration, 4);
+                Classes.ClassGlobal.SensorTemporaryVariables.FrequencyWaterCalibration = Math.Round(Classes.ClassSensorComms.UpdateSensorConfig3 ? Classes.ClassGlobal.SensorTemporaryVariables.FrequencyWaterCalibration : Classes.ClassGlobal.MixerSensor.FrequencyWaterCalibration, 4);
+                Classes.ClassGlobal.SensorTemporaryVariables.AmplitudeWaterCalibration = Math.Round(Classes.ClassSensorComms.UpdateSensorConfig3 ? Classes.ClassGlobal.SensorTemporaryVariables.AmplitudeWaterCalibration : Classes.ClassGlobal.MixerSensor.AmplitudeWaterCalibration, 4);
                 // Reverse of UpdateForm's arm mapping. With no selection (-1) no case matches, and
                 // ConfigOrbArmType keeps whatever it held before.
                 switch (CBArmType.SelectedIndex)
@@ -780,10 +799,10 @@ namespace Hydro_Control_VI.Forms.Sensor_Setup
                         Classes.ClassGlobal.SensorTemporaryVariables.ConfigOrbArmType = (int)SensorClass.Sensor.OrbiterArmType.Orbiter1420;
                         break;
                 }
-                // The electronic frequency coefficient is always converted, so this box must hold
-                // a number for the save to succeed; the other coefficients are copied only when
-                // their box is not empty and otherwise keep their previous pending values.
-                Classes.ClassGlobal.SensorTemporaryVariables.ElectronicsFrequencyCoefficient = Math.Round(Convert.ToDouble(TBElectronicFreq.Text), 6);
+                // Each coefficient is copied only when its box is not empty and otherwise keeps
+                // its previous pending value.
+                if (TBElectronicFreq.Text != "")
+                    Classes.ClassGlobal.SensorTemporaryVariables.ElectronicsFrequencyCoefficient = Math.Round(Convert.ToDouble(TBElectronicFreq.Text), 6);
                 if (TBElectronicAmp.Text != "")
                     Classes.ClassGlobal.SensorTemporaryVariables.ElectronicsAmplitudeCoefficient = Math.Round(Convert.ToDouble(TBElectronicAmp.Text), 6);
                 if (TBResonatorFreq.Text != "")
@@ -850,6 +869,7 @@ namespace Hydro_Control_VI.Forms.Sensor_Setup
                         Classes.ClassGlobal.SensorTemporaryVariables.AmplitudeAirCalibration = Convert.ToDouble(LblAirAmp.Text);
                         Classes.ClassGlobal.SensorTemporaryVariables.FrequencyWaterCalibration = Convert.ToDouble(LblWaterFreq.Text);
                         Classes.ClassGlobal.SensorTemporaryVariables.AmplitudeWaterCalibration = Convert.ToDouble(LblWaterAmp.Text);
+                        frm.Dispose();
                     }
                     else
                         frm.Dispose();
@@ -868,6 +888,7 @@ namespace Hydro_Control_VI.Forms.Sensor_Setup
                 // WriteReady hands the pending values to the comms side; UpdateSensorConfig3 makes
                 // UpdateForm show the pending copy and poll until the comms side clears it.
                 Classes.ClassSensorComms.UpdateSensorConfig3 = true;
+                _sensorconfigchanged = false;
 
                 // Show settings save successful
                 var confrm = new Common_Controls.FrmCustomMessageBox(_rm2.GetString("SensorUpdateTitleText", Classes.ClassGlobal.Culture), _rm2.GetString("SensorUpdateDescText", Classes.ClassGlobal.Culture), Common_Controls.FrmCustomMessageBox.ButtonType.OK);
@@ -877,6 +898,7 @@ namespace Hydro_Control_VI.Forms.Sensor_Setup
                 confrm.BtnNo.Text = _rm2.GetString("BtnNoText", Classes.ClassGlobal.Culture);
 
                 confrm.ShowDialog();
+                confrm.Dispose();
             }
             catch
             {
@@ -890,6 +912,7 @@ namespace Hydro_Control_VI.Forms.Sensor_Setup
                 frm.BtnNo.Text = _rm2.GetString("BtnNoText", Classes.ClassGlobal.Culture);
 
                 frm.ShowDialog();
+                frm.Dispose();
             }
         }
 
@@ -902,6 +925,7 @@ namespace Hydro_Control_VI.Forms.Sensor_Setup
             _sensorconfigchanged = true;
             var frm = new TouchScreenControls.FrmNumericKeyPad(ThisTextBox, ThisForm, DisableDecimal, DisablePlusMinus, Classes.ClassGlobal.Culture);
             frm.ShowDialog();
+            frm.Dispose();
             // Moving focus to the Save button takes it off the read-only text box, so a later
             // click on that same box raises Click again and reopens the keypad.
             BtnSaveSensorSettings.Focus();
@@ -916,6 +940,7 @@ namespace Hydro_Control_VI.Forms.Sensor_Setup
             // Update airform
        frm  = new Common_Controls.FrmCustomMessageBox(_rm2.GetString("AirWaterCalUpdateTitleText", Classes.ClassGlobal.Culture), _rm2.GetString("CalibResultTextA", Classes.ClassGlobal.Culture), Common_Controls.FrmCustomMessageBox.ButtonType.OK) {TopMost = true};
             frm.ShowDialog();
+            frm.Dispose();
             // Update form            
             var updateForm = new UpdateCallBack(UpdateForm);
             // The event can be raised from a thread other than the UI thread; Invoke runs
@@ -936,6 +961,7 @@ namespace Hydro_Control_VI.Forms.Sensor_Setup
             // which also re-enables the auto-calibration button.
             var frm = new Common_Controls.FrmCustomMessageBox(_rm2.GetString("AirWaterCalUpdateTitleText", Classes.ClassGlobal.Culture), _rm2.GetString("CalibResultTextH", Classes.ClassGlobal.Culture), Common_Controls.FrmCustomMessageBox.ButtonType.OK);
             frm.ShowDialog();
+            frm.Dispose();
             // Update form            
             var updateForm = new UpdateCallBack(UpdateForm);
             if (InvokeRequired)
