@@ -158,8 +158,10 @@ namespace Hydro_Control_VI.Forms.Sensor_Setup
         #region Paint
         private void FrmSensorConfig4_Paint(object sender, PaintEventArgs e)
         {
-            LinearGradientBrush Brsh = new LinearGradientBrush(ClientRectangle, firstshade, secondshade, 45, true);
-            e.Graphics.FillRectangle(Brsh, ClientRectangle);
+            using (LinearGradientBrush Brsh = new LinearGradientBrush(ClientRectangle, firstshade, secondshade, 45, true))
+            {
+                e.Graphics.FillRectangle(Brsh, ClientRectangle);
+            }
         }
         #endregion
 
@@ -738,11 +740,19 @@ namespace Hydro_Control_VI.Forms.Sensor_Setup
 
                                 string extractPath = staging_path + "/Sensor_Firmware";
 
-                                string dir = Directory.GetDirectories(extractPath)[0];
-                                ClassSensorComms.UpgradeFileName = Directory.GetFiles(dir, compare + "*")[0];
+                                string[] dirs = Directory.GetDirectories(extractPath);
+                                string[] upgradeFiles = dirs.Length > 0 ? Directory.GetFiles(dirs[0], compare + "*") : new string[0];
+                                if (upgradeFiles.Length > 0)
+                                {
+                                    ClassSensorComms.UpgradeFileName = upgradeFiles[0];
 
-                                CreateUpgradeProgressBar();
-                                ClassSensorComms.UpgradeSensor = true;
+                                    CreateUpgradeProgressBar();
+                                    ClassSensorComms.UpgradeSensor = true;
+                                }
+                                else
+                                {
+                                    FileFound = false;
+                                }
                             }
                         }
                         if (FileFound == true)
