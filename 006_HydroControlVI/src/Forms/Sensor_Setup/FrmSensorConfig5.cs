@@ -175,8 +175,10 @@ namespace Hydro_Control_VI.Forms.Sensor_Setup
         {
             // The gradient runs at 45 degrees across the whole client area from firstshade to
             // secondshade and is repainted on every Paint event.
-            LinearGradientBrush brs = new LinearGradientBrush(ClientRectangle, firstshade, secondshade, 45, true);
-            e.Graphics.FillRectangle(brs, ClientRectangle);
+            using (LinearGradientBrush brs = new LinearGradientBrush(ClientRectangle, firstshade, secondshade, 45, true))
+            {
+                e.Graphics.FillRectangle(brs, ClientRectangle);
+            }
         }
 
         private void BtnEnableRefLine_Click(object sender, EventArgs e)
