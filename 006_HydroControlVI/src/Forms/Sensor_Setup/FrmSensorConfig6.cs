@@ -97,10 +97,11 @@ namespace Hydro_Control_VI.Forms.Sensor_Setup
         {
             // Fills the whole client area with a 45-degree blend from the first shade to the
             // second. The form is double-buffered, which keeps this full repaint from flickering.
-            LinearGradientBrush backgroundgradient =
-                new LinearGradientBrush(this.ClientRectangle, this.FirstShade, this.secondshade, 45, true);
-
-            e.Graphics.FillRectangle(backgroundgradient, this.ClientRectangle);
+            using (LinearGradientBrush backgroundgradient =
+                new LinearGradientBrush(this.ClientRectangle, this.FirstShade, this.secondshade, 45, true))
+            {
+                e.Graphics.FillRectangle(backgroundgradient, this.ClientRectangle);
+            }
         }
         
         private void BtnNext_Click(object sender, EventArgs e)
