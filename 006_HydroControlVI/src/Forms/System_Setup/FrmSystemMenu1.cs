@@ -345,6 +345,7 @@ namespace Hydro_Control_VI.Forms.System_Setup
 
             // Draw the rectangle using brush 
             e.Graphics.FillRectangle(brush, ClientRectangle);
+            brush.Dispose();
 
         }
 
