@@ -60,6 +60,7 @@ namespace Hydro_Control_VI.Forms.System_Setup
             System.Drawing.Drawing2D.LinearGradientBrush gradientBrush = new System.Drawing.Drawing2D.LinearGradientBrush(ScreenRect, firstshade, secondshade, 45, true);
 
             e.Graphics.FillRectangle(gradientBrush, ScreenRect);
+            gradientBrush.Dispose();
         }
 
         #region Button Actions
