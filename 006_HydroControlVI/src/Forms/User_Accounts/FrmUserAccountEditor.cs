@@ -136,9 +136,9 @@ namespace Hydro_Control_VI.Forms.User_Accounts
 
         private void FrmUserAccountEditor_Paint(object sender, PaintEventArgs e)
         {
-            LinearGradientBrush _brush = new LinearGradientBrush(this.ClientRectangle,
-                firstshade,secondshade, 45.0f, true);
-            e.Graphics.FillRectangle(_brush, this.ClientRectangle);
+            using (LinearGradientBrush _brush = new LinearGradientBrush(this.ClientRectangle,
+                firstshade,secondshade, 45.0f, true))
+                e.Graphics.FillRectangle(_brush, this.ClientRectangle);
         } 
         #endregion
 
