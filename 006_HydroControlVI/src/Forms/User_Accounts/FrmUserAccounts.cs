@@ -74,9 +74,11 @@ namespace Hydro_Control_VI.Forms.User_Accounts
         private void FrmUserAccounts_Paint(object sender, PaintEventArgs e)
         {
             //draw the background
-            System.Drawing.Drawing2D.LinearGradientBrush LBR = new System.Drawing.Drawing2D.LinearGradientBrush(ClientRectangle, firstshade, secondshade, 45.0F, true);
-            // The 45-degree angle makes the gradient run diagonally across the whole client area.
-            e.Graphics.FillRectangle(LBR, ClientRectangle);
+            using (System.Drawing.Drawing2D.LinearGradientBrush LBR = new System.Drawing.Drawing2D.LinearGradientBrush(ClientRectangle, firstshade, secondshade, 45.0F, true))
+            {
+                // The 45-degree angle makes the gradient run diagonally across the whole client area.
+                e.Graphics.FillRectangle(LBR, ClientRectangle);
+            }
 
             //check for required controls to be disabled
             if (ClassGlobal.HC06DataSet.Tables["UserAccounts"].Rows.Count == 0)
