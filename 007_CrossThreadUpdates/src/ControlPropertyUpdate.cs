@@ -135,10 +135,9 @@ namespace CrossThreadUpdates
             }
             catch
             {
-                // Any failure reports 0, the same value as when the first item is selected, so
-                // callers cannot tell the two apart; an empty selection still comes back as -1
-                // from the direct read.
-                return 0;
+                // Any failure reports -1, the same value as an empty selection, so no item is
+                // reported as chosen when the read could not be made.
+                return -1;
             }
         }
         /// <summary>
