@@ -645,9 +645,9 @@ namespace HardwareClass
                {
                   if (looptype == hwLoopType.ZeroToTwenty)
                   {
-                     return((loopvalue/4095.0f)*(scalehi-scalelo));
+                     return((loopvalue/4095.0f)*(scalehi-scalelo)+scalelo);
                   }
-                  return((loopvalue/3276.0f)*(scalehi-scalelo)+scalelo);
+                  return((loopvalue/4095.0f)*(scalehi-scalelo)+scalelo);
                }
                if (available)
                {
@@ -793,13 +793,16 @@ namespace HardwareClass
                }
                else
                {
-                  loopvalue=value;
+                  loopvalue=outval;
                }
-			      // Unlike the LoopValue setter, this path writes the port without checking
-			      // available or demomode.
-			      WriteHardware(ioaddress,outval & 0xFF);
-			      WriteHardware(ioaddress+1,(outval & 0xF00) >> 8);
-			      WriteHardware((ioaddress & 0xF00) + 0x1A,0);
+			      // Like the LoopValue setter, this path writes the port only when the board
+			      // reports the channel and demo mode is off.
+			      if (available && !demomode)
+			      {
+			         WriteHardware(ioaddress,outval & 0xFF);
+			         WriteHardware(ioaddress+1,(outval & 0xF00) >> 8);
+			         WriteHardware((ioaddress & 0xF00) + 0x1A,0);
+			      }
             }
             get
             {
