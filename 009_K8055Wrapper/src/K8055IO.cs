@@ -109,6 +109,7 @@ namespace K8055Wrapper
 						if(value == false) 
 						{
 							CloseDevice();
+							deviceopen = false;
 						}
 						else
 						{
@@ -532,8 +533,11 @@ namespace K8055Wrapper
 				if((value >= 0) && (value <= 255))
 				{
 					weighscale = value;	
-					SetCurrentDevice(address);
-					OutputAnalogChannel(1, weighscale);
+					if(!demo)
+					{
+						SetCurrentDevice(address);
+						OutputAnalogChannel(1, weighscale);
+					}
 				}
 			}
 		}
@@ -546,8 +550,11 @@ namespace K8055Wrapper
 				if((value >= 0) && (value <= 255))
 				{
 					analoguein = value;	
-					SetCurrentDevice(address);
-					OutputAnalogChannel(2, analoguein);
+					if(!demo)
+					{
+						SetCurrentDevice(address);
+						OutputAnalogChannel(2, analoguein);
+					}
 				}
 			}
 		}
