@@ -104,6 +104,7 @@ namespace TouchScreenControls
             b = new LinearGradientBrush(ClientRectangle,
                 FirstShade, SecondShade, 45, true);
             g.FillRectangle(b, ClientRectangle);
+            b.Dispose();
         }
 
         private void BtnOK_Click(object sender, EventArgs e)
