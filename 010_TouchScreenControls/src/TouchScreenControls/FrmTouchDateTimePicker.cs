@@ -189,14 +189,16 @@ namespace TouchScreenControls
         {
             // The 45-degree brush blends from the first shade to the second across the whole
             // client area.
-            LinearGradientBrush brush = new LinearGradientBrush(ClientRectangle, firstshade, secondshade, 45f, true);
-            e.Graphics.FillRectangle(brush, ClientRectangle); 
+            using (LinearGradientBrush brush = new LinearGradientBrush(ClientRectangle, firstshade, secondshade, 45f, true))
+            {
+                e.Graphics.FillRectangle(brush, ClientRectangle);
+            }
         }
 
         private void BtnScrollUp_Click(object sender, EventArgs e)
         {
             // Wraps around, so stepping up from the first zone selects the last one.
-            if (LBTimeZone.SelectedIndex != 0)
+            if (LBTimeZone.SelectedIndex > 0)
             {
                 LBTimeZone.SelectedIndex--;
             }
@@ -240,7 +242,7 @@ namespace TouchScreenControls
             // pick the zone for the conversion.
             for (i = 0; i < TimeZones.Count; i++)
             {
-                if (LBTimeZone.SelectedItem.ToString() == TimeZones[i].ToString())
+                if (LBTimeZone.SelectedItem != null && LBTimeZone.SelectedItem.ToString() == TimeZones[i].ToString())
                 {
                     TimeZoneInformation.SetTimeZone(TimeZones[i]);
                     break;
@@ -248,7 +250,7 @@ namespace TouchScreenControls
             }
             // The wall time is converted to UTC through the zone's StandardName because
             // SetSystemTime expects UTC.
-            newDateTime = TimeZoneInformation.ToUniversalTime(TimeZoneInformation.GetTimeZone(TimeZones[i].StandardName).StandardName, newDateTime);
+            newDateTime = TimeZoneInformation.ToUniversalTime(i < TimeZones.Count ? TimeZoneInformation.GetTimeZone(TimeZones[i].StandardName).StandardName : TimeZoneInformation.CurrentTimeZone.StandardName, newDateTime);
 
             //set properties on the struct for system time
             sysTime.Day = (short)newDateTime.Day;
