@@ -58,7 +58,7 @@ namespace TouchScreenControls
                 if (ResultAsArray.Length == 4)
                 {//Only accept 4 octet values
                     int[] vals = new int[4];
-                    if ((int.TryParse(ResultAsArray[0], out vals[0])) && (int.TryParse(ResultAsArray[1], out vals[1])) && (int.TryParse(ResultAsArray[2], out vals[2])) && (int.TryParse(ResultAsArray[3], out vals[3])))
+                    if ((int.TryParse(ResultAsArray[0], out vals[0])) && (int.TryParse(ResultAsArray[1], out vals[1])) && (int.TryParse(ResultAsArray[2], out vals[2])) && (int.TryParse(ResultAsArray[3], out vals[3])) && Array.TrueForAll(vals, v => (v >= 0) && (v <= 255)))
                     {//forces integer values
                         if ((vals[0] >= 0) && (vals[0] <= 255))
                         {
@@ -87,10 +87,12 @@ namespace TouchScreenControls
         }
         private void LoadKeyPad(TextBox ThisTextBox, System.Windows.Forms.Form ThisForm, bool DisableDecimal, bool DisablePlusMinus)
         {
-            FrmNumericKeyPad KeyPad = new FrmNumericKeyPad(ThisTextBox, ThisForm, DisableDecimal, DisablePlusMinus);
-            // ShowDialog blocks until the keypad closes, so the caller reads the box's text only
-            // after editing ends.
-            KeyPad.ShowDialog();
+            using (FrmNumericKeyPad KeyPad = new FrmNumericKeyPad(ThisTextBox, ThisForm, DisableDecimal, DisablePlusMinus))
+            {
+                // ShowDialog blocks until the keypad closes, so the caller reads the box's text only
+                // after editing ends.
+                KeyPad.ShowDialog();
+            }
         }
         /// <summary>
         /// Returns the new text if it parses as an integer from 0 to 255, and otherwise returns the
