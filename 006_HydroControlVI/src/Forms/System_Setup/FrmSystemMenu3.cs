@@ -132,6 +132,7 @@ namespace Hydro_Control_VI.Forms.System_Setup
             // value.
             RegistryKey rk = Registry.LocalMachine.OpenSubKey(@"HARDWARE\DESCRIPTION\System\CentralProcessor\0\");
             object sbios = rk.GetValue("ProcessorNameString");
+            rk.Close();
             LblBIOS.Text = "CPU: " + sbios;
         }
 
