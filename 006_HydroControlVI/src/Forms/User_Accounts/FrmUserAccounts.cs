@@ -153,10 +153,10 @@ namespace Hydro_Control_VI.Forms.User_Accounts
             ClassUserAccount UserAccount = new ClassUserAccount();
 
             //load the selected user info
-            UserAccount.LoadUser(DGVUserAccounts.SelectedCells[0].Value.ToString());
+            UserAccount.LoadUser(DGVUserAccounts.SelectedCells[0].OwningRow.Cells["UserName"].Value.ToString());
 
             //delete the user
-            UserAccount.DeleteUser(DGVUserAccounts.SelectedCells[0].Value.ToString());
+            UserAccount.DeleteUser(DGVUserAccounts.SelectedCells[0].OwningRow.Cells["UserName"].Value.ToString());
             // This rebuild rebinds the grid, so from here on SelectedCells refers to whichever row
             // the grid selects after the refresh, not to the deleted user.
             RefreshUserTable();
@@ -182,7 +182,7 @@ namespace Hydro_Control_VI.Forms.User_Accounts
                     // With no other administrator left, the account named by the current selection
                     // is loaded, given Administrator access and saved through ModifyUser.
                     ClassUserAccount ModifyingUser = new ClassUserAccount();
-                    ModifyingUser.LoadUser(DGVUserAccounts.SelectedCells[0].Value.ToString());
+                    ModifyingUser.LoadUser(DGVUserAccounts.SelectedCells[0].OwningRow.Cells["UserName"].Value.ToString());
                     ModifyingUser.Access = AccessLevel.Administrator;
                     ModifyingUser.ModifyUser();
                 }
@@ -197,7 +197,7 @@ namespace Hydro_Control_VI.Forms.User_Accounts
             //open up the forms with the proper stuff
             ClassUserAccount UserAccount = new ClassUserAccount();
             // The first selected cell's value is used as the user name to load.
-            UserAccount.LoadUser(DGVUserAccounts.SelectedCells[0].Value.ToString());
+            UserAccount.LoadUser(DGVUserAccounts.SelectedCells[0].OwningRow.Cells["UserName"].Value.ToString());
 
             //open the form, so we can edit the user's account
             FrmUserAccountEditor frm = new FrmUserAccountEditor(this, UserAccount);
