@@ -438,26 +438,26 @@ namespace SensorClass
             {
                 // Tokens run raw, filtered, average for F, A, V, E and I. For example, token 9 is
                 // the raw mode E moisture.
-                mdata.RawMoistureModeF = rawmoisturemodef = Convert.ToDouble(values[0]);
-                mdata.FilteredMoistureModeF = filteredmoisturemodef = Convert.ToDouble(values[1]);
-                mdata.AverageMoistureModeF = averagemoisturemodef = Convert.ToDouble(values[2]);
-                mdata.RawMoistureModeA = rawmoisturemodea = Convert.ToDouble(values[3]);
-                mdata.FilteredMoistureModeA = filteredmoisturemodea = Convert.ToDouble(values[4]);
-                mdata.AverageMoistureModeA = averagemoisturemodea = Convert.ToDouble(values[5]);
-                mdata.RawMoistureModeV = rawmoisturemodev = Convert.ToDouble(values[6]);
-                mdata.FilteredMoistureModeV = filteredmoisturemodev = Convert.ToDouble(values[7]);
-                mdata.AverageMoistureModeV = averagemoisturemodev = Convert.ToDouble(values[8]);
-                mdata.RawMoistureModeE = rawmoisturemodee = Convert.ToDouble(values[9]);
-                mdata.FilteredMoistureModeE = filteredmoisturemodee = Convert.ToDouble(values[10]);
-                mdata.AverageMoistureModeE = averagemoisturemodee = Convert.ToDouble(values[11]);
-                mdata.RawMoistureModeI = rawmoisturemodei = Convert.ToDouble(values[12]);
-                mdata.FilteredMoistureModeI = filteredmoisturemodei = Convert.ToDouble(values[13]);
-                mdata.AverageMoistureModeI = averagemoisturemodei = Convert.ToDouble(values[14]);
+                mdata.RawMoistureModeF = rawmoisturemodef = Convert.ToDouble(values[0], System.Globalization.CultureInfo.InvariantCulture);
+                mdata.FilteredMoistureModeF = filteredmoisturemodef = Convert.ToDouble(values[1], System.Globalization.CultureInfo.InvariantCulture);
+                mdata.AverageMoistureModeF = averagemoisturemodef = Convert.ToDouble(values[2], System.Globalization.CultureInfo.InvariantCulture);
+                mdata.RawMoistureModeA = rawmoisturemodea = Convert.ToDouble(values[3], System.Globalization.CultureInfo.InvariantCulture);
+                mdata.FilteredMoistureModeA = filteredmoisturemodea = Convert.ToDouble(values[4], System.Globalization.CultureInfo.InvariantCulture);
+                mdata.AverageMoistureModeA = averagemoisturemodea = Convert.ToDouble(values[5], System.Globalization.CultureInfo.InvariantCulture);
+                mdata.RawMoistureModeV = rawmoisturemodev = Convert.ToDouble(values[6], System.Globalization.CultureInfo.InvariantCulture);
+                mdata.FilteredMoistureModeV = filteredmoisturemodev = Convert.ToDouble(values[7], System.Globalization.CultureInfo.InvariantCulture);
+                mdata.AverageMoistureModeV = averagemoisturemodev = Convert.ToDouble(values[8], System.Globalization.CultureInfo.InvariantCulture);
+                mdata.RawMoistureModeE = rawmoisturemodee = Convert.ToDouble(values[9], System.Globalization.CultureInfo.InvariantCulture);
+                mdata.FilteredMoistureModeE = filteredmoisturemodee = Convert.ToDouble(values[10], System.Globalization.CultureInfo.InvariantCulture);
+                mdata.AverageMoistureModeE = averagemoisturemodee = Convert.ToDouble(values[11], System.Globalization.CultureInfo.InvariantCulture);
+                mdata.RawMoistureModeI = rawmoisturemodei = Convert.ToDouble(values[12], System.Globalization.CultureInfo.InvariantCulture);
+                mdata.FilteredMoistureModeI = filteredmoisturemodei = Convert.ToDouble(values[13], System.Globalization.CultureInfo.InvariantCulture);
+                mdata.AverageMoistureModeI = averagemoisturemodei = Convert.ToDouble(values[14], System.Globalization.CultureInfo.InvariantCulture);
                 // These three temperature tokens go to the same electemp, restemp and mattemp
                 // fields that ReadAllUnscaledData writes, so whichever ran last wins.
-                mdata.ElectronicsTemperature = electemp = Convert.ToDouble(values[15]);
-                mdata.ResonatorTemperature = restemp = Convert.ToDouble(values[16]);
-                mdata.MaterialTemperature = mattemp = Convert.ToDouble(values[17]);
+                mdata.ElectronicsTemperature = electemp = Convert.ToDouble(values[15], System.Globalization.CultureInfo.InvariantCulture);
+                mdata.ResonatorTemperature = restemp = Convert.ToDouble(values[16], System.Globalization.CultureInfo.InvariantCulture);
+                mdata.MaterialTemperature = mattemp = Convert.ToDouble(values[17], System.Globalization.CultureInfo.InvariantCulture);
                 // A non-zero integer token gives true, and the integer itself is cached in
                 // averagingstatus.
                 mdata.AveragingStatus = Convert.ToBoolean(averagingstatus = Convert.ToInt32(values[18]));
@@ -497,16 +497,16 @@ namespace SensorClass
             {
                 // Each mode has a value token followed by a deviation token, in the order F, A, V,
                 // E, I. For example, tokens 6 and 7 are the mode E pair.
-                atData.AutoTrackValueModeF = autotrackvaluemodef = Convert.ToDouble(values[0]);
-                atData.AutoTrackDeviationModeF = autotrackdeviationmodef = Convert.ToDouble(values[1]);
-                atData.AutoTrackValueModeA = autotrackvaluemodea = Convert.ToDouble(values[2]);
-                atData.AutoTrackDeviationModeA = autotrackdeviationmodea = Convert.ToDouble(values[3]);
-                atData.AutoTrackValueModeV = autotrackvaluemodev = Convert.ToDouble(values[4]);
-                atData.AutoTrackDeviationModeV = autotrackdeviationmodev = Convert.ToDouble(values[5]);
-                atData.AutoTrackValueModeE = autotrackvaluemodee = Convert.ToDouble(values[6]);
-                atData.AutoTrackDeviationModeE = autotrackdeviationmodee = Convert.ToDouble(values[7]);
-                atData.AutoTrackValueModeI = autotrackvaluemodei = Convert.ToDouble(values[8]);
-                atData.AutoTrackDeviationModeI = autotrackdeviationmodei = Convert.ToDouble(values[9]);
+                atData.AutoTrackValueModeF = autotrackvaluemodef = Convert.ToDouble(values[0], System.Globalization.CultureInfo.InvariantCulture);
+                atData.AutoTrackDeviationModeF = autotrackdeviationmodef = Convert.ToDouble(values[1], System.Globalization.CultureInfo.InvariantCulture);
+                atData.AutoTrackValueModeA = autotrackvaluemodea = Convert.ToDouble(values[2], System.Globalization.CultureInfo.InvariantCulture);
+                atData.AutoTrackDeviationModeA = autotrackdeviationmodea = Convert.ToDouble(values[3], System.Globalization.CultureInfo.InvariantCulture);
+                atData.AutoTrackValueModeV = autotrackvaluemodev = Convert.ToDouble(values[4], System.Globalization.CultureInfo.InvariantCulture);
+                atData.AutoTrackDeviationModeV = autotrackdeviationmodev = Convert.ToDouble(values[5], System.Globalization.CultureInfo.InvariantCulture);
+                atData.AutoTrackValueModeE = autotrackvaluemodee = Convert.ToDouble(values[6], System.Globalization.CultureInfo.InvariantCulture);
+                atData.AutoTrackDeviationModeE = autotrackdeviationmodee = Convert.ToDouble(values[7], System.Globalization.CultureInfo.InvariantCulture);
+                atData.AutoTrackValueModeI = autotrackvaluemodei = Convert.ToDouble(values[8], System.Globalization.CultureInfo.InvariantCulture);
+                atData.AutoTrackDeviationModeI = autotrackdeviationmodei = Convert.ToDouble(values[9], System.Globalization.CultureInfo.InvariantCulture);
                 // Here the temperatures are read with Convert.ToInt32, so a token such as "21.5"
                 // throws FormatException.
                 atData.ElectronicsTemperature = electemp = Convert.ToInt32(values[10]);

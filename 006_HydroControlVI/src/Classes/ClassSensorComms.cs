@@ -844,8 +844,8 @@ namespace Hydro_Control_VI.Classes
                     }
                 }
 
-                F += System.Convert.ToDouble(freqamp[0]);
-                A += System.Convert.ToDouble(freqamp[2]);
+                F += System.Convert.ToDouble(freqamp[0], System.Globalization.CultureInfo.InvariantCulture);
+                A += System.Convert.ToDouble(freqamp[2], System.Globalization.CultureInfo.InvariantCulture);
             }
 
             Freq = F / maxcount;
@@ -1128,14 +1128,14 @@ namespace Hydro_Control_VI.Classes
                         // Token order after packing: uncompensated frequency, bandwidth,
                         // uncompensated amplitude, reference, electronics temperature, resonator
                         // temperature, then compensated frequency and amplitude.
-                        ClassGlobal.SensorTemporaryVariables.UncompensatedFrequency = System.Convert.ToDouble(resparams[0]);
-                        ClassGlobal.SensorTemporaryVariables.UncompensatedAmplitude = System.Convert.ToDouble(resparams[2]);
-                        ClassGlobal.SensorTemporaryVariables.Bandwidth = System.Convert.ToDouble(resparams[1]);
-                        ClassGlobal.SensorTemporaryVariables.Reference = System.Convert.ToDouble(resparams[3]);
-                        ClassGlobal.SensorTemporaryVariables.ElectronicsTemperature = System.Convert.ToDouble(resparams[4]);
-                        ClassGlobal.SensorTemporaryVariables.ResonatorTemperature = System.Convert.ToDouble(resparams[5]);
-                        ClassGlobal.SensorTemporaryVariables.CompensatedFrequency = System.Convert.ToDouble(resparams[6]);
-                        ClassGlobal.SensorTemporaryVariables.CompensatedAmplitude = System.Convert.ToDouble(resparams[7]);
+                        ClassGlobal.SensorTemporaryVariables.UncompensatedFrequency = System.Convert.ToDouble(resparams[0], System.Globalization.CultureInfo.InvariantCulture);
+                        ClassGlobal.SensorTemporaryVariables.UncompensatedAmplitude = System.Convert.ToDouble(resparams[2], System.Globalization.CultureInfo.InvariantCulture);
+                        ClassGlobal.SensorTemporaryVariables.Bandwidth = System.Convert.ToDouble(resparams[1], System.Globalization.CultureInfo.InvariantCulture);
+                        ClassGlobal.SensorTemporaryVariables.Reference = System.Convert.ToDouble(resparams[3], System.Globalization.CultureInfo.InvariantCulture);
+                        ClassGlobal.SensorTemporaryVariables.ElectronicsTemperature = System.Convert.ToDouble(resparams[4], System.Globalization.CultureInfo.InvariantCulture);
+                        ClassGlobal.SensorTemporaryVariables.ResonatorTemperature = System.Convert.ToDouble(resparams[5], System.Globalization.CultureInfo.InvariantCulture);
+                        ClassGlobal.SensorTemporaryVariables.CompensatedFrequency = System.Convert.ToDouble(resparams[6], System.Globalization.CultureInfo.InvariantCulture);
+                        ClassGlobal.SensorTemporaryVariables.CompensatedAmplitude = System.Convert.ToDouble(resparams[7], System.Globalization.CultureInfo.InvariantCulture);
                         ClassGlobal.SensorTemporaryVariables.ResonatorGraph = ClassGlobal.MixerSensor.PrivateResonatorGraph(0);
                         ClassGlobal.SensorTemporaryVariables.RunTime = ClassGlobal.MixerSensor.ReadRunTime();
 
