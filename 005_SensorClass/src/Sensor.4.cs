@@ -21,8 +21,7 @@ namespace SensorClass
     /// <summary>
     /// With AddToQueue false, this returns the single-argument overload's status unchanged.
     /// Otherwise a positive value is queued as a WRITE of parameter 11, and zero or negative values
-    /// are dropped. HS_SUCCESS comes back either way, so on this path it means only that no direct
-    /// write was tried.
+    /// are dropped with HS_FAIL, so on this path HS_SUCCESS means only that the write was queued.
     /// </summary>
     public HS_STATUS WriteFrequencyAirCalibration(Double Number, bool AddToQueue)
     {
@@ -42,6 +41,8 @@ namespace SensorClass
         };
         taskqueue.Add(toadd);
       }
+      else
+        return HS_STATUS.HS_FAIL;
       return Sensor.HS_STATUS.HS_SUCCESS;
     }
 
@@ -102,8 +103,8 @@ namespace SensorClass
     }
 
     /// <summary>
-    /// Applies the same positivity rule as the direct write. A rejected value is simply not queued,
-    /// and HS_SUCCESS is still returned.
+    /// Applies the same positivity rule as the direct write. A rejected value is not queued, and
+    /// HS_FAIL is returned.
     /// </summary>
     public HS_STATUS WriteAmplitudeWaterCalibration(Double Number, bool AddToQueue)
     {
@@ -123,6 +124,8 @@ namespace SensorClass
         };
         taskqueue.Add(toadd);
       }
+      else
+        return HS_STATUS.HS_FAIL;
       return Sensor.HS_STATUS.HS_SUCCESS;
     }
 
@@ -182,8 +185,7 @@ namespace SensorClass
     }
 
     /// <summary>
-    /// Queues a WRITE of parameter 40 only for positive values. HS_SUCCESS is returned whether or
-    /// not an entry was added.
+    /// Queues a WRITE of parameter 40 only for positive values; others return HS_FAIL.
     /// </summary>
     public HS_STATUS WriteAmplitudeAirCalibration(Double Number, bool AddToQueue)
     {
@@ -203,6 +205,8 @@ namespace SensorClass
         };
         taskqueue.Add(toadd);
       }
+      else
+        return HS_STATUS.HS_FAIL;
       return Sensor.HS_STATUS.HS_SUCCESS;
     }
 
@@ -1162,7 +1166,7 @@ namespace SensorClass
       }
 
       // The queued path accepts only 0 through 5. A 6 or 7, which the direct write would send, is
-      // not queued here, yet HS_SUCCESS is still returned.
+      // not queued here, and HS_FAIL is returned.
       if (Number < 6 && Number >= 0)
       {
         SensorUpdate toadd = new SensorUpdate()
@@ -1177,6 +1181,8 @@ namespace SensorClass
 
         taskqueue.Add(toadd);
       }
+      else
+        return HS_STATUS.HS_FAIL;
       return Sensor.HS_STATUS.HS_SUCCESS;
     }
 
@@ -1252,7 +1258,7 @@ namespace SensorClass
 
 
       // The queued path checks only the lower bound, so 8 on HM05V1PRE15 is queued even though the
-      // direct write refuses it. HS_SUCCESS is returned even when a negative value is dropped.
+      // direct write refuses it. A negative value is dropped with HS_FAIL.
       if (Number >= 0)
       {
         SensorUpdate toadd = new SensorUpdate()
@@ -1267,6 +1273,8 @@ namespace SensorClass
 
         taskqueue.Add(toadd);
       }
+      else
+        return HS_STATUS.HS_FAIL;
       return Sensor.HS_STATUS.HS_SUCCESS;
     }
 

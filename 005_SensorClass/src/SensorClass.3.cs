@@ -119,7 +119,7 @@ namespace SensorClass
 
         /// <summary>
         /// The queued path applies the same 0 to 50 bounds before adding a WRITE entry for
-        /// parameter 16. It returns HS_SUCCESS without waiting for the sensor and does not touch
+        /// parameter 16. It returns HS_SUCCESS without waiting for the sensor, HS_FAIL out of bounds, and does not touch
         /// slewpos.
         /// </summary>
         public Sensor.HS_STATUS WritePositiveSlew(int Number, bool AddToQueue)
@@ -140,6 +140,10 @@ namespace SensorClass
                 };
 
                 this.taskqueue.Add(sensorUpdate);
+            }
+            else
+            {
+                return HS_STATUS.HS_FAIL;
             }
 
             return HS_STATUS.HS_SUCCESS;
@@ -200,7 +204,7 @@ namespace SensorClass
 
         /// <summary>
         /// Checks the 0 to 50 bounds before queueing a WRITE for parameter 17, then returns
-        /// HS_SUCCESS at once; slewneg is not touched on this path.
+        /// HS_SUCCESS at once, HS_FAIL out of bounds; slewneg is not touched on this path.
         /// </summary>
         public Sensor.HS_STATUS WriteNegativeSlew(int Number, bool AddToQueue)
         {
@@ -220,6 +224,10 @@ namespace SensorClass
                 };
 
                 this.taskqueue.Add(sensorUpdate);
+            }
+            else
+            {
+                return HS_STATUS.HS_FAIL;
             }
 
             return HS_STATUS.HS_SUCCESS;
@@ -281,7 +289,7 @@ namespace SensorClass
 
         /// <summary>
         /// Uses the same half-open 0.0 to 101.0 test before queueing a WRITE for parameter 18, then
-        /// returns HS_SUCCESS without any sensor traffic.
+        /// returns HS_SUCCESS without any sensor traffic, HS_FAIL out of range.
         /// </summary>
         public Sensor.HS_STATUS WriteAutotrackTime(double Number, bool AddToQueue)
         {
@@ -301,6 +309,10 @@ namespace SensorClass
                 };
 
                 this.taskqueue.Add(sensorUpdate);
+            }
+            else
+            {
+                return HS_STATUS.HS_FAIL;
             }
 
             return HS_STATUS.HS_SUCCESS;
@@ -361,7 +373,7 @@ namespace SensorClass
 
         /// <summary>
         /// When queued, the value is checked against 0.0 inclusive and 100.0 exclusive before a
-        /// WRITE for parameter 19 is appended. HS_SUCCESS is returned at once.
+        /// WRITE for parameter 19 is appended. HS_SUCCESS is returned at once, HS_FAIL out of range.
         /// </summary>
         public Sensor.HS_STATUS WriteAutotrackDeviationThreshold(double Number, bool AddToQueue)
         {
@@ -381,6 +393,10 @@ namespace SensorClass
                 };
 
                 this.taskqueue.Add(sensorUpdate);
+            }
+            else
+            {
+                return HS_STATUS.HS_FAIL;
             }
 
             return HS_STATUS.HS_SUCCESS;
