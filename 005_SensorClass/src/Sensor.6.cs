@@ -617,7 +617,7 @@ namespace SensorClass
             SensorUpdate update = new SensorUpdate();
             update.MessageTyperequired = HydroLinkProtocol.HydroLink.MessageType.GET;
             update.ReturnValue = "";
-            update.SendParameter = Parameter.SLOWTRENDRAWMOISTURE;
+            update.SendParameter = Parameter.SLOWTRENDSMOOTHUNSCALED;
             update.ParamNumber = 108;
             taskqueue.Add(update);
             return new byte[1];

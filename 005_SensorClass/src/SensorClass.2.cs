@@ -475,7 +475,7 @@ namespace SensorClass
                             SensorValueUpdated = taskqueue[0];
                             break;
                         case Parameter.FASTTRENDRAWUNSCALED:
-                            fasttrendaverageunscaled = (byte[])taskqueue[0].ReturnValue;
+                            fasttrendrawunscaled = (byte[])taskqueue[0].ReturnValue;
                             SensorValueUpdated = taskqueue[0];
                             break;
                         // Trend buffers are unboxed as byte[] and the field takes the same array
