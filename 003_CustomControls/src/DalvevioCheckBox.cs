@@ -62,7 +62,7 @@ namespace CustomControls
             Color frame = Enabled ? Color.DimGray : Color.LightGray;
             Color tick = Enabled ? Color.Black : Color.DarkGray;
 
-            pe.Graphics.FillRectangle(new SolidBrush(Enabled ? BackColor : SystemColors.Control), box);
+            using (SolidBrush fill = new SolidBrush(Enabled ? BackColor : SystemColors.Control)) pe.Graphics.FillRectangle(fill, box);
             Pen framepen = new Pen(frame, 2);
             pe.Graphics.DrawRectangle(framepen, box);
             if (ischecked)

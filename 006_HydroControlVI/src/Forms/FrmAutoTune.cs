@@ -70,6 +70,7 @@ namespace Hydro_Control_VI.Forms
         {
             LinearGradientBrush gradbrush = new LinearGradientBrush(ClientRectangle, firstshade, secondshade, 45, true);
             e.Graphics.FillRectangle(gradbrush, ClientRectangle);
+            gradbrush.Dispose();
         }
 
         private void LoadKeyPad(TextBox ThisTextBox, Form ThisForm, bool DisableDecimal, bool DisablePlusMinus)

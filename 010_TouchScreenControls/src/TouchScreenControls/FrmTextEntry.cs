@@ -122,6 +122,7 @@ namespace TouchScreenControls
                                                                 this.firstshade, this.secondshade,
                                                                 45, true);
             e.Graphics.FillRectangle(brush, this.ClientRectangle);
+            brush.Dispose();
         }
 
         private void BtnOK_Click(object sender, EventArgs e)

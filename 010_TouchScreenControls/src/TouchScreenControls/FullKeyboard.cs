@@ -41,6 +41,7 @@ namespace TouchScreenControls
         {
             LinearGradientBrush brush = new LinearGradientBrush(this.ClientRectangle, Color.Orange, Color.BlanchedAlmond, 45, true);
             e.Graphics.FillRectangle(brush, this.ClientRectangle);
+            brush.Dispose();
         }
 
         private void BtnChar_Click(object sender, EventArgs e)

@@ -62,6 +62,7 @@ namespace Hydro_Control_VI.Forms.Common_Controls
         {
             LinearGradientBrush gradbrush = new LinearGradientBrush(ClientRectangle, firstshade, secondshade, 45, true);
             e.Graphics.FillRectangle(gradbrush, ClientRectangle);
+            gradbrush.Dispose();
         }
 
         private void TBSerialNumber_Click(object sender, EventArgs e)

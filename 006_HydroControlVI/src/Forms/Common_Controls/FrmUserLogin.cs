@@ -63,6 +63,7 @@ namespace Hydro_Control_VI.Forms.Common_Controls
             LinearGradientBrush _brush = new LinearGradientBrush(this.ClientRectangle,
                 firstshade, secondshade, 45.0f, true);
             e.Graphics.FillRectangle(_brush, this.ClientRectangle);
+            _brush.Dispose();
         }
 
         private void BtnCancel_Click(object sender, EventArgs e)

@@ -164,6 +164,7 @@ namespace Hydro_Control_VI.Forms.Common_Controls
             // Diagonal gradient from FirstShade to SecondShade over the whole client area.
             System.Drawing.Drawing2D.LinearGradientBrush gradbrush = new System.Drawing.Drawing2D.LinearGradientBrush(ClientRectangle, firstshade, secondshade, 45, true);
             e.Graphics.FillRectangle(gradbrush, ClientRectangle);
+            gradbrush.Dispose();
         }
 
         #endregion

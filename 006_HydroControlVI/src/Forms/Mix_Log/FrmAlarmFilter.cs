@@ -70,6 +70,7 @@ namespace Hydro_Control_VI.Forms.Mix_Log
         {
             LinearGradientBrush gradbrush = new LinearGradientBrush(ClientRectangle, firstshade, secondshade, 45, true);
             e.Graphics.FillRectangle(gradbrush, ClientRectangle);
+            gradbrush.Dispose();
         }
 
         private void BtnOK_Click(object sender, EventArgs e)

@@ -215,6 +215,7 @@ namespace Hydro_Control_VI.Forms.Mix_Log
 			// proportions, so the blend follows the form's diagonal.
 			System.Drawing.Drawing2D.LinearGradientBrush brush = new System.Drawing.Drawing2D.LinearGradientBrush(this.ClientRectangle, firstshade, secondshade, 45, true);
 			e.Graphics.FillRectangle(brush, this.ClientRectangle);
+			brush.Dispose();
         }
 
 		/// <summary>

@@ -281,6 +281,7 @@ namespace Hydro_Control_VI.Forms.Mix_Log
             // shape.
             LinearGradientBrush brush = new LinearGradientBrush(ClientRectangle, firstshade, secondshade, 45, true); //45-degrees
             e.Graphics.FillRectangle(brush, ClientRectangle);
+            brush.Dispose();
         }
 
         /// <summary>

@@ -126,6 +126,7 @@ namespace Hydro_Control_VI.Forms.Recipes
         {
             LinearGradientBrush b = new LinearGradientBrush(this.ClientRectangle, firstshade, secondshade, 45, true);
             e.Graphics.FillRectangle(b, this.ClientRectangle);
+            b.Dispose();
         }
 
         /// <summary>

@@ -287,6 +287,7 @@ namespace Hydro_Control_VI.Forms.Remote_Comms
             // SecondShade.
             LinearGradientBrush brush = new LinearGradientBrush(this.ClientRectangle, this.FirstShade, this.SecondShade, 45, true);
             e.Graphics.FillRectangle(brush, this.ClientRectangle);
+            brush.Dispose();
         }
 
         /// <summary>

@@ -168,6 +168,7 @@ namespace Hydro_Control_VI.Forms.Remote_Comms
       // Fills the whole client area at 45 degrees, going from firstshade to secondshade.
       var MyBrush = new LinearGradientBrush(ClientRectangle, firstshade, secondshade, 45, true);
       e.Graphics.FillRectangle(MyBrush, ClientRectangle);
+      MyBrush.Dispose();
       }
 
     #endregion

@@ -85,6 +85,7 @@ namespace Hydro_Control_VI.Forms.System_Setup
         {
             LinearGradientBrush brush = new LinearGradientBrush(ClientRectangle, firstshade, secondshade, 45, true);
             e.Graphics.FillRectangle(brush, ClientRectangle);
+            brush.Dispose();
         }
 
         /// <summary>

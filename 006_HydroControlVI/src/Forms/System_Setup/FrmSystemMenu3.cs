@@ -142,6 +142,7 @@ namespace Hydro_Control_VI.Forms.System_Setup
             // secondshade.
             LinearGradientBrush brsh = new LinearGradientBrush(ClientRectangle, firstshade, secondshade, 45, true);
             e.Graphics.FillRectangle(brsh, ClientRectangle);
+            brsh.Dispose();
         }
 
         private void BtnNext_Click(object sender, EventArgs e)

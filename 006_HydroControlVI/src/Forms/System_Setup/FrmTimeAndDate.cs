@@ -168,6 +168,7 @@ namespace Hydro_Control_VI.Forms.System_Setup
             // area.
             LinearGradientBrush LinearBrush = new LinearGradientBrush(ClientRectangle, firstshade, secondshade, 45f, true);
             g.FillRectangle(LinearBrush, ClientRectangle);
+            LinearBrush.Dispose();
         }
 
         private void BtnCancel_Click(object sender, EventArgs e)
