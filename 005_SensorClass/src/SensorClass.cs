@@ -17,7 +17,7 @@ namespace SensorClass
 		#region RestoreSensorDelegate
 		/// <summary>
 		/// Raised with a progress count while a restore is running, and with its success at the
-		/// end. The delegates are declared in SensorClass.5.cs.
+		/// end. The delegates are declared in Sensor.Types.cs.
 		/// </summary>
 		public event RestoreSensorProgressDelegate RestoreSensorProgress;
 		public event RestoreSensorCompleteDelegate RestoreSensorComplete;
