@@ -587,21 +587,21 @@ namespace Hydro_Control_VI.Forms.Mix_Log
                     FormModeType.BtnOK.Text = rm.GetString("BtnOKText", ClassGlobal.Culture);
                     FormModeType.BtnCancel.Text = rm.GetString("BtnCancelText", ClassGlobal.Culture); 
                     FormModeType.ShowDialog(); 
-                    // Indexes 0, 1 and 2 pick Normal, Velocity and Emptiness in the order of
-                    // ComboItems2. Each is cast from the support enum to the sensor's Mode type.
+                    // Indexes 0, 1 and 2 pick Standard, Velocity and Energy in the order of
+                    // ComboItems2.
                     switch (FormModeType.SelectedItemIndex)
                     {
                         case 0:
-                            _SensorMode = (SensorClass.Sensor.Mode)SensorClass.Sensor.Mode.Standard;  
+                            _SensorMode = SensorClass.Sensor.Mode.Standard;  
                             break;
                         case 1:
-                            _SensorMode = (SensorClass.Sensor.Mode)SensorClass.Sensor.Mode.Velocity; 
+                            _SensorMode = SensorClass.Sensor.Mode.Velocity; 
                             break;
                         case 2:
-                            _SensorMode = (SensorClass.Sensor.Mode)SensorClass.Sensor.Mode.Energy;
+                            _SensorMode = SensorClass.Sensor.Mode.Energy;
                             break;
                         case 3:
-                            _SensorMode = (SensorClass.Sensor.Mode)SensorClass.Sensor.Mode.Legacy;
+                            _SensorMode = SensorClass.Sensor.Mode.Legacy;
                             break;
                     } 
 
@@ -610,7 +610,7 @@ namespace Hydro_Control_VI.Forms.Mix_Log
                 }    
                 else
                 {
-                    _SensorMode = (SensorClass.Sensor.Mode)SensorClass.Sensor.Mode.Legacy;
+                    _SensorMode = SensorClass.Sensor.Mode.Legacy;
                 }
                 #endregion
 
