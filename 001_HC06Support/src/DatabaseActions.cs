@@ -1035,7 +1035,7 @@ namespace HC06Support
                     {
                         tmpidentity++;
 
-                        DateTime timeossi = (DateTime)MixDataRow["EntryTime"];
+                        DateTime EntryTime = (DateTime)MixDataRow["EntryTime"];
 
                         // ID is left out of the column list, so the database assigns every
                         // identity value.

@@ -1691,7 +1691,7 @@ namespace Hydro_Control_VI.Classes
             WaterMeterOffset = ClassGlobal.HC06IO.WaterMeter.Volume;
             double Lasterror = 0;
             double deltaerror = 0;
-            double inidq = 0;
+            double errorintegral = 0;
             DateTime TimeZero = new DateTime();
 
             ControlOutput = 0;
@@ -1806,7 +1806,7 @@ namespace Hydro_Control_VI.Classes
                 // error = target − reading. deltaerror is its change per millisecond, set to 0
                 // when two passes happen in the same clock tick to avoid dividing by zero.
                 error = Target - ClassGlobal.LastSuccessfulUnscaled;
-                inidq += error * LoopTime.TotalMilliseconds;
+                errorintegral += error * LoopTime.TotalMilliseconds;
                 if (LoopTime.TotalMilliseconds != 0)
                 {
                     deltaerror = (error - Lasterror) / LoopTime.TotalMilliseconds;

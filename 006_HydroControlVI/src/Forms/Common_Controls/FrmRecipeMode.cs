@@ -257,14 +257,14 @@ namespace Hydro_Control_VI.Forms.Common_Controls
             DGVRecipeOverview.Sort(DGVRecipeOverview.Columns["RecipeNo"], System.ComponentModel.ListSortDirection.Ascending);
 
             //Set the cursor on the current recipe
-            for (int TellerSQL = 0; TellerSQL < DGVRecipeOverview.Rows.Count; TellerSQL++)
+            for (int RowIndex = 0; RowIndex < DGVRecipeOverview.Rows.Count; RowIndex++)
             {
                 // Setting CurrentCell selects the matching row, which is then loaded into the
                 // detail fields (Mono raises no RowEnter when that row is already current). If no
                 // row matches, the current cell stays wherever binding and sorting left it.
-                if ((int)DGVRecipeOverview.Rows[TellerSQL].Cells["RecipeNo"].Value == Classes.ClassGlobal.CurrentRecipe.RecipeNumber)
+                if ((int)DGVRecipeOverview.Rows[RowIndex].Cells["RecipeNo"].Value == Classes.ClassGlobal.CurrentRecipe.RecipeNumber)
                 {
-                    DGVRecipeOverview.CurrentCell = DGVRecipeOverview.Rows[TellerSQL].Cells[0];
+                    DGVRecipeOverview.CurrentCell = DGVRecipeOverview.Rows[RowIndex].Cells[0];
                     DGVRecipeOverview_RowEnter(DGVRecipeOverview, null);
                     break;
                 }

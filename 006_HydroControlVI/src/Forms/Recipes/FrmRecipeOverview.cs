@@ -285,9 +285,9 @@ namespace Hydro_Control_VI.Forms.Recipes
 
             // The recipe number of the first selected cell's row appears in the prompt and is
             // converted to Int32 for the deletion.
-            String var = DGVRecipeOverview.SelectedCells[0].OwningRow.Cells["RecipeNo"].Value.ToString();
+            String RecipeNoText = DGVRecipeOverview.SelectedCells[0].OwningRow.Cells["RecipeNo"].Value.ToString();
 
-            FrmCustomMessageBox ThisForm = new FrmCustomMessageBox(rm2.GetString("DeleteRecipeTitleText", ClassGlobal.Culture), rm2.GetString("DeleteRecipeQuestionText", ClassGlobal.Culture) + var + "?", FrmCustomMessageBox.ButtonType.YesNo);
+            FrmCustomMessageBox ThisForm = new FrmCustomMessageBox(rm2.GetString("DeleteRecipeTitleText", ClassGlobal.Culture), rm2.GetString("DeleteRecipeQuestionText", ClassGlobal.Culture) + RecipeNoText + "?", FrmCustomMessageBox.ButtonType.YesNo);
             ThisForm.BtnNo.Text = rm2.GetString("BtnNoText", ClassGlobal.Culture);
             ThisForm.BtnYes.Text = rm2.GetString("BtnYesText", ClassGlobal.Culture);
             
@@ -298,7 +298,7 @@ namespace Hydro_Control_VI.Forms.Recipes
 
             if (Result == FrmCustomMessageBox.MBResult.Yes)
             {
-                ClassRecipe.DeleteRecipe(Convert.ToInt32(var));
+                ClassRecipe.DeleteRecipe(Convert.ToInt32(RecipeNoText));
                 RefreshRecipeList();
             }
 

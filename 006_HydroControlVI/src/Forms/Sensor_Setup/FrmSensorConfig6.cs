@@ -106,8 +106,8 @@ namespace Hydro_Control_VI.Forms.Sensor_Setup
         
         private void BtnNext_Click(object sender, EventArgs e)
         {
-            FrmSensorConfig1 SensorConig2 = new FrmSensorConfig1();
-            SensorConig2.Show();
+            FrmSensorConfig1 nextform = new FrmSensorConfig1();
+            nextform.Show();
 
             // The next page is shown before this form is released, and Dispose also closes the
             // form.
