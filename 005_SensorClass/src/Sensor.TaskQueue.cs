@@ -684,7 +684,7 @@ namespace SensorClass
             // without a constructor call, so leaving one field out would not compile.
             SensorUpdate temptask;
             temptask.MessageTyperequired = HydroLink.MessageType.READ;
-            temptask.ReturnValue = (double)0.0;
+            temptask.ReturnValue = 0.0;
             temptask.SendParameter = Parameter.CALIBCOEFFA;
             temptask.ParamNumber = 1;
             taskqueue.Add(temptask);
@@ -794,7 +794,7 @@ namespace SensorClass
 
             SensorUpdate temptask;
             temptask.MessageTyperequired = HydroLink.MessageType.READ;
-            temptask.ReturnValue = (double)0.0;
+            temptask.ReturnValue = 0.0;
             temptask.SendParameter = Parameter.CALIBCOEFFB;
             temptask.ParamNumber = 2;
             taskqueue.Add(temptask);
@@ -869,7 +869,7 @@ namespace SensorClass
 
             SensorUpdate temptask;
             temptask.MessageTyperequired = HydroLink.MessageType.READ;
-            temptask.ReturnValue = (double)0.0;
+            temptask.ReturnValue = 0.0;
             temptask.SendParameter = Parameter.CALIBCOEFFC;
             temptask.ParamNumber = 3;
             taskqueue.Add(temptask);

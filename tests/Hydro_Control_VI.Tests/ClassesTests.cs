@@ -188,7 +188,7 @@ namespace Hydro_Control_VI.Tests
             TestHost.OpenDatabase(DataFolder.Root);
             Assert.Equal(12.5f, ClassGlobal.CurrentSystemParameters.MeterPulses);
             Assert.Equal(12.5f, ClassGlobal.HC06IO.WaterMeter.PulsesPer);
-            Assert.Equal(GenericHydroControl.hwRemoteRecipeStyle.Selector, ((GenericHydroControl)ClassGlobal.HC06IO).RemoteRecipe.Style);
+            Assert.Equal(GenericHydroControl.hwRemoteRecipeStyle.Selector, ClassGlobal.HC06IO.RemoteRecipe.Style);
             Assert.Equal(GenericHydroControl.hwLoopType.ZeroToTwenty, ClassGlobal.HC06IO.WeighScale.LoopType);
             // The temperature probe on input 2 is a 4-20 mA loop, the type the batch reads it by.
             Assert.Equal(GenericHydroControl.hwLoopType.FourToTwenty, ClassGlobal.HC06IO.AnalogueIn2.LoopType);
@@ -196,7 +196,7 @@ namespace Hydro_Control_VI.Tests
             // A stored method the unit does not know falls back to binary.
             ClassGlobal.HC06DataSet.Tables["SystemParameters"].Rows[0]["RemoteRecipeMethod"] = 7;
             ClassGlobal.CurrentSystemParameters.LoadSystemParamsMetric();
-            Assert.Equal(GenericHydroControl.hwRemoteRecipeStyle.Binary, ((GenericHydroControl)ClassGlobal.HC06IO).RemoteRecipe.Style);
+            Assert.Equal(GenericHydroControl.hwRemoteRecipeStyle.Binary, ClassGlobal.HC06IO.RemoteRecipe.Style);
 
             // Under US English a weighed figure is stored per pound, and the meter still gets it per kilo.
             parameters = ClassGlobal.CurrentSystemParameters;

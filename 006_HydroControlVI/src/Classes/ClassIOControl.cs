@@ -109,7 +109,7 @@ namespace Hydro_Control_VI.Classes
                 }
 
                 // System is asking for a screen touch calibration
-                if ((ClassGlobal.HC06IO as HardwareClass.GenericHydroControl).ScreenCalRequest.Status == HardwareClass.GenericHydroControl.hwState.Active)
+                if (ClassGlobal.HC06IO.ScreenCalRequest.Status == HardwareClass.GenericHydroControl.hwState.Active)
                 {
                     // TopMost is cleared on every open form first, so none of them can stay above
                     // the calibration screen.
@@ -125,7 +125,7 @@ namespace Hydro_Control_VI.Classes
                     ClassEWF.CommitToDisk();
                 }                
 
-                if ((ClassGlobal.HC06IO as HardwareClass.GenericHydroControl).FanRunning.Status == HardwareClass.GenericHydroControl.hwState.Inactive)
+                if (ClassGlobal.HC06IO.FanRunning.Status == HardwareClass.GenericHydroControl.hwState.Inactive)
                 {
                     // This code only sets FanStopped; a running fan does not clear it here.
                     ClassAlarm.FanStopped = true;
@@ -193,9 +193,9 @@ namespace Hydro_Control_VI.Classes
                         // and the requested number is non-zero and differs from the current one,
                         // so the same recipe is not reloaded each poll. Example: current 3 and
                         // remote 5 while idle calls LoadRecipeMetric(5); remote 0 does nothing.
-                        if (ClassGlobal.CurrentRecipe.RecipeNumber != (ClassGlobal.HC06IO as HardwareClass.GenericHydroControl).RemoteRecipe.RecipeNumber && !ClassWaterControl.Running && (ClassGlobal.HC06IO as HardwareClass.GenericHydroControl).RemoteRecipe.RecipeNumber != 0)
+                        if (ClassGlobal.CurrentRecipe.RecipeNumber != ClassGlobal.HC06IO.RemoteRecipe.RecipeNumber && !ClassWaterControl.Running && ClassGlobal.HC06IO.RemoteRecipe.RecipeNumber != 0)
                         {
-                            ClassGlobal.CurrentRecipe.LoadRecipeMetric((ClassGlobal.HC06IO as HardwareClass.GenericHydroControl).RemoteRecipe.RecipeNumber);
+                            ClassGlobal.CurrentRecipe.LoadRecipeMetric(ClassGlobal.HC06IO.RemoteRecipe.RecipeNumber);
                         }
                     }
                 }

@@ -754,13 +754,13 @@ namespace Hydro_Control_VI.Classes
                 // selects Selector and a stored 7 falls to Binary.
                 switch (remoterecipemethod)
                 {
-                    case 0: ((GenericHydroControl)ClassGlobal.HC06IO).RemoteRecipe.Style = HardwareClass.GenericHydroControl.hwRemoteRecipeStyle.Binary;
+                    case 0: ClassGlobal.HC06IO.RemoteRecipe.Style = HardwareClass.GenericHydroControl.hwRemoteRecipeStyle.Binary;
                         break;
-                    case 1: ((GenericHydroControl)ClassGlobal.HC06IO).RemoteRecipe.Style = HardwareClass.GenericHydroControl.hwRemoteRecipeStyle.BCD;
+                    case 1: ClassGlobal.HC06IO.RemoteRecipe.Style = HardwareClass.GenericHydroControl.hwRemoteRecipeStyle.BCD;
                         break;
-                    case 2: ((GenericHydroControl)ClassGlobal.HC06IO).RemoteRecipe.Style = HardwareClass.GenericHydroControl.hwRemoteRecipeStyle.Selector;
+                    case 2: ClassGlobal.HC06IO.RemoteRecipe.Style = HardwareClass.GenericHydroControl.hwRemoteRecipeStyle.Selector;
                         break;
-                    default: ((GenericHydroControl)ClassGlobal.HC06IO).RemoteRecipe.Style = HardwareClass.GenericHydroControl.hwRemoteRecipeStyle.Binary;
+                    default: ClassGlobal.HC06IO.RemoteRecipe.Style = HardwareClass.GenericHydroControl.hwRemoteRecipeStyle.Binary;
                         break;
                 }
 
@@ -1030,13 +1030,13 @@ namespace Hydro_Control_VI.Classes
             // load, so a changed method takes effect without a reload.
             switch (remoterecipemethod)
             {
-                case 0: ((GenericHydroControl)ClassGlobal.HC06IO).RemoteRecipe.Style = HardwareClass.GenericHydroControl.hwRemoteRecipeStyle.Binary;
+                case 0: ClassGlobal.HC06IO.RemoteRecipe.Style = HardwareClass.GenericHydroControl.hwRemoteRecipeStyle.Binary;
                     break;
-                case 1: ((GenericHydroControl)ClassGlobal.HC06IO).RemoteRecipe.Style = HardwareClass.GenericHydroControl.hwRemoteRecipeStyle.BCD;
+                case 1: ClassGlobal.HC06IO.RemoteRecipe.Style = HardwareClass.GenericHydroControl.hwRemoteRecipeStyle.BCD;
                     break;
-                case 2: ((GenericHydroControl)ClassGlobal.HC06IO).RemoteRecipe.Style = HardwareClass.GenericHydroControl.hwRemoteRecipeStyle.Selector;
+                case 2: ClassGlobal.HC06IO.RemoteRecipe.Style = HardwareClass.GenericHydroControl.hwRemoteRecipeStyle.Selector;
                     break;
-                default: ((GenericHydroControl)ClassGlobal.HC06IO).RemoteRecipe.Style = HardwareClass.GenericHydroControl.hwRemoteRecipeStyle.Binary;
+                default: ClassGlobal.HC06IO.RemoteRecipe.Style = HardwareClass.GenericHydroControl.hwRemoteRecipeStyle.Binary;
                     break;
             }
 

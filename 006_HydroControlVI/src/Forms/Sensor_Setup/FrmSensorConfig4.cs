@@ -729,7 +729,7 @@ namespace Hydro_Control_VI.Forms.Sensor_Setup
                                             continue;
                                         }
                                         // extract the file to the disk
-                                        e1.Extract(staging_path.ToString() + "/Sensor_Firmware",
+                                        e1.Extract(staging_path + "/Sensor_Firmware",
                                         ExtractExistingFileAction.OverwriteSilently);
                                     }
                                 }
