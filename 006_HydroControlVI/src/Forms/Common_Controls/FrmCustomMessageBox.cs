@@ -154,36 +154,13 @@ namespace Hydro_Control_VI.Forms.Common_Controls
             }
         }
         /// <summary>
-        /// Shows, hides or moves the buttons for ButtonsNeeded, as the other constructors do.
+        /// The constructor above, with the button layout for ButtonsNeeded, then the two shades.
         /// </summary>
         public FrmCustomMessageBox(string Title, string Information, Color FirstShade, Color SecondShade, ButtonType ButtonsNeeded)
+            : this(Title, Information, ButtonsNeeded)
         {
-            InitializeComponent();
-            LblTitle.Text = Title;
-            LblInformation.Text = Information;
-            BtnYes.Text = "Yes";
-            BtnNo.Text = "No";
-            BtnOK.Text = "OK";
             firstshade = FirstShade;
             secondshade = SecondShade;
-            switch (ButtonsNeeded)
-            {
-                case ButtonType.YesNo:
-                    BtnOK.Visible = false;
-                    break;
-                case ButtonType.OK:
-                    BtnYes.Visible = false;
-                    BtnNo.Visible = false;
-                    break;
-                case ButtonType.ThreeOption:
-                    BtnYes.Left = Left + 5;
-                    BtnNo.Left = Right - 5 - BtnNo.Width;
-                    break;
-                default:
-                    BtnYes.Visible = false;
-                    BtnNo.Visible = false;
-                    break;
-            }
         }
 
         private void FrmCustomMessageBox_Paint(object sender, PaintEventArgs e)
