@@ -287,6 +287,8 @@ namespace Hydro_Control_VI.Forms.Sensor_Setup
                 case (int)SensorClass.Sensor.AnalogueOpType.Standard:
                     return (int)SensorClass.Sensor.AnalogueOpType.Standard;
                 case (int)SensorClass.Sensor.AnalogueOpType.EMode:
+                    // SaveSensorSettings reverses this shift by storing any list position of 1
+                    // or more plus one.
                     return (int)SensorClass.Sensor.AnalogueOpType.VMode;
                 case (int)SensorClass.Sensor.AnalogueOpType.FMode:
                     return (int)SensorClass.Sensor.AnalogueOpType.EMode;
@@ -354,56 +356,10 @@ namespace Hydro_Control_VI.Forms.Sensor_Setup
             // EMode is shown at the position numbered by VMode and FMode at the one numbered by
             // EMode. VMode, Undefined and anything else leave the combo unselected.
             if (Classes.ClassGlobal.MixerSensor.UnscaledType != -99)
-            {
-                switch (Classes.ClassGlobal.MixerSensor.UnscaledType)
-                {
-                    case (int)SensorClass.Sensor.AnalogueOpType.Standard:
-                        CBAnalogueOP1.SelectedIndex = (int)SensorClass.Sensor.AnalogueOpType.Standard;
-                        break;
-                    case (int)SensorClass.Sensor.AnalogueOpType.VMode:
-                        CBAnalogueOP1.SelectedIndex = -1;
-                        break;
-                    case (int)SensorClass.Sensor.AnalogueOpType.EMode:
-                        // SaveSensorSettings reverses this shift by storing any list position of 1
-                        // or more plus one.
-                        CBAnalogueOP1.SelectedIndex = (int)SensorClass.Sensor.AnalogueOpType.VMode;
-                        break;
-                    case (int)SensorClass.Sensor.AnalogueOpType.FMode:
-                        CBAnalogueOP1.SelectedIndex = (int)SensorClass.Sensor.AnalogueOpType.EMode;
-                        break;
-                    case (int)SensorClass.Sensor.AnalogueOpType.Undefined:
-                        CBAnalogueOP1.SelectedIndex = -1;
-                        break;
-                    default:
-                        CBAnalogueOP1.SelectedIndex = -1;
-                        break;
-                }
-            }
+                CBAnalogueOP1.SelectedIndex = AnalogueIndex(Classes.ClassGlobal.MixerSensor.UnscaledType);
             // Second analogue output, mapped with exactly the same rules as the first.
             if (Classes.ClassGlobal.MixerSensor.UnscaledType2 != -99)
-            {
-                switch (Classes.ClassGlobal.MixerSensor.UnscaledType2)
-                {
-                    case (int)SensorClass.Sensor.AnalogueOpType.Standard:
-                        CBAnalogueOP2.SelectedIndex = (int)SensorClass.Sensor.AnalogueOpType.Standard;
-                        break;
-                    case (int)SensorClass.Sensor.AnalogueOpType.VMode:
-                        CBAnalogueOP2.SelectedIndex = -1;
-                        break;
-                    case (int)SensorClass.Sensor.AnalogueOpType.EMode:
-                        CBAnalogueOP2.SelectedIndex = (int)SensorClass.Sensor.AnalogueOpType.VMode;
-                        break;
-                    case (int)SensorClass.Sensor.AnalogueOpType.FMode:
-                        CBAnalogueOP2.SelectedIndex = (int)SensorClass.Sensor.AnalogueOpType.EMode;
-                        break;
-                    case (int)SensorClass.Sensor.AnalogueOpType.Undefined:
-                        CBAnalogueOP2.SelectedIndex = -1;
-                        break;
-                    default:
-                        CBAnalogueOP2.SelectedIndex = -1;
-                        break;
-                }
-            }
+                CBAnalogueOP2.SelectedIndex = AnalogueIndex(Classes.ClassGlobal.MixerSensor.UnscaledType2);
             // Recomputes the auto-calibration permission with the same set of configurations as
             // Load; this is what re-enables the button after BtnAutoCal_Click disabled it.
             if (Classes.ClassGlobal.MixerSensor.CustomConfigs == SensorClass.Sensor.SensorConfig.MillResonator || Classes.ClassGlobal.MixerSensor.CustomConfigs == SensorClass.Sensor.SensorConfig.OrbiterMill || Classes.ClassGlobal.MixerSensor.CustomConfigs == SensorClass.Sensor.SensorConfig.OrbiterResonatorElectronicsMill
