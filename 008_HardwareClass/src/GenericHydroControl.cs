@@ -643,10 +643,6 @@ namespace HardwareClass
             {
                if (demomode)
                {
-                  if (looptype == hwLoopType.ZeroToTwenty)
-                  {
-                     return((loopvalue/4095.0f)*(scalehi-scalelo)+scalelo);
-                  }
                   return((loopvalue/4095.0f)*(scalehi-scalelo)+scalelo);
                }
                if (available)
