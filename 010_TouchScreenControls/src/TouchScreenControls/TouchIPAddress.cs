@@ -60,22 +60,10 @@ namespace TouchScreenControls
                     int[] vals = new int[4];
                     if ((int.TryParse(ResultAsArray[0], out vals[0])) && (int.TryParse(ResultAsArray[1], out vals[1])) && (int.TryParse(ResultAsArray[2], out vals[2])) && (int.TryParse(ResultAsArray[3], out vals[3])) && Array.TrueForAll(vals, v => (v >= 0) && (v <= 255)))
                     {//forces integer values
-                        if ((vals[0] >= 0) && (vals[0] <= 255))
-                        {
-                            TBOctet1.Text = vals[0].ToString();
-                        }
-                        if ((vals[1] >= 0) && (vals[1] <= 255))
-                        {
-                            TBOctet2.Text = vals[1].ToString();
-                        }
-                        if ((vals[2] >= 0) && (vals[2] <= 255))
-                        {
-                            TBOctet3.Text = vals[2].ToString();
-                        }
-                        if ((vals[3] >= 0) && (vals[3] <= 255))
-                        {
-                            TBOctet4.Text = vals[3].ToString();
-                        }
+                        TBOctet1.Text = vals[0].ToString();
+                        TBOctet2.Text = vals[1].ToString();
+                        TBOctet3.Text = vals[2].ToString();
+                        TBOctet4.Text = vals[3].ToString();
                     }
                 }
             }
