@@ -1849,7 +1849,9 @@ namespace HC06Support
                             }
                             catch (Exception)
                             {
-
+                                // A log the archive did not take stays in the main file with its
+                                // traces.
+                                continue;
                             }
 
                             //Loop through mixTrace-- Delete rows in both datasets and then also add it too the SDF.
@@ -1862,12 +1864,13 @@ namespace HC06Support
                                 try
                                 {
                                     // Each trace linked to the log through MixLog_ID is copied
-                                    // with its own ID and then marked Deleted in the DataSet.
+                                    // with its own ID and then marked Deleted in the DataSet; one
+                                    // the archive did not take stays in the main file.
                                     DatabaseActions.AddRecordToDatabaseWithID(archivename, "MixTrace", MixTraceRow);
                                 }
                                 catch (Exception)
                                 {
-
+                                    continue;
                                 }
                                 MixTraceRow.Delete();
 
@@ -1887,7 +1890,7 @@ namespace HC06Support
                             counter = 0;
                         }
 
-                        // Every selected log is marked Deleted once its traces are handled.
+                        // Every archived log is marked Deleted once its traces are handled.
                         // Nothing leaves the main file until the UpdateDatabase calls at the end.
                         MixLogRow.Delete();
                     }

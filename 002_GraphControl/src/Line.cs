@@ -88,10 +88,12 @@ namespace GraphControl  {
 			get {return name; }
 			set {
 				name=value;
-				// Needs legendBox to exist, which only the Graph constructor or the LegendBox
-				// setter provides.
-				legendBox.Text=name;
-				legendBox.Refresh();
+				// A Line made without a Graph has no legendBox until the LegendBox setter
+				// provides one.
+				if (legendBox!=null) {
+					legendBox.Text=name;
+					legendBox.Refresh();
+				}
 			}
 		}
 		public CheckBox LegendBox {

@@ -139,9 +139,9 @@ namespace CustomControls
 		{
 			double ratio;
 
-			// A MaxValue of zero makes this infinite or NaN, and Convert.ToInt16 below then throws
-			// OverflowException.
-			ratio = currentvalue / maxvalue;
+			// A MaxValue of zero would make this infinite or NaN, which Convert.ToInt16 below
+			// cannot take, so the gauge then shows empty.
+			ratio = maxvalue != 0 ? currentvalue / maxvalue : 0;
 
             // The stem is inset 25 pixels on each side, so it is Width - 50 wide and reaches down
             // to the bulb centre at Height - Width/2.

@@ -208,7 +208,9 @@ namespace SensorClass
 
                     if (FastTrend)
                     {
-                        if ((ComandToRun != "ElectronicsTemp") | (ComandToRun != "ResonatorTemp") | (ComandToRun != "MaterialTemp"))
+                        // The three temperatures have no fast trend, so they keep their read
+                        // method.
+                        if ((ComandToRun != "ReadElectronicsTemperature") && (ComandToRun != "ReadResonatorTemperature") && (ComandToRun != "ReadMaterialTemperature"))
                         {
                             // Example: "ReadRawUnscaled".Substring(4) gives "RawUnscaled", so
                             // "ResetFastTrendRawUnscaled" is looked up, and that method takes the

@@ -1096,31 +1096,31 @@ namespace SensorClass
             {
                 case Mode.Standard:
                     {
-                        filteredmoisturemodef = outputVal;
+                        rawmoisturemodef = outputVal;
                     } break;
                 case Mode.Amplitude:
                     {
-                        filteredmoisturemodea = outputVal;
+                        rawmoisturemodea = outputVal;
                     }
                     break;
                 case Mode.Velocity:
                     {
-                        filteredmoisturemodev = outputVal;
+                        rawmoisturemodev = outputVal;
                     }
                     break;
                 case Mode.Energy:
                     {
-                        filteredmoisturemodee = outputVal;
+                        rawmoisturemodee = outputVal;
                     }
                     break;
                 case Mode.Intensity:
                     {
-                        filteredmoisturemodei = outputVal;
+                        rawmoisturemodei = outputVal;
                     }
                     break;
                 case Mode.Legacy:
                     {
-                        filteredmoisture = outputVal;
+                        rawmoisture = outputVal;
                     }
                     break;
 

@@ -3,7 +3,8 @@
  * cached field. It also provides calibration coefficient A, B and C accessors that either talk to
  * the sensor directly or add a request to that queue. The queued overloads build a SensorUpdate
  * and append it to taskqueue. TaskHandler_DoWork takes the head entry, sends it when the shared
- * channel is free, and copies its ReturnValue into the matching field and into SensorValueUpdated.
+ * channel is free, and copies its ReturnValue into the matching field and into SensorValueUpdated;
+ * a write the sensor rejects is dropped there instead.
  * TaskHandler_RunWorkerCompleted then removes the head, passes SensorValueUpdated to
  * ThisTaskFinished and restarts the worker while running is set. The direct overloads block on the
  * link and update their cached coefficient only after a read returns or a write reports zero.
@@ -121,9 +122,13 @@ namespace SensorClass
                         case HydroLink.MessageType.ACTION:
                             if (!hydrolinkcomms.ChannelBusy)
                             {
-                                // An ACTION sends only the parameter number, and ReturnValue is
+                                // An ACTION sends the parameter number, with ReturnValue as its
+                                // text when that is not empty, as PRIVATEREAD does; ReturnValue is
                                 // left as queued.
-                                dummyvalue = this.ActionToSensor(taskqueue[0].ParamNumber);
+                                if ((string)taskqueue[0].ReturnValue != "")
+                                    dummyvalue = this.ActionToSensor(taskqueue[0].ParamNumber, (string)taskqueue[0].ReturnValue);
+                                else
+                                    dummyvalue = this.ActionToSensor(taskqueue[0].ParamNumber);
                                 sensorcommandsent = true;
                             }
                             break;
@@ -135,8 +140,8 @@ namespace SensorClass
                                 // WriteToSensor overload, and that same value later goes into the
                                 // cache. WriteCalibrationCoefficientA(2.5, true) queues a boxed
                                 // 2.5, so WriteToSensor(1, 2.5) runs and calibcoeffAMode becomes
-                                // 2.5. The status returned into dummyvalue does not affect what is
-                                // cached or reported.
+                                // 2.5. A write the sensor rejects is taken off the queue here and
+                                // neither cached nor reported.
                                 switch (taskqueue[0].ReturnValue.GetType().Name)
                                 {
                                     case "Double":
@@ -153,17 +158,20 @@ namespace SensorClass
                                         dummyvalue = this.WriteToSensor(taskqueue[0].ParamNumber, (string)taskqueue[0].ReturnValue);
                                         break;
                                 }
-                                sensorcommandsent = true;
+                                if (dummyvalue is HS_STATUS && (HS_STATUS)dummyvalue != HS_STATUS.HS_SUCCESS)
+                                    taskqueue.RemoveAt(0);
+                                else
+                                    sensorcommandsent = true;
                             }
                             break;
                     }
                     // Copies the head task's ReturnValue into the cached field for its
                     // SendParameter, and copies the whole task into SensorValueUpdated for the
-                    // completion handler. This switch runs even when the channel was busy and
-                    // nothing was sent; the cache then receives the unchanged seed, for example
-                    // 0.0 for a queued read, while the task stays queued to be tried again. A
-                    // SendParameter with no case here leaves both the cache and SensorValueUpdated
-                    // untouched.
+                    // completion handler. This switch runs only when the task was sent; when the
+                    // channel was busy the cache keeps its value and the task stays queued to be
+                    // tried again. A SendParameter with no case here leaves both the cache and
+                    // SensorValueUpdated untouched.
+                    if (sensorcommandsent)
                     switch (taskqueue[0].SendParameter)
                     {
                         case Parameter.CALIBCOEFFA:
@@ -572,6 +580,14 @@ namespace SensorClass
                         // hardware reports below are all cached as strings.
                         case Parameter.CALIBRATESTATUS:
                             calibratestatus= (string)taskqueue[0].ReturnValue;
+                            SensorValueUpdated = taskqueue[0];
+                            break;
+                        // The queued text is "<id> <address>", and the sensor takes the new
+                        // address only after a "!" reply, as in ActionUpdateAddress.
+                        case Parameter.CHANGEADDRESS:
+                            string addresscommand = (string)taskqueue[0].ReturnValue;
+                            if ((string)dummyvalue == "!")
+                                sensoraddress = Convert.ToInt32(addresscommand.Substring(addresscommand.LastIndexOf(' ') + 1));
                             SensorValueUpdated = taskqueue[0];
                             break;
                         case Parameter.LOOPBACK:

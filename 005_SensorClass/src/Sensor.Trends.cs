@@ -997,7 +997,8 @@ namespace SensorClass
                 return HS_STATUS.HS_FAIL;
         }
         /// <summary>
-        /// The queued form returns success at once and leaves sensoraddress unchanged.
+        /// The queued form returns success at once; the queue sends the same text and changes
+        /// sensoraddress after a "!" reply.
         /// </summary>
         public HS_STATUS ActionUpdateAddress(int NewAddress, bool AddToQueue)
         {
@@ -1005,7 +1006,7 @@ namespace SensorClass
                 return ActionUpdateAddress(NewAddress);
             SensorUpdate update = new SensorUpdate();
             update.MessageTyperequired = HydroLinkProtocol.HydroLink.MessageType.ACTION;
-            update.ReturnValue = "";
+            update.ReturnValue = id + " " + Convert.ToString(NewAddress);
             update.SendParameter = Parameter.CHANGEADDRESS;
             update.ParamNumber = 13;
             taskqueue.Add(update);

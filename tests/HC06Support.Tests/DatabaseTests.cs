@@ -221,6 +221,21 @@ namespace HC06Support.Tests
             Assert.Equal(3, Count(file, "SELECT COUNT(*) FROM MixLog"));
             Assert.Equal(3, Count(file, "SELECT COUNT(*) FROM MixTrace"));
             Assert.Equal(2, Directory.GetFiles(Path.Combine(folder, "HC06Archives"), "*.sdf").Length);
+
+            // An archive that cannot take the logs leaves them and their traces in the main file.
+            string broken = Path.Combine(folder, "HC06Archives", "HC06Database_Archive_0_" + DateTime.Now.AddDays(1).ToString("dd-MM-yyyy") + ".sdf");
+            new SqlCeEngine(DataBaseOperations.SQLCETasks.CreateConnectionString(broken, "Dalvevio")).CreateDatabase();
+            using (SqlCeConnection connection = new SqlCeConnection(DataBaseOperations.SQLCETasks.CreateConnectionString(broken, "Dalvevio")))
+            {
+                connection.Open();
+                new SqlCeCommand("CREATE TABLE MixLog (Note nvarchar(10))", connection).ExecuteNonQuery();
+            }
+            for (int batch = 12; batch <= 14; batch++)
+                AddTrace(data, AddLog(data, batch, start.AddMinutes(batch), false), 2, 50 + batch);
+            SaveLogs(data);
+            DatabaseActions.ArchiveOldMixLogRecords(data, file);
+            Assert.Equal(6, Count(file, "SELECT COUNT(*) FROM MixLog"));
+            Assert.Equal(6, Count(file, "SELECT COUNT(*) FROM MixTrace"));
         }
 
         [Fact]

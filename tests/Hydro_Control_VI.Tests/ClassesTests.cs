@@ -103,6 +103,19 @@ namespace Hydro_Control_VI.Tests
             Assert.InRange(Convert.ToDouble(row["TotalWater"]), 5.0, 7.0);
             Assert.False(Convert.ToBoolean(row["MixAborted"]));
             Assert.NotEmpty(FromFile("MixTrace").Rows);
+
+            // With no fine flow set on the virtual system page, a fine valve open alone leaves
+            // the simulator running.
+            ClassControlSystemSim.FinePipeFlowRate = 0;
+            simulator = TestHost.StartSimulator();
+            ClassGlobal.HC06IO.FineValve.Status = hwState.Active;
+            Thread.Sleep(300);
+            Assert.True(simulator.IsAlive);
+            ClassControlSystemSim.FinePipeFlowRate = 1;
+            ClassGlobal.HC06IO.FineValve.Status = hwState.Inactive;
+            ClassControlSystemSim.Activated = false;
+            simulator.Join(15000);
+            ClassGlobal.HC06IO.WaterMeter.Reset();
         }
 
         [Fact]
@@ -135,6 +148,25 @@ namespace Hydro_Control_VI.Tests
             ClassAlarm.SensorFault = true;
             Assert.True(ClassAlarm.AlarmActive());
             Assert.Equal(hwState.Active, ClassGlobal.HC06IO.Alarm.Status);
+            ClassAlarm.ResetAlarms();
+
+            // A disabled sensor fault does not silence another alarm that sounds.
+            ClassAlarm.MixTooWet = true;
+            ClassGlobal.CurrentSystemParameters.SensorFaultAlarmEnable = false;
+            ClassAlarm.SensorFault = true;
+            Assert.Equal(hwState.Active, ClassGlobal.HC06IO.Alarm.Status);
+            ClassGlobal.CurrentSystemParameters.SensorFaultAlarmEnable = true;
+            ClassAlarm.ResetAlarms();
+
+            // A stopped fan is reported once until reset; after it runs again, the next stop is
+            // reported too.
+            ClassAlarm.FanStopped = true;
+            ClassAlarm.ResetAlarms();
+            ClassAlarm.FanStopped = true;
+            Assert.False(ClassAlarm.AlarmActive());
+            ClassAlarm.FanStopped = false;
+            ClassAlarm.FanStopped = true;
+            Assert.True(ClassAlarm.AlarmActive());
             ClassAlarm.ResetAlarms();
         }
 

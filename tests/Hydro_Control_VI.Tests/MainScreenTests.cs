@@ -229,6 +229,27 @@ namespace Hydro_Control_VI.Tests
             Thread.Sleep(200);
             Assert.False(ClassAlarm.WaitingForWaterTankToFill);
             ClassGlobal.HC06IO.WaterTankFull.Status = hwState.Inactive;
+
+            // Calculation without a sensor doses the preset by weight in two parts split for the
+            // admix, and the second part is the rest of the preset.
+            TestHost.EndBatch(null);
+            ClassSensorComms.SensorConnected = false;
+            ClassGlobal.CurrentSystemParameters.MeterPulses = 10;
+            ClassGlobal.CurrentSystemParameters.WeighScaleFullWeight = 100;
+            ClassGlobal.CurrentSystemParameters.SaveSystemParamsFromMetric();
+            recipe.PreWetWater = 0;
+            recipe.MainControlMethod = ControlMode.Calculation;
+            recipe.PresetWater = 4;
+            recipe.AdmixEnablePercentage = 50;
+            recipe.MaxDryMixingTime = 1;
+            recipe.SaveRecipeFromMetric();
+            ClassGlobal.HC06IO.WeighScale.LoopValue = 1000;
+            double tank = ClassGlobal.GetWaterAmount();
+            simulator = TestHost.StartSimulator();
+            ClassWaterControl.RunCycle();
+            // No moisture readings come in, so the mix is found too dry after the water.
+            RunUntil(() => ClassAlarm.MixTooDry);
+            Assert.InRange(tank - ClassGlobal.GetWaterAmount(), 4.0, 4.9);
         }
     }
 }

@@ -171,6 +171,23 @@ namespace Hydro_Control_VI.Tests
             Assert.NotEqual(810.0, sensor.FrequencyAirCalibration);
             Assert.Equal(700.0, sensor.FrequencyWaterCalibration);
             Assert.Equal(Math.Round(sensor.FrequencyAirCalibration, 2).ToString(), Field<Label>(page, "LblAirFreq").Text);
+
+            // A sensor that stops answering while it calibrates ends the pass as a failure.
+            Call(page, "BtnAutoCal_Click");
+            System.Threading.Thread pass = new System.Threading.Thread(ClassSensorComms.SensorUpdate) { IsBackground = true };
+            pass.Start();
+            while (ClassSensorComms.AutoCalRequired)
+                System.Threading.Thread.Sleep(10);
+            System.Threading.Thread.Sleep(300);
+            ClassGlobal.MixerHydroLink.CloseChannel();
+            for (int i = 0; i < 500 && pass.IsAlive; i++)
+            {
+                System.Threading.Thread.Sleep(20);
+                Application.DoEvents();
+            }
+            Assert.False(pass.IsAlive);
+            Application.DoEvents();
+            Assert.Equal("Calibration failed.", messages.Last());
         }
 
         [Fact]
@@ -217,6 +234,23 @@ namespace Hydro_Control_VI.Tests
                 Assert.Equal("HS0102 v1.41", Field<Label>(page, "LblFirmwareVersionDAT").Text);
                 // The sensor sums every byte it received (8 blocks, the last padded with zeros).
                 Assert.Equal((image.Sum(b => b) & 0xFFFF).ToString("X4"), SensorOnCom2().ReadFirmwareChecksum());
+
+                // An empty image leaves the sensor nothing to start, and the upgrade fails.
+                using (ZipFile zip = new ZipFile())
+                {
+                    zip.AddEntry("HS0104_v1.41/HS0102_v1.41.bin", new byte[0]);
+                    zip.Save(Path.Combine(stick, "HS0104_Sensor_Firmware_Upgrade_File_v1.41.zip"));
+                }
+                Press(page, "BtnUpgrade");
+                Assert.True(ClassSensorComms.UpgradeSensor);
+                int shown = messages.Count;
+                ClassSensorComms.SensorUpdate();
+                for (int i = 0; i < 100 && messages.Count == shown; i++)
+                {
+                    System.Threading.Thread.Sleep(20);
+                    Application.DoEvents();
+                }
+                Assert.Equal("Upgrade aborted", messages.Last());
             }
             finally
             {

@@ -95,6 +95,11 @@ namespace SensorClass.Tests
             }
             Assert.InRange(sensor.ReadFilteredUnscaled(), 0, 100);
             Assert.NotEqual(-99, sensor.ReadResonatorTemperature());
+
+            // A raw moisture read for one mode is cached as that mode's raw value.
+            double filtered = sensor.ReadFilteredMoisture(Sensor.Mode.Standard);
+            Assert.Equal(sensor.ReadRawMoisture(Sensor.Mode.Standard), sensor.RawMoistureModeF);
+            Assert.Equal(filtered, sensor.FilteredMoistureModeF);
         }
 
         [Fact]
@@ -108,6 +113,12 @@ namespace SensorClass.Tests
             live.UpdateSensorLiveData(sensor, false);
 
             Assert.Equal(sent + 1, link.MessagesSent);
+
+            // A fast-trend refresh resets the trend of each reading, and reads a temperature,
+            // which has no trend.
+            live.DataValues.Add(Sensor.LiveDataType.MaterialTemperature);
+            live.UpdateSensorLiveData(sensor, true);
+            Assert.Equal(sent + 3, link.MessagesSent);
         }
 
         private static void Restore(Sensor sensor, string file)
@@ -193,7 +204,23 @@ namespace SensorClass.Tests
             sensor.WriteCalibrationCoefficientB(1.5, true);
             sensor.Running = true;
             Assert.True(done.Wait(10000));
+            Assert.Equal(1.5, sensor.CalibrationCoefficientB);
+
+            // A queued address change moves the sensor and this Sensor with it.
+            done.Reset();
+            sensor.ReadSensorID();
+            sensor.ActionUpdateAddress(7, true);
+            Assert.True(done.Wait(10000));
+            Assert.Equal(7, sensor.SensorAddress);
+            Assert.Equal(1.5, sensor.ReadCalibrationCoefficientB());
+
+            // A queued write that fails is neither cached nor reported as done.
+            link.CloseChannel();
+            done.Reset();
+            sensor.WriteCalibrationCoefficientB(2.5, true);
+            Assert.False(done.Wait(1000));
             sensor.Running = false;
+            Assert.Equal(1.5, sensor.CalibrationCoefficientB);
 
             Assert.Equal(1.5, Connect("COM9", out link).ReadCalibrationCoefficientB());
         }

@@ -121,11 +121,11 @@ namespace Hydro_Control_VI.Classes
         private static bool sensorfault = false;
         /// <summary>
         /// A sensor fault drives the Alarm output only when SensorFaultAlarmEnable is set; with it
-        /// cleared, raising the fault writes the output off even if other flags are active. While
+        /// cleared, raising the fault writes the output off unless another alarm is active. While
         /// the water cycle runs in Auto or Calculation mode the fault pauses it. Clearing the fault
         /// resumes any running cycle whatever the control mode.
         /// </summary>
-        public static bool SensorFault { get { return sensorfault; } set { sensorfault = value; if (value) { if (ClassGlobal.CurrentSystemParameters.SensorFaultAlarmEnable) { ClassGlobal.HC06IO.Alarm.Status = HardwareClass.GenericHydroControl.hwState.Active; } else { ClassGlobal.HC06IO.Alarm.Status = HardwareClass.GenericHydroControl.hwState.Inactive; } if (ClassWaterControl.Running && (ClassGlobal.CurrentRecipe.MainControlMethod == ControlMode.Auto || ClassGlobal.CurrentRecipe.MainControlMethod == ControlMode.Calculation)) { ClassWaterControl.PauseCycle(); } } else if (ClassWaterControl.Running) { ClassWaterControl.ResumeCycle(); } } }
+        public static bool SensorFault { get { return sensorfault; } set { sensorfault = value; if (value) { if (ClassGlobal.CurrentSystemParameters.SensorFaultAlarmEnable) { ClassGlobal.HC06IO.Alarm.Status = HardwareClass.GenericHydroControl.hwState.Active; } else if (!AlarmActive()) { ClassGlobal.HC06IO.Alarm.Status = HardwareClass.GenericHydroControl.hwState.Inactive; } if (ClassWaterControl.Running && (ClassGlobal.CurrentRecipe.MainControlMethod == ControlMode.Auto || ClassGlobal.CurrentRecipe.MainControlMethod == ControlMode.Calculation)) { ClassWaterControl.PauseCycle(); } } else if (ClassWaterControl.Running) { ClassWaterControl.ResumeCycle(); } } }
 
         #endregion
 
@@ -146,8 +146,9 @@ namespace Hydro_Control_VI.Classes
         #region FanStopped
 
         /// <summary>
-        /// Set the first time FanStopped is raised and never cleared in this class, not even by
-        /// ResetAlarms, so every later attempt to raise FanStopped is ignored.
+        /// Set when FanStopped is raised, so that after ResetAlarms a fan that is still stopped is
+        /// not reported again. Clearing FanStopped, which ClassIOControl does once the fan runs
+        /// after a reset, clears the latch for the next stop.
         /// </summary>
         private static bool FanStopResetLatch = false;
         private static bool fanstopped = false;
@@ -172,6 +173,7 @@ namespace Hydro_Control_VI.Classes
                 else
                 {
                     fanstopped = false;
+                    FanStopResetLatch = false;
                 }
             }
         }

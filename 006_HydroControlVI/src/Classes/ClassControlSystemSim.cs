@@ -272,6 +272,14 @@ namespace Hydro_Control_VI.Classes
                     // s, a 10 ms sleep per pulse.
                     value = (double)(finepipeflowrate);
                     period = 1D / (ClassGlobal.HC06IO.WaterMeter.PulsesPer * value);
+
+                    // A zero PulsesPer or fine rate makes the period infinite, which
+                    // Convert.ToInt32 cannot take, so it is replaced with 1 s as above.
+                    if (double.IsPositiveInfinity(period))
+                    {
+                        period = 1; // Stop division by zero error
+                    }
+
                     System.Threading.Thread.Sleep(Convert.ToInt32(period * 1000));
 
                     if (ClassGlobal.CurrentSystemParameters.WaterMode != HC06Support.Enums.WaterModeType.Timed)

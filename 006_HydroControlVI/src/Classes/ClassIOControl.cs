@@ -127,8 +127,13 @@ namespace Hydro_Control_VI.Classes
 
                 if (ClassGlobal.HC06IO.FanRunning.Status == HardwareClass.GenericHydroControl.hwState.Inactive)
                 {
-                    // This code only sets FanStopped; a running fan does not clear it here.
                     ClassAlarm.FanStopped = true;
+                }
+                // A running fan leaves a raised alarm for ResetAlarms; once it is reset, the next
+                // stop is allowed to raise it again.
+                else if (!ClassAlarm.FanStopped)
+                {
+                    ClassAlarm.FanStopped = false;
                 }
 
                 // Switch has been switched off -> switch has been reset... new detection allowed

@@ -168,8 +168,15 @@ namespace Hydro_Control_VI.Classes
             }
             catch
             {
-                // Sent when ProcessMessage or the reply write throws.
-                RS232PortWrite("?10\r");
+                // Sent when ProcessMessage or the reply write throws; a port that is gone takes
+                // neither write, and the second failure is dropped.
+                try
+                {
+                    RS232PortWrite("?10\r");
+                }
+                catch
+                {
+                }
             }
         }
 

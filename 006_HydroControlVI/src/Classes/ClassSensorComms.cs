@@ -700,8 +700,10 @@ namespace Hydro_Control_VI.Classes
                             Thread.Sleep(100);
                         
                             // Polls the status every 100 ms. "1" means success and re-reads the
-                            // calibration data, "2" means failure, and "3" or a "-99" read error
-                            // keeps the loop waiting. There is no time limit on the loop.
+                            // calibration data, "2" means failure, and "3" keeps the loop waiting.
+                            // A "-99" read error also waits, but the fourth one ends polling as a
+                            // failure, so a sensor that stops answering cannot hold the pass.
+                            int readerrors = 0;
                             while (status)
                             {
                                 
@@ -724,6 +726,11 @@ namespace Hydro_Control_VI.Classes
                                         break;
 
                                     case "-99":
+                                        if (++readerrors >= 4)
+                                        {
+                                            status = false;
+                                            calfail = true;
+                                        }
                                         Thread.Sleep(100);
                                         break;
                                     // Any other status string ends polling as a failure.
@@ -1010,15 +1017,16 @@ namespace Hydro_Control_VI.Classes
                                     Message_Data_Line += Convert.ToChar(buffer[j++]);
 
                                 }
-                                // Only HS_TIMEOUT causes a retry. Any other result, failures
-                                // included, ends the loop and the upload goes on to the next
-                                // block.
+                                // Only HS_TIMEOUT causes a retry. Any other result ends the loop;
+                                // a failure counts as running out of retries, so the upload stops
+                                // as it does after three timeouts.
                                 do
                                 {
                                     result = ClassGlobal.MixerSensor.PrivateWriteFlash(vBlockCurrent, Message_Data_Line);
 
                                     if (result != Sensor.HS_STATUS.HS_TIMEOUT)
                                     {
+                                        if (result != Sensor.HS_STATUS.HS_SUCCESS) vCountReadModes = 3;
                                         break;
                                     }
                                     else
@@ -1028,8 +1036,8 @@ namespace Hydro_Control_VI.Classes
                                 }
                                 while (vCountReadModes < 3);
 
-                                // Three timeouts on one block stop the upload before the block
-                                // index or progress moves on.
+                                // Three timeouts or a failure on one block stop the upload
+                                // before the block index or progress moves on.
                                 if (vCountReadModes >= 3)
                                 {
                                     if (SensorUpgradeFailed != null)
@@ -1072,17 +1080,20 @@ namespace Hydro_Control_VI.Classes
                             // retries.
                             if (vCountReadModes < 3)
                             {
-                                // Waits 2 seconds only if the update command succeeds. The success
-                                // event is raised whatever that command returns.
+                                // Waits 2 seconds and reports success only if the update command
+                                // succeeds; otherwise the upgrade is reported as failed.
                                 if (ClassGlobal.MixerSensor.PrivateUpdateFlash("HANG ON EVERYBODY") == Sensor.HS_STATUS.HS_SUCCESS)
                                 {
                                     System.Threading.Thread.Sleep(2000);
-                                };
-                                if (SensorUpgradeSuccess != null)
-                                {
-                                    SensorUpgradeSuccess(null, new MessageEventArgs("UpgradeSuccess"));
+                                    if (SensorUpgradeSuccess != null)
+                                    {
+                                        SensorUpgradeSuccess(null, new MessageEventArgs("UpgradeSuccess"));
+                                    }
                                 }
-
+                                else if (SensorUpgradeFailed != null)
+                                {
+                                    SensorUpgradeFailed(null, new MessageEventArgs("UpgradeFailed"));
+                                }
                             }
                             else if (SensorUpgradeFailed != null)
                             {

@@ -998,7 +998,7 @@ namespace Hydro_Control_VI.Classes
                                 firstwater = Math.Round((float)(Water * ((float)ClassGlobal.CurrentRecipe.AdmixEnablePercentage / 100.0f)), 0);
                                 if (!MixAbort)
                                     ClassGlobal.HC06IO.Admix.Status = hwState.Active;
-                                WeighedWaterAddition(Water + Convert.ToSingle(ClassGlobal.HC06IO.WaterMeter.Volume) + ClassGlobal.CurrentRecipe.WaterTrim - Convert.ToSingle(firstwater), Convert.ToSingle(firstwater), false);
+                                WeighedWaterAddition(Water + ClassGlobal.CurrentRecipe.WaterTrim - Convert.ToSingle(firstwater), Convert.ToSingle(firstwater), false);
                                 break;
 
                         }
