@@ -1421,7 +1421,9 @@ namespace HC06Support
                 }
 
                 // Fill adds or refreshes only the rows the file returns, and the file tables are
-                // empty at this point.
+                // empty at this point, so both tables are cleared first.
+                DataSetToCheck.Tables["MixTrace"].Clear();
+                DataSetToCheck.Tables["MixLog"].Clear();
                 DatabaseActions.FillDataSet("MixTrace", "ID", DataSetToCheck, FileName, "Dalvevio");
                 DatabaseActions.FillDataSet("MixLog", "ID", DataSetToCheck, FileName, "Dalvevio");
             }
@@ -2319,10 +2321,11 @@ namespace HC06Support
         #region "Functions"
 
         /// <summary>
-        /// Picks an archive file from the same folder and naming pattern ArchiveOldMixLogRecords
-        /// uses and returns its full path, or an empty string when no name qualifies. The date part
-        /// is parsed with DateTime.TryParse in the current culture, not with the fixed dd-MM-yyyy
-        /// format used when choosing an archive to append to. CreateDirectory runs first so
+        /// Picks the oldest archive file from the same folder and naming pattern
+        /// ArchiveOldMixLogRecords uses, the lowest counter among those of the earliest date, and
+        /// returns its full path, or an empty string when no name qualifies. The date part is
+        /// parsed with the same fixed dd-MM-yyyy format used when choosing an archive to append to,
+        /// and a name whose date does not parse is passed over. CreateDirectory runs first so
         /// GetFiles always has a folder to list.
         /// </summary>
         public static string GetOldestArchive(string FileName)
@@ -2331,29 +2334,26 @@ namespace HC06Support
                     string[] filePaths = Directory.GetFiles(DataFolder.Root + "HC06Archives", "HC06Database*.sdf");
 
                     DateTime fileDateTime, newestDateTime = default(DateTime);
+                    string oldestArchive = String.Empty;
+                    int tempcounter = 0;
                     foreach (string filename in filePaths)
                     {
-                        int tempcounter = 0;
                         if (filename.Contains("Archive"))
                         {
                             string[] hyphen = filename.Split('_');
-                            if (hyphen.Length == 4)
+                            if (hyphen.Length == 4 && DateTime.TryParseExact(hyphen[3].Split('.')[0], "dd-MM-yyyy", DateTimeFormatInfo.InvariantInfo, DateTimeStyles.None, out fileDateTime))
                             {
-                                DateTime.TryParse(hyphen[3].Split('.')[0], out fileDateTime);
-                                if ((fileDateTime <= newestDateTime) || (newestDateTime == default(DateTime)))
+                                int dupcounter = Convert.ToInt32(filename.Split('_')[2]);
+                                if ((fileDateTime < newestDateTime) || (fileDateTime == newestDateTime && dupcounter < tempcounter) || (oldestArchive == String.Empty))
                                 {
                                     newestDateTime = fileDateTime;
-                                    int dupcounter = Convert.ToInt32(filename.Split('_')[2]);
-                                    if (tempcounter >= dupcounter)
-                                    {
-                                        tempcounter = dupcounter;
-                                        return Path.GetFullPath(filename);
-                                    }
+                                    tempcounter = dupcounter;
+                                    oldestArchive = Path.GetFullPath(filename);
                                 }
                             }
                         }
                     }                   
-                    return String.Empty;
+                    return oldestArchive;
         }
 
         /// <summary>

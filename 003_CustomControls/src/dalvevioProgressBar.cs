@@ -83,10 +83,11 @@ namespace CustomControls
             pe.Graphics.DrawLine(ourpen, Width - ourpen.Width, 0, Width - ourpen.Width, Height - ourpen.Width);
             pe.Graphics.DrawLine(ourpen, Width - ourpen.Width, Height - ourpen.Width, 0, Height - ourpen.Width);
 
-			double ratio = currentvalue/maxvalue;
+			double ratio = maxvalue != 0 ? currentvalue/maxvalue : 0;
 			// The fill sits inside the border: with Width 200, CurrentValue 50 and MaxValue 100 it
 			// is 200 × 0.5 - 2 = 98 wide from X 1. A value above MaxValue runs past the right
-			// border; MaxValue zero makes Convert.ToInt32 throw OverflowException.
+			// border; a MaxValue of zero, which Convert.ToInt32 could not take as a ratio, paints
+			// no fill.
 			Rectangle r = new Rectangle (Convert.ToInt32(ourpen.Width), Convert.ToInt32(ourpen.Width), 
 			                             Convert.ToInt32(Width*ratio - ourpen.Width*2),
 			                             Convert.ToInt32(Height - ourpen.Width*2));

@@ -419,7 +419,7 @@ namespace SensorClass
             // Parameter 47 is read only on the listed configurations or when a mode flag is set.
             // Elsewhere -99 is stored in unscaledtype2 as well as returned, so the cache also
             // shows that the setting is unavailable.
-            if (customconfigs == SensorConfig.HPORBPOST214 || customconfigs == SensorConfig.HPORB2 || customconfigs == SensorConfig.HL01 || customconfigs == SensorConfig.HM07 || customconfigs == SensorConfig.HP03 || customconfigs == SensorConfig.HPSE2 ||IsModeRestricted || IsMultiMode)
+            if (customconfigs == SensorConfig.HPORBPOST214 || customconfigs == SensorConfig.HPORB2 || customconfigs == SensorConfig.HT02 || customconfigs == SensorConfig.HL01 || customconfigs == SensorConfig.HM07 || customconfigs == SensorConfig.HP03 || customconfigs == SensorConfig.HPSE2 ||IsModeRestricted || IsMultiMode)
                 unscaledtype2 = ReadSensorInt(47);
             else
                 unscaledtype2 = -99;

@@ -1206,13 +1206,13 @@ namespace SensorClass
         }
 
         /// <summary>
-        /// Parameter 38 is read only for HPORBPOST214, HPORB2, HL01, HM07, HP03 or HPSE2, or when
-        /// multi-mode or mode-restricted. Otherwise -99 is cached in unscaledtype and returned
-        /// without a request.
+        /// Parameter 38 is read only for HPORBPOST214, HPORB2, HT02, HL01, HM07, HP03 or HPSE2, or
+        /// when multi-mode or mode-restricted, the configurations WriteUnscaledType accepts.
+        /// Otherwise -99 is cached in unscaledtype and returned without a request.
         /// </summary>
         public int ReadUnscaledType()
         {
-            if (this.customconfigs == SensorConfig.HPORBPOST214 || this.customconfigs == SensorConfig.HPORB2 || this.customconfigs == SensorConfig.HL01 || this.customconfigs == SensorConfig.HM07 || this.customconfigs == SensorConfig.HP03 || this.customconfigs == SensorConfig.HPSE2 || this.IsMultiMode || this.IsModeRestricted)
+            if (this.customconfigs == SensorConfig.HPORBPOST214 || this.customconfigs == SensorConfig.HPORB2 || this.customconfigs == SensorConfig.HT02 || this.customconfigs == SensorConfig.HL01 || this.customconfigs == SensorConfig.HM07 || this.customconfigs == SensorConfig.HP03 || this.customconfigs == SensorConfig.HPSE2 || this.IsMultiMode || this.IsModeRestricted)
             {
                 this.unscaledtype = this.ReadSensorInt(38);
             }

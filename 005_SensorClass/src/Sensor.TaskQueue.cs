@@ -638,18 +638,16 @@ namespace SensorClass
 
         /// <summary>
         /// Runs after each DoWork pass, dequeues the finished task and starts the next pass. The
-        /// head is removed only when a subscriber is attached and a command was sent. With no
-        /// subscriber, sensorcommandsent stays true and the same head task is sent again on the
-        /// next pass. Restarting from here while running is set keeps the queue draining, one task
-        /// per pass.
+        /// head is removed whenever a command was sent, and the result is passed on when a
+        /// subscriber is attached. Restarting from here while running is set keeps the queue
+        /// draining, one task per pass.
         /// </summary>
         void TaskHandler_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
            try
             {
-                // Both conditions must hold; a pass that found the channel busy leaves the task at
-                // the head.
-                if ((ThisTaskFinished != null)&&(sensorcommandsent))
+                // A pass that found the channel busy leaves the task at the head.
+                if (sensorcommandsent)
                {
                         // The task is removed before the callback, so a handler that looks at
                         // taskqueue no longer finds it there. SensorValueUpdated was assigned a
@@ -657,10 +655,14 @@ namespace SensorClass
                         // removal.
                         taskqueue.RemoveAt(0);
                         // Passed by ref, so the handler can change SensorValueUpdated. An
-                        // exception from the handler jumps to the catch and skips both the flag
-                        // reset and the restart below, and then no further pass is started from
-                        // here.
-                        ThisTaskFinished(ref SensorValueUpdated);
+                        // exception from the handler is dropped, like every other exception
+                        // here, so the flag reset and the restart below still run.
+                        try
+                        {
+                            if (ThisTaskFinished != null)
+                                ThisTaskFinished(ref SensorValueUpdated);
+                        }
+                        catch { }
                         // Cleared after the callback so the next pass starts with no send
                         // recorded.
                         sensorcommandsent = false;

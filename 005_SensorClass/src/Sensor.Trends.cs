@@ -884,8 +884,9 @@ namespace SensorClass
         /// <summary>
         /// Sends action 4 and reads the reply as a status code. A code of 0 or 1 reloads
         /// calibration data and raises AirWaterCalWritten with success, 2 reloads it and raises
-        /// failure, and any other number raises busy. For example, a reply of "2" runs
-        /// ReadCalibrationData, then raises the event with HS_FAIL, and returns "2" unchanged.
+        /// failure, and any other number, or a reply that is no number, raises busy. For example, a
+        /// reply of "2" runs ReadCalibrationData, then raises the event with HS_FAIL, and returns
+        /// "2" unchanged.
         /// </summary>
         public string ActionCalibrateStatus()
         {
@@ -893,9 +894,10 @@ namespace SensorClass
             {
                 calibratestatus = ActionToSensor(4);
                 int num;
-                // TryParse leaves num at 0 when the reply isn't a number, so a non-numeric or null
-                // reply takes the same path as status 0.
-                int.TryParse(calibratestatus, out num);
+                // A non-numeric or null reply is no status, so it takes the busy path, as the
+                // "-99" of a missing reply does, rather than that of status 0.
+                if (!int.TryParse(calibratestatus, out num))
+                    num = -1;
                 if (num == 1 || num == 0)
                 {
                     // Calibration data is reloaded before the event is raised, so the read has

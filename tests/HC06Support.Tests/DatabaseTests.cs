@@ -236,6 +236,12 @@ namespace HC06Support.Tests
             DatabaseActions.ArchiveOldMixLogRecords(data, file);
             Assert.Equal(6, Count(file, "SELECT COUNT(*) FROM MixLog"));
             Assert.Equal(6, Count(file, "SELECT COUNT(*) FROM MixTrace"));
+
+            // Deleting every log and trace empties the loaded tables as well as the file.
+            DatabaseActions.DeleteAllMixTraceAndMixlogData(data, file);
+            Assert.Equal(0, Count(file, "SELECT COUNT(*) FROM MixLog"));
+            Assert.Empty(data.Tables["MixLog"].Rows);
+            Assert.Empty(data.Tables["MixTrace"].Rows);
         }
 
         [Fact]

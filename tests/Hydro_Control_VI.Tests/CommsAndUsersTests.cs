@@ -173,6 +173,10 @@ namespace Hydro_Control_VI.Tests
                 clock.Restart();
                 while (ClassWaterControl.Running && clock.Elapsed.TotalSeconds < 30)
                     Thread.Sleep(20);
+
+                // A receive event that finds the port already closed ends without an exception.
+                ClassGlobal.RS232ControlPort.RS232Port.Close();
+                ClassGlobal.RS232ControlPort.SerialPortDataReceived(ClassGlobal.RS232ControlPort.RS232Port, null);
             }
             finally
             {

@@ -203,6 +203,24 @@ namespace Hydro_Control_VI.Tests
             ShowsAlarm("LblAlarmTextO");
             ResetAlarmsClears(() => ClassAlarm.WaterLimitExceeded);
             Assert.True(ClassWaterControl.Paused);
+
+            // Timed water counts only the seconds the pulsed fine valve is open, each once, so it
+            // stays below the time spent dosing.
+            TestHost.EndBatch(simulator);
+            ClassGlobal.CurrentSystemParameters.WaterMode = HC06Support.Enums.WaterModeType.Timed;
+            ClassGlobal.CurrentSystemParameters.SaveSystemParamsFromMetric();
+            ClassSensorComms.ConnectVirtualSensor(false);
+            ClassGlobal.MixerSensor = ClassSensorComms.MixerSensor;
+            simulator = TestHost.StartSimulator();
+            ClassWaterControl.RunCycle();
+            Stopwatch dosing = new Stopwatch();
+            RunUntil(() =>
+            {
+                if (!dosing.IsRunning && ClassWaterControl.MixPhase == ClassWaterControl.MixStatus.MainWaterAddition)
+                    dosing.Start();
+                return ClassAlarm.WaterLimitExceeded;
+            }, sensor: true);
+            Assert.InRange(ClassWaterControl.MainWater, 2.5, dosing.Elapsed.TotalSeconds);
         }
 
         [Fact]

@@ -196,6 +196,28 @@ namespace Hydro_Control_VI.Tests
                 Call(trace, "BtnMoistureUnscaled_Click", trace, EventArgs.Empty);
                 Assert.Equal(15.0, Convert.ToDouble(grid.Rows[0].Cells["SensorValue"].Value), 3);
             }
+
+            // On a multi-mode sensor a V-mode mix's action markers lie on the V line, and the next
+            // action selects its own row.
+            ClassSensorComms.ConnectSensor();
+            DataRow vmix = LogMix(1, DateTime.Now, entry => entry.RecipeMode = "V");
+            foreach (ClassWaterControl.MixStatus phase in new[] { ClassWaterControl.MixStatus.DryMix, ClassWaterControl.MixStatus.DryMix, ClassWaterControl.MixStatus.WetMix })
+            {
+                ClassWaterControl.MixPhase = phase;
+                ClassGlobal.LastSuccessfulUnscaledModeF += 1;
+                ClassGlobal.LastSuccessfulUnscaledModeV = ClassGlobal.LastSuccessfulUnscaledModeF + 10;
+                ClassMixTrace.AddMixTraceRecord((int)vmix["ID"]);
+                System.Threading.Thread.Sleep(20);
+            }
+            ClassWaterControl.MixPhase = ClassWaterControl.MixStatus.Standby;
+            using (FrmMixTrace trace = new FrmMixTrace(vmix))
+            {
+                Call(trace, "FrmMixTrace_Load", trace, EventArgs.Empty);
+                Call(trace, "LoadThread_DoWork", trace, new DoWorkEventArgs(null));
+                Call(trace, "LoadThread_RunWorkerCompleted", trace, new RunWorkerCompletedEventArgs(null, null, false));
+                Call(trace, "BtnNextAction_Click", trace, EventArgs.Empty);
+                Assert.True(Field<DataGridView>(trace, "DGVMixTrace").Rows[2].Selected);
+            }
         }
 
         [Fact]
@@ -295,6 +317,12 @@ namespace Hydro_Control_VI.Tests
                 archived.Tables["MixLog"].Rows.Cast<DataRow>().Select(r => Convert.ToInt32(r["ID"])).OrderBy(id => id));
             Assert.Equal(2, archived.Tables["MixTrace"].Rows.Count);
             Assert.NotEmpty(archived.Tables["Recipes"].Rows);
+
+            // With the drive short of space, the oldest archive goes first: the earliest date, and
+            // on that date the lowest counter.
+            foreach (string name in new[] { "0_15-02-2026", "2_01-03-2025", "1_01-03-2025" })
+                File.WriteAllText(DataFolder.Root + "HC06Archives" + Path.DirectorySeparatorChar + "HC06Database_Archive_" + name + ".sdf", "");
+            Assert.EndsWith("HC06Database_Archive_1_01-03-2025.sdf", DatabaseActions.GetOldestArchive(ClassGlobal.FileName));
 
             // A failing archive step still clears the flag the next batch waits on.
             ClassGlobal.HC06DataSet.Tables["SystemParameters"].Rows[0]["MaxMixLogs"] = DBNull.Value;

@@ -100,6 +100,19 @@ namespace Hydro_Control_VI.Tests
         }
 
         [Fact]
+        public void TimeAndDateRefusesADayTheMonthDoesNotHaveAndStaysOpen()
+        {
+            using (FrmTimeAndDate page = new FrmTimeAndDate())
+            {
+                page.Show();
+                Field<TextBox>(page, "TBDate1").Text = "31";
+                Field<TextBox>(page, "TBDate2").Text = "2";
+                Answering(() => Raise(page, "BtnSave_Click"), "BtnYes", "BtnOK");
+                Assert.True(page.Visible);
+            }
+        }
+
+        [Fact]
         public void DatabaseIsBackedUpToTheRemovableDriveAndRestoredFromIt()
         {
             string drive = folder + "usb";

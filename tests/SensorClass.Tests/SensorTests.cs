@@ -223,6 +223,22 @@ namespace SensorClass.Tests
             Assert.Equal(1.5, sensor.CalibrationCoefficientB);
 
             Assert.Equal(1.5, Connect("COM9", out link).ReadCalibrationCoefficientB());
+
+            // The queue drains with no handler subscribed, and past a handler that throws.
+            foreach (string port in new[] { "COM13", "COM14" })
+            {
+                Sensor other = Connect(port, out link);
+                if (port == "COM14")
+                    other.ThisTaskFinished += (ref Sensor.SensorUpdate update) => throw new InvalidOperationException();
+                other.WriteCalibrationCoefficientB(0.5, true);
+                other.WriteCalibrationCoefficientB(0.75, true);
+                other.Running = true;
+                Stopwatch watch = Stopwatch.StartNew();
+                while (other.CalibrationCoefficientB != 0.75 && watch.ElapsedMilliseconds < 10000)
+                    Thread.Sleep(20);
+                other.Running = false;
+                Assert.Equal(0.75, other.CalibrationCoefficientB);
+            }
         }
 
         [Fact]
@@ -265,6 +281,13 @@ namespace SensorClass.Tests
             Assert.Equal(Sensor.HS_STATUS.HS_FAIL, old.WriteDSPType(3));
             Assert.Equal(Sensor.HS_STATUS.HS_FAIL, old.WriteUnscaledType(2));
             Assert.Equal(1, multi.ReadDSPType());
+
+            // An HT02 reads back both analogue output types that its writes accept.
+            Sensor ht02 = new Sensor(link, link.Sensors[0].Address, "HS0089 v1.00", 32, 1000, 0);
+            Assert.Equal(Sensor.HS_STATUS.HS_SUCCESS, ht02.WriteUnscaledType(2));
+            Assert.Equal(Sensor.HS_STATUS.HS_SUCCESS, ht02.WriteUnscaledType2(3));
+            Assert.Equal(2, ht02.ReadUnscaledType());
+            Assert.Equal(3, ht02.ReadUnscaledType2());
         }
     }
 }

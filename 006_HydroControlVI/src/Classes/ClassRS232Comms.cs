@@ -128,7 +128,16 @@ namespace Hydro_Control_VI.Classes
         {
             // The short pause gives more of a message time to arrive before the buffer is read.
             System.Threading.Thread.Sleep(10);
-            ReceiveSerialData();
+            try
+            {
+                ReceiveSerialData();
+            }
+            catch (Exception ex)
+            {
+                // The port was closed or lost before it could be read; nothing else on the event
+                // thread would catch this.
+                ClassShutdown.WriteStackTraceErrorToTextFile(ex);
+            }
         }
         private void PollReceived()
         {

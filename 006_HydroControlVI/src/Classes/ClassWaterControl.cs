@@ -1662,8 +1662,9 @@ namespace Hydro_Control_VI.Classes
 
         /// <summary>
         /// A sleep that keeps the water figures current: for TimeToSleep milliseconds it sleeps in
-        /// 10 ms steps, puts each step's measured length into OnTime and calls UpdateAutoWater.
-        /// Example: a 1000 ms wait makes about 100 updates.
+        /// 10 ms steps, puts each step's measured length into OnTime while the fine valve is open
+        /// (none while it is shut) and calls UpdateAutoWater. Example: a 1000 ms wait makes about
+        /// 100 updates.
         /// </summary>
         public static void AutoWaterValveSleep(int TimeToSleep)
         {
@@ -1673,7 +1674,7 @@ namespace Hydro_Control_VI.Classes
             {
                 loopstart = DateTime.Now;
                 Thread.Sleep(10);
-                OnTime = new TimeSpan(DateTime.Now.Ticks - loopstart.Ticks);
+                OnTime = ClassGlobal.HC06IO.FineValve.Status == hwState.Active ? new TimeSpan(DateTime.Now.Ticks - loopstart.Ticks) : new TimeSpan();
                 UpdateAutoWater();
             }
         }
@@ -1910,14 +1911,17 @@ namespace Hydro_Control_VI.Classes
                         // dtime sets how many of five on+off periods the fine valve is open: over
                         // 4 gives 4 open and 1 shut, over 3 gives 3 and 2, over 2 gives 2 and 3,
                         // anything else 1 and 4. Example: 3.5 with a 1 s period opens for 3 s and
-                        // waits 2 s. The water figures update during and after each part.
+                        // waits 2 s. The water figures update during and after each part; timed
+                        // water then counts the open part once, as a whole slice.
                         if (dtime > 4)
                         {
                             ClassGlobal.HC06IO.FineValve.Status = hwState.Active;
                             DeliveryTime = (ClassGlobal.CurrentSystemParameters.FineValveOnTime + ClassGlobal.CurrentSystemParameters.FineValveOffTime) * 4;
                             DateTime tstart = MPK_Calendar.TimeZoneInformation.GetLocalTime();
+                            TimeSpan counted = TimedWaterAdded;
                             AutoWaterValveSleep(Convert.ToInt32(DeliveryTime * 1000));
                             OnTime = MPK_Calendar.TimeZoneInformation.GetLocalTime() - tstart;
+                            TimedWaterAdded = counted;
                             UpdateAutoWater();
                             ClassGlobal.HC06IO.FineValve.Status = hwState.Inactive;
                             OnTime = new TimeSpan();
@@ -1930,8 +1934,10 @@ namespace Hydro_Control_VI.Classes
                             ClassGlobal.HC06IO.FineValve.Status = hwState.Active;
                             DeliveryTime = (ClassGlobal.CurrentSystemParameters.FineValveOnTime + ClassGlobal.CurrentSystemParameters.FineValveOffTime) * 3;
                             DateTime tstart = MPK_Calendar.TimeZoneInformation.GetLocalTime();
+                            TimeSpan counted = TimedWaterAdded;
                             AutoWaterValveSleep(Convert.ToInt32(DeliveryTime * 1000));
                             OnTime = MPK_Calendar.TimeZoneInformation.GetLocalTime() - tstart;
+                            TimedWaterAdded = counted;
                             UpdateAutoWater();
                             OnTime = new TimeSpan();
                             ClassGlobal.HC06IO.FineValve.Status = hwState.Inactive;
@@ -1944,8 +1950,10 @@ namespace Hydro_Control_VI.Classes
                             ClassGlobal.HC06IO.FineValve.Status = hwState.Active;
                             DeliveryTime = (ClassGlobal.CurrentSystemParameters.FineValveOnTime + ClassGlobal.CurrentSystemParameters.FineValveOffTime) * 2;
                             DateTime tstart = MPK_Calendar.TimeZoneInformation.GetLocalTime();
+                            TimeSpan counted = TimedWaterAdded;
                             AutoWaterValveSleep(Convert.ToInt32(DeliveryTime * 1000));
                             OnTime = MPK_Calendar.TimeZoneInformation.GetLocalTime() - tstart;
+                            TimedWaterAdded = counted;
                             UpdateAutoWater();
                             OnTime = new TimeSpan();
                             ClassGlobal.HC06IO.FineValve.Status = hwState.Inactive;
@@ -1958,8 +1966,10 @@ namespace Hydro_Control_VI.Classes
                             ClassGlobal.HC06IO.FineValve.Status = hwState.Active;
                             DeliveryTime = (ClassGlobal.CurrentSystemParameters.FineValveOnTime + ClassGlobal.CurrentSystemParameters.FineValveOffTime) * 1;
                             DateTime tstart = MPK_Calendar.TimeZoneInformation.GetLocalTime();
+                            TimeSpan counted = TimedWaterAdded;
                             AutoWaterValveSleep(Convert.ToInt32(DeliveryTime * 1000));
                             OnTime = MPK_Calendar.TimeZoneInformation.GetLocalTime() - tstart;
+                            TimedWaterAdded = counted;
                             UpdateAutoWater();
                             OnTime = new TimeSpan();
                             ClassGlobal.HC06IO.FineValve.Status = hwState.Inactive;

@@ -1249,22 +1249,24 @@ namespace Hydro_Control_VI.Forms.Mix_Log
         }
 
         /// <summary>
-        /// Shows the action at the selected marker. It finds the series 0 point with the same X and
-        /// Y, uses its index to select and scroll to that grid row, and names the row's Action in
-        /// LblActionDAT.
+        /// Shows the action at the selected marker. It finds the point with the same X and Y on the
+        /// line the markers were copied from, uses its index to select and scroll to that grid
+        /// row, and names the row's Action in LblActionDAT.
         /// </summary>
         private void UpdateAction()
         {
             Line.DataPoint ThisPoint = GraphMixTrace.GraphData[3].LineData.Find(x => x.IsSelected == true);
             ClassMixTrace.Action ActionInt;
             int FindIndex = 0;
+            // In multi-mode the markers of a V or E recipe mode are copies of series 1 or 2 points.
+            int MarkerLine = (ClassGlobal.MixerSensor.IsMultiMode || ClassGlobal.MixerSensor.IsModeRestricted) ? (RecipeMode == "V" ? 1 : RecipeMode == "E" ? 2 : 0) : 0;
             // When several points match, the last one wins. When none matches, FindIndex stays 0
             // and the first row is used.
-            foreach (Line.DataPoint TempPt in GraphMixTrace.GraphData[0].LineData)
+            foreach (Line.DataPoint TempPt in GraphMixTrace.GraphData[MarkerLine].LineData)
             {
                 if (TempPt.X == ThisPoint.X && TempPt.Y == ThisPoint.Y)
                 {
-                    FindIndex = GraphMixTrace.GraphData[0].LineData.IndexOf(TempPt);
+                    FindIndex = GraphMixTrace.GraphData[MarkerLine].LineData.IndexOf(TempPt);
                 }
             }
             try

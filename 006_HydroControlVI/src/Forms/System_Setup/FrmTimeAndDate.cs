@@ -205,33 +205,45 @@ namespace Hydro_Control_VI.Forms.System_Setup
                 tzs = TimeZoneInformation.TimeZones;
                 int Index = 0;
                 // After break, Index keeps the matched position and is used again below to look up
-                // the zone for the UTC conversion.
+                // the zone for the UTC conversion. With no zone selected nothing matches, and the
+                // current zone is kept.
                 for (; Index < tzs.Count; Index++)
                 {
-                    if (CBTimezone.SelectedItem.ToString() == tzs[Index].ToString())
+                    if (Convert.ToString(CBTimezone.SelectedItem) == tzs[Index].ToString())
                     {
                         TimeZoneInformation.SetTimeZone(tzs[Index]);
                         break;
                     }
                 }
 
-            // Seconds are always zero; hours and minutes come straight from their boxes.
-            if (ClassGlobal.CurrentSystemParameters.LanguageUsed == Language.French)
+            // Seconds are always zero; hours and minutes come straight from their boxes. A date or
+            // time that does not exist, such as 31 February or hour 24, is refused with a message
+            // and the form stays open.
+            try
             {
-                // French
-                timenew = new DateTime(Convert.ToInt32(TBDate3.Text),
-                    Convert.ToInt32(TBDate1.Text), Convert.ToInt32(TBDate2.Text),
-                Convert.ToInt32(TBHours.Text), Convert.ToInt32(TBMinutes.Text), 0);
-            }
-            else
-            {
-                // English
-                timenew = new DateTime(Convert.ToInt32(TBDate3.Text),
-                    Convert.ToInt32(TBDate2.Text), Convert.ToInt32(TBDate1.Text),
+                if (ClassGlobal.CurrentSystemParameters.LanguageUsed == Language.French)
+                {
+                    // French
+                    timenew = new DateTime(Convert.ToInt32(TBDate3.Text),
+                        Convert.ToInt32(TBDate1.Text), Convert.ToInt32(TBDate2.Text),
                     Convert.ToInt32(TBHours.Text), Convert.ToInt32(TBMinutes.Text), 0);
+                }
+                else
+                {
+                    // English
+                    timenew = new DateTime(Convert.ToInt32(TBDate3.Text),
+                        Convert.ToInt32(TBDate2.Text), Convert.ToInt32(TBDate1.Text),
+                        Convert.ToInt32(TBHours.Text), Convert.ToInt32(TBMinutes.Text), 0);
+                }
+            }
+            catch (Exception ex)
+            {
+                FrmCustomMessageBox NewMessage = new FrmCustomMessageBox(rm2.GetString("OutOfRangeTitleText", ClassGlobal.Culture), ex.Message, FrmCustomMessageBox.ButtonType.OK);
+                NewMessage.ShowDialog();
+                return;
             }
 
-            TimeZoneInformation timeZone = TimeZoneInformation.GetTimeZone(tzs[Index].StandardName);
+            TimeZoneInformation timeZone = Index < tzs.Count ? TimeZoneInformation.GetTimeZone(tzs[Index].StandardName) : TimeZoneInformation.CurrentTimeZone;
             // The entered wall-clock time is treated as local to the chosen zone and turned into
             // UTC. For example, in a zone five hours behind UTC, 10:30 becomes 15:30.
             timenew = TimeZoneInformation.ToUniversalTime(timeZone.StandardName, timenew);
