@@ -55,6 +55,16 @@ namespace Hydro_Control_VI.Tests
             return log;
         }
 
+        /// <summary>One mix's trace screen as it stands once Load and its loader have run.</summary>
+        private static FrmMixTrace OpenTrace(DataRow row)
+        {
+            FrmMixTrace trace = new FrmMixTrace(row);
+            Call(trace, "FrmMixTrace_Load", trace, EventArgs.Empty);
+            Call(trace, "LoadThread_DoWork", trace, new DoWorkEventArgs(null));
+            Call(trace, "LoadThread_RunWorkerCompleted", trace, new RunWorkerCompletedEventArgs(null, null, false));
+            return trace;
+        }
+
         private static DataRowView[] Shown(FrmMixLog log)
         {
             return Field<DataGridView>(log, "DGVMixLog").Rows.Cast<DataGridViewRow>().Select(r => (DataRowView)r.DataBoundItem).ToArray();
@@ -180,11 +190,8 @@ namespace Hydro_Control_VI.Tests
             DataRow row = LogMix(1, DateTime.Now, entry => { entry.PrewetMoistureGain = 0.5f; entry.MoistureGain1 = 0.5f; entry.MoistureGain2 = 0.5f; });
             ClassGlobal.LastSuccessfulUnscaled = 30;
             ClassMixTrace.AddMixTraceRecord((int)row["ID"]);
-            using (FrmMixTrace trace = new FrmMixTrace(row))
+            using (FrmMixTrace trace = OpenTrace(row))
             {
-                Call(trace, "FrmMixTrace_Load", trace, EventArgs.Empty);
-                Call(trace, "LoadThread_DoWork", trace, new DoWorkEventArgs(null));
-                Call(trace, "LoadThread_RunWorkerCompleted", trace, new RunWorkerCompletedEventArgs(null, null, false));
                 DataGridView grid = Field<DataGridView>(trace, "DGVMixTrace");
                 Assert.Equal(15.0, Convert.ToDouble(grid.Rows[0].Cells["SensorValue"].Value), 3);
                 Assert.False(grid.Columns["Action"].Visible);
@@ -210,11 +217,8 @@ namespace Hydro_Control_VI.Tests
                 System.Threading.Thread.Sleep(20);
             }
             ClassWaterControl.MixPhase = ClassWaterControl.MixStatus.Standby;
-            using (FrmMixTrace trace = new FrmMixTrace(vmix))
+            using (FrmMixTrace trace = OpenTrace(vmix))
             {
-                Call(trace, "FrmMixTrace_Load", trace, EventArgs.Empty);
-                Call(trace, "LoadThread_DoWork", trace, new DoWorkEventArgs(null));
-                Call(trace, "LoadThread_RunWorkerCompleted", trace, new RunWorkerCompletedEventArgs(null, null, false));
                 Call(trace, "BtnNextAction_Click", trace, EventArgs.Empty);
                 Assert.True(Field<DataGridView>(trace, "DGVMixTrace").Rows[2].Selected);
             }
